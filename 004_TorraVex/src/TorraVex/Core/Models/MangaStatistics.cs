@@ -1,0 +1,31 @@
+using Newtonsoft.Json;
+using ProtoBuf;
+using TorraVex.Core.Services;
+
+namespace TorraVex.Core.Models
+{
+    [ProtoContract]
+    public class MangaStatistics
+    {
+        [ProtoMember (1)]
+        [JsonProperty("num_views")]
+        public int NumViews { get; set; }
+
+        [ProtoMember (2)]
+        [JsonProperty("num_reads")]
+        public int NumReads { get; set; }
+
+        [ProtoMember (3)]
+        public string Language { get; set; }
+
+        /// <summary>
+        /// Computed from Language on every read and has no setter; tagging it as field 4 adds
+        /// nothing a cache could restore.
+        /// </summary>
+        [ProtoMember (4)]
+        public LanguageCode LanguageCode { get { return LanguageUtil.GetLanguageCode(this.Language); } }
+
+        [ProtoMember (5)]
+        public MangaCollection Recommendations { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace TorraVex.Core.Services
+{
+    public enum AppTheme
+    {
+        /// <summary>
+        /// Zero value, so an unset theme reads as Default.
+        /// </summary>
+        Default,
+        Dark,
+        DarkBlue
+    }
+}

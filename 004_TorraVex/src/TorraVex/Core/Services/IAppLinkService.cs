@@ -1,0 +1,8 @@
+namespace TorraVex.Core.Services
+{
+    public interface IAppLinkService
+    {
+        void OpenManga(int mangaId);
+        void HandleInternalAppLink(string url);
+    }
+}

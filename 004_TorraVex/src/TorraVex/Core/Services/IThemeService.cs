@@ -1,0 +1,9 @@
+namespace TorraVex.Core.Services
+{
+    public interface IThemeService
+    {
+        AppTheme Theme { get; set; }
+
+        void ValidateProTheme();
+    }
+}
