@@ -9,5 +9,11 @@ namespace Pelnevel.Caching
 
       
     }
-   
+
+    /// <summary>
+    /// Options for queries of items of type T.
+    /// </summary>
+    public interface IOptions<T> : IOptions
+    {
+    }
 }

@@ -1,0 +1,92 @@
+using System;
+using System.Threading.Tasks;
+using Pelnevel.Caching;
+using Pelnevel.FileSystems;
+using Pelnevel.Persistence;
+using Pelnevel.Persistence.Serializers;
+using Pelnevel.Threading;
+
+namespace TorraVex.Tests.Pelnevel
+{
+    public class CacheTests : IDisposable
+    {
+        private readonly TempFolder _temp = new TempFolder();
+        private readonly TaskManager _taskManager = new TaskManager();
+
+        public void Dispose() => _temp.Dispose();
+
+        private static SerializerFactory Strings()
+        {
+            var factory = new SerializerFactory();
+            factory.Register(new TextStringSerializer());
+            return factory;
+        }
+
+        private static string Run(ICache cache, string key, Func<string> retrieve, DateTime? expiration = null)
+        {
+            var query = cache.Query<string>().WithKey(key).WithRetrieve(retrieve);
+            if (expiration.HasValue)
+                query.WithExpiration(expiration.Value);
+            var result = query.Execute();
+            result.Task.Wait(TimeSpan.FromSeconds(10));
+            return result.Value;
+        }
+
+        [Fact]
+        public void MissRetrievesThenHitServesStoredValueUntilItExpires()
+        {
+            var disk = new FileStorage(new Folder(_temp.Path), Strings());
+            var cache = new Cache(new MemoryStorage(), disk, _taskManager);
+            var calls = 0;
+
+            Assert.Equal("v1", Run(cache, "k", () => "v" + ++calls, DateTime.UtcNow.AddHours(1)));
+            Assert.Equal("v1", Run(cache, "k", () => "v" + ++calls, DateTime.UtcNow.AddHours(1)));
+            Assert.Equal(1, calls);
+            Assert.True(disk.Contain("k"));
+
+            cache.Invalidate("k");
+            Assert.Equal("v2", Run(cache, "k", () => "v" + ++calls, DateTime.UtcNow.AddHours(1)));
+        }
+
+        [Fact]
+        public void GlobalCacheSendsTypesWithASerializerToThePersistingCache()
+        {
+            var persisting = new Cache(new MemoryStorage(), new FileStorage(new Folder(_temp.Path), Strings()), _taskManager);
+            var volatileCache = new Cache(new MemoryStorage(), null, _taskManager);
+            var global = new GlobalCache(persisting, volatileCache);
+
+            Assert.IsType<Cache.CacheQuery<string>>(global.Query<string>());
+            Assert.Same(persisting, ((Cache.CacheQuery<string>)global.Query<string>()).Cache);
+            Assert.Same(volatileCache, ((Cache.CacheQuery<Version>)global.Query<Version>()).Cache);
+        }
+
+        [Fact]
+        public void FileStorageKeepsEntriesAcrossInstances()
+        {
+            var first = new FileStorage(new Folder(_temp.Path), Strings());
+            first.Put("manga:1", "One Piece", null);
+            first.SaveEntriesDatabase();
+
+            var second = new FileStorage(new Folder(_temp.Path), Strings());
+            Assert.True(second.Get("manga:1", null, out string value));
+            Assert.Equal("One Piece", value);
+
+            Assert.True(second.Delete("manga:1"));
+            Assert.False(second.Contain("manga:1"));
+        }
+
+        [Fact]
+        public void DownloadStorageStoresBytesByKey()
+        {
+            var factory = new SerializerFactory();
+            factory.Register(new ByteArraySerializer());
+            var storage = new DownloadStorage(new Folder(_temp.Path), factory);
+
+            storage.Put("chapter/1/page/0", new byte[] { 1, 2, 3 }, null);
+
+            Assert.True(storage.Contain("chapter/1/page/0", typeof(byte[])));
+            Assert.Equal(new byte[] { 1, 2, 3 }, storage.GetRawData("chapter/1/page/0"));
+            Assert.Equal(1, storage.Count);
+        }
+    }
+}
