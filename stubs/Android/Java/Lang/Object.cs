@@ -1,0 +1,64 @@
+// Stand-in for Mono.Android's Java.Lang.Object: the managed peer of a Java object. There is no Java
+// VM here, so a peer's Handle stays zero unless the (stand-in) JNI bridge hands one in.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    [Register("java/lang/Object", DoNotGenerateAcw = true)]
+    public class Object : IJavaObject, IDisposable
+    {
+        IntPtr handle;
+
+        public Object()
+        {
+        }
+
+        public Object(IntPtr handle, JniHandleOwnership transfer)
+        {
+            SetHandle(handle, transfer);
+        }
+
+        public IntPtr Handle => handle;
+
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        protected virtual Type ThresholdType => typeof(Object);
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            handle = value;
+        }
+
+        /// <summary>The peer of a handle; without a Java VM no handle has one, so zero gives null.</summary>
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+        {
+            return null;
+        }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+        {
+            return GetObject<T>(handle, transfer);
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            handle = IntPtr.Zero;
+        }
+
+        public virtual bool Equals(Object obj) => ReferenceEquals(this, obj);
+
+        public override bool Equals(object obj) => obj is Object o ? Equals(o) : false;
+
+        public override int GetHashCode() => base.GetHashCode();
+
+        public override string ToString() => GetType().FullName;
+
+    }
+}
