@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.OS.Handler and Binder.
+// Stand-in for Mono.Android's Android.OS.Handler.
 using System;
 using Android.Runtime;
 
@@ -10,13 +10,5 @@ namespace Android.OS
         public Handler() { }
 
         protected Handler(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
-    [Register("android/os/Binder", DoNotGenerateAcw = true)]
-    public class Binder : Java.Lang.Object
-    {
-        public Binder() { }
-
-        protected Binder(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 }
