@@ -532,6 +532,15 @@ namespace AdCallbacks
 					AldeRa_PlacementId = StringTable.GetString(36811)
 				}
 			};
+
+			/// <summary>
+			/// The free ride (a rewarded video that unlocks reading for a while) is the reading
+			/// rewarded video placement.
+			/// </summary>
+			public static RewardedAdItem FreeRide
+			{
+				get { return ReadingRewardedVideoAd; }
+			}
 		}
 	}
 }

@@ -178,7 +178,7 @@ namespace AdCallbacks
 
                 if (StatusUpdate != null)
                 {
-                    StatusUpdate.HandleError(new Exception(Enums.GetText(Enums.Text.ParameterDisqusThreadIdentifierIsEmpty)));
+                    StatusUpdate.HandleError(new Exception(StringTable.GetString(40711)));
                 }
 
                 if (complete != null)

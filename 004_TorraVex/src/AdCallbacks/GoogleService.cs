@@ -62,7 +62,7 @@ namespace AdCallbacks {
         /// picker path below.
         /// </summary>
         ActivityFragmentBase LoginFragment {
-            get { return HostActivity.CurrentContext as ActivityFragmentBase; }
+            get { return UiService.CurrentContext as ActivityFragmentBase; }
         }
 
         AccountManagerCallback LoginActivityAsyncCallback {

@@ -30,7 +30,7 @@ namespace AdCallbacks
 
 		}
 
-		public void SerializeToGzip(Stream output, object value)
+		public void Serialize(Stream output, object value)
 		{
 			Stream stream = output;
 			// Disposing the gzip stream flushes the gzip trailer and also closes the output
@@ -44,7 +44,7 @@ namespace AdCallbacks
 			}
 		}
 
-		public object DeserializeFromGzip(Stream input)
+		public object Deserialize(Stream input)
 		{
 			MemoryStream memoryStream = new MemoryStream();
 			using (GZipStream gZipStream = new GZipStream(input, CompressionMode.Decompress))

@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json;
+using TorraVex.Core;
 using TorraVex.Core.Models;
 using TorraVex.Core.WebServices;
 using TorraVex.Core.Utilities;
@@ -52,9 +53,8 @@ namespace AdCallbacks
 
         RestRequest CreateRequest(string resource, HttpMethod method)
         {
-            // Absolute https URLs are used as given; anything else, including plain http URLs, is
-            // appended to BaseApiUrl.
-            if (resource.StartsWith("https://"))
+            // Absolute URLs are used as given; anything else is appended to BaseApiUrl.
+            if (resource.StartsWith("https://") || resource.StartsWith("http://"))
                 return new RestRequest(resource, method);
             else
                 return new RestRequest(AppSettings2.ApiConfig.BaseApiUrl + resource, method);
@@ -278,7 +278,7 @@ namespace AdCallbacks
 			SendRequestAsync<BannerCollection>(request, true, complete);
         }
 
-        public void SendLoginRequest(string requestUrl, Dictionary<string, string> parameters, Action<RestResponse<LoginCredentials>, Exception> complete)
+        public void SendLoginRequest(string requestUrl, IDictionary<string, string> parameters, Action<RestResponse<LoginCredentials>, Exception> complete)
         {
             RestRequest request = CreateRequest(requestUrl, HttpMethod.Post);
             request.ContentType = PortableRest.ContentTypes.FormUrlEncoded;

@@ -4,7 +4,6 @@ using System.Net.Http;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using TorraVex.Core.Portal;
-using Pelnevel.Utilities;
 using PortableRest;
 using TorraVex.Core.Utilities;
 using TorraVex.Core;

@@ -15,14 +15,14 @@ namespace AdCallbacks
         {
         }
 
-        public void SerializeToStream(Stream stream, object data)
+        public void Serialize(Stream stream, object data)
         {
             // Writes using the runtime type of data, while reading always expects T; the two only
             // match when data is a T.
             Serializer.Serialize<object>(stream, data);
         }
 
-        public object DeserializeFromStream(Stream stream)
+        public object Deserialize(Stream stream)
         {
             return Serializer.Deserialize<T>(stream);
         }

@@ -133,10 +133,10 @@ namespace AdCallbacks
 
         public void OnApplicationStateMessage(ApplicationStateMessage args)
         {
-            if (args.State == ApplicationState.Initialized ||
+            if (args.State == ApplicationState.Started ||
                 args.State == ApplicationState.Reactivated)
             {
-                if (args.State == ApplicationState.Initialized)
+                if (args.State == ApplicationState.Started)
                 {
                     // First use is recorded once, on the first Initialized message, and kept from
                     // then on.

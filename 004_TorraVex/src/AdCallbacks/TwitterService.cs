@@ -26,7 +26,7 @@ namespace AdCallbacks {
         /// Uses the current host activity as context, so it must be built while one is current.
         /// </summary>
         public TwitterService () {
-            accountManager = AccountManager.Get (HostActivity.CurrentContext);
+            accountManager = AccountManager.Get (UiService.CurrentContext);
         }
 
         public override string ApiBaseUrl {
@@ -81,7 +81,7 @@ namespace AdCallbacks {
         }
 
         ActivityFragmentBase LoginFragment {
-            get { return HostActivity.CurrentContext as ActivityFragmentBase; }
+            get { return UiService.CurrentContext as ActivityFragmentBase; }
         }
     }
 }

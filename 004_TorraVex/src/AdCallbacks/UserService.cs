@@ -7,9 +7,7 @@ using TorraVex.Core.Models;
 using TorraVex.Core.Portal;
 using Cirrious.CrossCore.Core;
 using TorraVex.Core.Services.Social;
-using TorraVex.Core.Services.Social.Fb;
 using System.Collections;
-using TorraVex.Core.Services.Social.Google;
 using System.Collections.Generic;
 using PortableRest;
 

@@ -7,6 +7,16 @@ namespace Pelnevel.FileSystems
     {
         Auto = 0,
         Backup = 1,
-        NotBackup = 2
+        NotBackup = 2,
+
+        /// <summary>
+        /// Content the server can give again (downloaded content).
+        /// </summary>
+        Server = 3,
+
+        /// <summary>
+        /// Files whose backup the user decides (exported files).
+        /// </summary>
+        BackupDecision = 4
     }
 }

@@ -25,5 +25,18 @@ namespace TorraVex.Messenger
 
 			var posted = mainThreadDispatcher.RequestMainThreadAction(action);
 		}
+
+		/// <summary>
+		/// Steps the enumerator to its end on the main thread, as SimpleActionRunner does on the
+		/// calling thread.
+		/// </summary>
+		public void Run(Func<System.Collections.IEnumerator> action)
+		{
+			if (action == null) return;
+			Run(() => {
+				var enumerator = action();
+				while (enumerator != null && enumerator.MoveNext()) { }
+			});
+		}
 	}
 }

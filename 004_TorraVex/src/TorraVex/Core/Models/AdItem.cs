@@ -22,6 +22,17 @@ namespace TorraVex.Core.Models
 		// iAd Ad Networks
 		public const string Provider_iAd = "iad";
 
+		/// <summary>
+		/// Names under which the ad service keeps its built-in placements until the portal sends
+		/// its own: each is the Name of the placement stored under it (AppSettings2.AdPlacements),
+		/// so a lookup by that placement's Name finds it. The featured one has no built-in
+		/// placement and keeps its placement key.
+		/// </summary>
+		public static readonly string ADITEM_NATIVE = AdCallbacks.StringTable.GetString(11708);
+		public static readonly string ADITEM_BANNER = AdCallbacks.StringTable.GetString(11737);
+		public static readonly string ADITEM_FEATURED = AdCallbacks.AppSettings2.AdPlacements.DetailBannerKey;
+		public static readonly string ADITEM_INTERSTITIAL = AdCallbacks.StringTable.GetString(11817);
+
 		public AdItem ()
 		{
 

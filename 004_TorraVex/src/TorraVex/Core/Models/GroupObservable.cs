@@ -67,6 +67,56 @@ namespace TorraVex.Core.Models
 
         #region Methods
         /// <summary>
+        /// Groups models by the key the selector gives for each (model, index in models). Groups
+        /// keep the order their keys first appear in, or are sorted by key when sortGroupsByKey;
+        /// items keep their order within a group, or are sorted by itemComparison when given. With
+        /// addGroupMetaItem each group starts with a GroupMetaItem carrying its key.
+        /// </summary>
+        public static GroupedObservableCollection CreateAndGroupBy<TKey, TModel>(
+            IEnumerable<TModel> models,
+            Func<TModel, int, TKey> groupKeySelector,
+            bool addGroupMetaItem,
+            Comparison<TModel> itemComparison = null,
+            bool sortGroupsByKey = false)
+        {
+            var keys = new List<TKey>();
+            var members = new List<List<TModel>>();
+            var keyComparer = EqualityComparer<TKey>.Default;
+            int index = 0;
+            foreach (var model in models)
+            {
+                var key = groupKeySelector(model, index++);
+                int groupIndex = keys.FindIndex(k => keyComparer.Equals(k, key));
+                if (groupIndex < 0)
+                {
+                    keys.Add(key);
+                    members.Add(new List<TModel>());
+                    groupIndex = keys.Count - 1;
+                }
+                members[groupIndex].Add(model);
+            }
+
+            var order = Enumerable.Range(0, keys.Count);
+            if (sortGroupsByKey)
+                order = order.OrderBy(i => keys[i], Comparer<TKey>.Default);
+
+            var result = new GroupedObservableCollection();
+            foreach (int i in order.ToList())
+            {
+                IEnumerable<TModel> items = members[i];
+                if (itemComparison != null)
+                    items = items.OrderBy(m => m, Comparer<TModel>.Create(itemComparison));
+
+                var groupItems = new List<object>();
+                if (addGroupMetaItem)
+                    groupItems.Add(new GroupMetaItem { Key = keys[i] });
+                groupItems.AddRange(items.Cast<object>());
+                result.AddGroup(keys[i], groupItems);
+            }
+            return result;
+        }
+
+        /// <summary>
         /// Rebuilds the groups in a new instance of T, so T needs a public parameterless
         /// constructor. With addGroupAddMetaItem each group starts with a GroupMetaItem carrying
         /// its key, e.g. one for a header row.

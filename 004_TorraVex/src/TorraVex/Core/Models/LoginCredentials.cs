@@ -1,6 +1,7 @@
 using System;
 using Newtonsoft.Json;
 using ProtoBuf;
+using TorraVex.Core.Properties;
 
 namespace TorraVex.Core.Models
 {

@@ -35,7 +35,7 @@ namespace TorraVex.Core.Models
 			stream.Write(ModelSerializer<TModel>.FILE_IDENTIFIER, 0, ModelSerializer<TModel>.FILE_IDENTIFIER.Length);
 			// Must match FILE_VERSION, which OnRead checks before choosing the compact reader.
 			stream.WriteByte(2);
-			compressedSerializer.SerializeToStream(stream, value);
+			compressedSerializer.Serialize(stream, value);
 		}
 
 		protected override TModel OnRead(Stream stream, object options)
@@ -63,7 +63,7 @@ namespace TorraVex.Core.Models
 				// A marked file with any other version byte gives null rather than an error.
 				return default(TModel);
 			}
-			return (TModel)serializer.DeserializeFromStream(stream);
+			return (TModel)serializer.Deserialize(stream);
 		}
 	}
 }

@@ -74,7 +74,7 @@ namespace TorraVex.Core.Portal
         /// Gives the full RestResponse rather than just the credentials, so callers can inspect the
         /// status as well as the body.
         /// </summary>
-        void SendLoginRequest(string requestUrl, Dictionary<string, string> parameters, Action<RestResponse<LoginCredentials>, Exception> complete);
+        void SendLoginRequest(string requestUrl, IDictionary<string, string> parameters, Action<RestResponse<LoginCredentials>, Exception> complete);
 
         /// <summary>
         /// dataVersion goes with the upload so the stored data can be versioned.

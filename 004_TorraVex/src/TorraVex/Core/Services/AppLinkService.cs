@@ -13,6 +13,12 @@ namespace TorraVex.Core.Services
 {
 	public class AppLinkService : IAppLinkService
 	{
+		/// <summary>
+		/// The scheme of the app's own links (manga360:...), the one the splash screen's intent
+		/// filter accepts.
+		/// </summary>
+		public const string SCHEME = "manga360";
+
 		IMangaService _mangaService;
 		IMvxViewDispatcher _viewDispatcher;
 		IParameterService _paramService;

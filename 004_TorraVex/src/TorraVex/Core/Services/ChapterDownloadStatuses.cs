@@ -53,7 +53,7 @@ namespace TorraVex.Core.Services {
     public int GetDownloadingCount() {
       int ret = 0;
       foreach (KeyValuePair<string, int> pair in Statuses) {
-        if (pair.Value == (int) DownloadStatus.Downloaded ||
+        if (pair.Value == (int) DownloadStatus.Succeeded ||
             pair.Value == (int) DownloadStatus.NextDownload) {
           continue;
         }

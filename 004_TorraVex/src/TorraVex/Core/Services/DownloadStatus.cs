@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using TorraVex.Core.Logging;
 using TorraVex.Core.Models;
 using TorraVex.Core.Services;
-using TorraVex.Core.Services.ImageSources;
 
 namespace TorraVex.Core.Services
 {
@@ -15,6 +14,12 @@ namespace TorraVex.Core.Services
         Queuing = 1,
         Downloading = 2,
         Succeeded = 3,
-        Failed = 4
+        Failed = 4,
+
+        /// <summary>
+        /// A chapter put aside to be downloaded later; like Succeeded it is not counted as
+        /// downloading.
+        /// </summary>
+        NextDownload = 5
     }
 }

@@ -1,9 +1,7 @@
 using System.IO.Compression;
 using TorraVex.Core.Logging;
-using TorraVex.Core.Threading;
 using Pelnevel.FileSystems;
 using TorraVex.Core.Extensions;
-using TorraVex.Core.Serialization;
 
 namespace TorraVex.Core.Services
 {

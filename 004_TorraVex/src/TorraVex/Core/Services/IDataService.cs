@@ -1,4 +1,3 @@
-using TorraVex.Core.Threading;
 using TorraVex.Core.Utilities;
 using Android.OS;
 using System.IO;

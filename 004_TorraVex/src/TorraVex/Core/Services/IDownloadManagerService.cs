@@ -1,4 +1,3 @@
-using TorraVex.Core.Services.Downloads;
 using TorraVex.Core.Utilities;
 using System;
 using System.Collections;

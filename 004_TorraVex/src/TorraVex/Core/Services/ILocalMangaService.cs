@@ -72,5 +72,10 @@ namespace TorraVex.Core.Services
         Task ClearExportedMangaAsync();
 
         void GetLocalMangaCollection(string key, Action<MangaCollection> complete);
+
+        /// <summary>
+        /// The stored mangas with the given ids.
+        /// </summary>
+        void FetchMangas(IEnumerable<int> mangaIds, bool refresh, Action<MangaCollection> complete);
     }
 }

@@ -156,12 +156,12 @@ namespace TorraVex.Core.Services
         	try {
 				var folder = SpecialFolder.GetFolder(SpecialFolderType.UserPreferences);
 				// Controls whether the preferences folder is included in platform backup.
-				folder.BackupMode = NeedBackup ? BackupMode.Backup : BackupMode.DoNotBackup;
+				folder.BackupMode = NeedBackup ? BackupMode.Backup : BackupMode.NotBackup;
 	            
 	            byte[] buffer = null;
 	            long size = 0;
 	            using (var stream = new MemoryStream ()) {
-	            	Serializer.Serialize (stream, this);
+	            	ProtoBuf.Serializer.Serialize (stream, this);
 	            	// GetBuffer returns the whole internal array, which can be longer than the
 	            	// data, so only the first size bytes are valid and used below.
 	            	buffer = stream.GetBuffer ();
@@ -252,7 +252,7 @@ namespace TorraVex.Core.Services
 						// A failed decryption or version mismatch yields no result, and default
 						// data is returned instead of trying the backup.
 						if (byteData != null && version == FILE_VERSION) {
-							result = Serializer.Deserialize<TData> (new MemoryStream (byteData));
+							result = ProtoBuf.Serializer.Deserialize<TData> (new MemoryStream (byteData));
 						}
 
 					} else {

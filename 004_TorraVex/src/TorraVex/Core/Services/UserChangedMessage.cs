@@ -2,7 +2,6 @@ using Pelnevel.Caching;
 using TorraVex.Core.Utilities;
 using TorraVex.Core.Models;
 using TorraVex.Messenger;
-using TorraVex.Core.UI;
 
 namespace TorraVex.Core.Services
 {

@@ -298,7 +298,7 @@ namespace TorraVex.Core.Services
                 SetStatus(mangaUrl, mangaStatus);
             }
 
-            if (status == DownloadStatus.None)
+            if (status == DownloadStatus.Notyet)
                 mangaStatus.Remove(chapterUrl);
             else
                 mangaStatus.SetStatus(chapterUrl, status);

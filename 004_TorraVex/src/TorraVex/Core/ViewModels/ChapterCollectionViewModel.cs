@@ -305,7 +305,7 @@ namespace TorraVex.Core.ViewModels
 			
 			if (!_localMangaService.CanDownloadManga (Manga)) {
 				string msg = "";
-				msg = Resources.GetString (ResourceHelper.String.storage_no_space);
+				msg = GetText (ResourceHelper.String.storage_no_space);
 
 				MessageToUser message = new MessageToUser (
 					GetText (ResourceHelper.String.download),

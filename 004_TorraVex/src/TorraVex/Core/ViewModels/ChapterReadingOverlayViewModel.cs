@@ -112,7 +112,7 @@ namespace TorraVex.Core.ViewModels
             // Assumes Pages is non-null whenever a chapter is set, unlike
             // GetNumPagesOfCurrentChapter.
             var total = _chapter.Pages.Count;
-            if (ReadingPref.ChapterReadingPageMode == ChapterReadingPageMode.OnePage)
+            if (ReadingPref.ChapterReadingPageMode == ChapterReadingPageMode.SinglePage)
             {
                 PageTitle = String.Format(AppStrings.ChpReadingPaging1File, (page + 1), total);
             }

@@ -7,7 +7,7 @@ using System.Windows.Input;
 
 using CircMvx = Cirrious.CrossCore.Mvx;
 using Cirrious.MvvmCross.ViewModels;
-using Pelnevel.FileSystems.Utils;
+using A = AdCallbacks;
 using System.Threading.Tasks;
 using System.Threading;
 using Pelnevel.Persistence;

@@ -248,7 +248,7 @@ namespace TorraVex.Core.ViewModels
             // Site entries are sorted by NameWithLanguageCode but titled with Name alone, so the
             // language shows only as the prefix. A site with language "en" gets prefix "EN" and
             // image "drawable/lang_en".
-            return AddCollection(FilterItemType.Site,
+            return AddCollection(FilterItemType.MangaSite,
                 MangaSiteCheckedCommand,
                 AppSettings.FilterParam.SiteIds,
                 mangaSiteCollection.OrderBy(c => c.NameWithLanguageCode),

@@ -273,7 +273,7 @@ namespace TorraVex.Core.ViewModels
 
 			_iapService.BuyProduct (product.ProductIdentifier, delegate(InAppPurchaseResult result) {
 
-				if (result == InAppPurchaseResult.Ok)
+				if (result == InAppPurchaseResult.Succeeded)
 				{
 					string title = GetText("PRO_STORE_TITLE");
 					string text = GetText("PRO_BP_SS_TEXT");
@@ -296,7 +296,7 @@ namespace TorraVex.Core.ViewModels
 			_iapService.Restore (delegate(string id, InAppPurchaseResult result) {
 				// item restored
 
-				if (result == InAppPurchaseResult.Ok)
+				if (result == InAppPurchaseResult.Succeeded)
 				{
 					RaisePropertyChanged(() => ProVersionStatus);
 
@@ -306,7 +306,7 @@ namespace TorraVex.Core.ViewModels
 				delegate(InAppPurchaseResult result, int restored) {
 				// restore complete
 			
-				if (result == InAppPurchaseResult.Ok)
+				if (result == InAppPurchaseResult.Succeeded)
 				{
 					if (restored > 0)
 					{

@@ -205,7 +205,7 @@ namespace TorraVex.Core.ViewModels
 		public IMvxCommand SendReportCommand {
 			get {
 				_sendReportCommand = _sendReportCommand ?? new MvxCommand<ReportSourceManga> (val => {
-					_trackingService.ReportSourceManga (val.SourceManga, val.Message);
+					_trackingService.ReportSourceManga (val.SourceManga, val.Message, null);
 				});
 				
 				return _sendReportCommand;

@@ -7,7 +7,6 @@ using Cirrious.CrossCore;
 using TorraVex.Core;
 using TorraVex.Core.Services;
 using TorraVex.Core.Models;
-using TorraVex.Core.Data;
 using TorraVex.Core.Portal;
 using TorraVex.Core.Helpers;
 

@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using TorraVex.Core.Models;
-using TorraVex.Droid.Infrastructure;
+using AdCallbacks;
 using TorraVex.Droid.UI.Widgets;
 using TorraVex.Core.Utilities;
 using TorraVex.Droid.Views.Fragments;

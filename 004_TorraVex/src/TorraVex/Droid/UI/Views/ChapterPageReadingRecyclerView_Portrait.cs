@@ -8,7 +8,7 @@ using Cirrious.MvvmCross.Droid.Support.RecyclerView;
 using TorraVex.Core.Services;
 using TorraVex.Core.ViewModels;
 using Cirrious.CrossCore;
-using TorraVex.Droid.UI.Layouts;
+using AdCallbacks;
 using TorraVex.Droid.UI.Widgets;
 using Android.Support.V7.Widget;
 using Android.Graphics;

@@ -20,7 +20,7 @@ using TorraVex.Core.Models;
 using TorraVex.Core.ViewModels;
 using TorraVex.Droid.UI;
 using TorraVex.Droid.UI.Utilities;
-using TorraVex.Core.Constants;
+using static TorraVex.Core.Constants;
 using TorraVex.Core.Services;
 using TorraVex.Droid.UI.Widgets;
 using TorraVex.Droid.Views.Extensions;

@@ -144,7 +144,7 @@ namespace TorraVex.Droid.Views.Fragments {
 				// as they are.
 				if (status == value) return;
 				status = value;
-				if (status == DownloadStatus.Idle) {
+				if (status == DownloadStatus.Notyet) {
 					chapterStatus.Text = LocalizedText.GetText("tap_to_download");
 					chapterStatus.SetTextColor(tertiaryTextDarkColor.Value);
 					chapterStatusIcon.SetColorFilter(tertiaryTextDarkColor.Value);

@@ -85,7 +85,7 @@ namespace TorraVex.Droid.Views.Fragments
         /// </summary>
         public void ApplyLanguage()
         {
-            Resources2.LanguageLocaleHelper.ApplyUILanguage(this.Activity, _uiLanguage);
+            AdCallbacks.LanguageLocaleHelper.ApplyUILanguage(this.Activity, _uiLanguage);
             ViewModel.ContentLanguage = _language;
             ViewModel.UILanguage = _uiLanguage;
         }

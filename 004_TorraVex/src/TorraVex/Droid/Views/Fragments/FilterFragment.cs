@@ -53,11 +53,11 @@ namespace TorraVex.Droid.Views.Fragments
                 _currentGenreOperator = value;
                 if (_currentGenreOperator == GenreFilterOperator.And)
                 {
-                    _filterOperator.Text = I18N.FilterGenreOptionAnd;
+                    _filterOperator.Text = GetText(I18N.FilterGenreOptionAnd);
                 }
                 else
                 {
-                    _filterOperator.Text = I18N.FilterGenreOptionOr;
+                    _filterOperator.Text = GetText(I18N.FilterGenreOptionOr);
                 }
             }
         }

@@ -6,7 +6,7 @@ using Android.Widget;
 using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.Droid.Support.RecyclerView;
-using TorraVex.Core.Models.GroupedObservableCollection;
+using static TorraVex.Core.Models.GroupedObservableCollection;
 using TorraVex.Droid.UI.Widgets;
 using AdCallbacks;
 

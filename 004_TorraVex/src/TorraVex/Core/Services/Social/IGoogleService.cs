@@ -1,0 +1,9 @@
+namespace TorraVex.Core.Services.Social
+{
+    /// <summary>
+    /// Sign-in with Google (AdCallbacks.GoogleService).
+    /// </summary>
+    public interface IGoogleService : ISocialService
+    {
+    }
+}
