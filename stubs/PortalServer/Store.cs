@@ -446,8 +446,10 @@ namespace PortalServer
                     return new { code = 1, message = "This coupon is not valid or was already used." };
                 if (coupon["expired"] != null && (bool)coupon["expired"])
                     return new { code = 2, message = "This coupon has expired." };
-                var token = "cp-" + Guid.NewGuid().ToString("N");
-                _couponTokens[token] = code;
+                // A coupon started again before it was finished keeps its token.
+                var token = _couponTokens.FirstOrDefault(t => string.Equals(t.Value, code, StringComparison.OrdinalIgnoreCase)).Key;
+                if (token == null)
+                    _couponTokens[token = "cp-" + Guid.NewGuid().ToString("N")] = code;
                 return new { code = 0, message = "OK", detail = new { token = token, type = 1, value = (int)coupon["days"] } };
             }
         }
