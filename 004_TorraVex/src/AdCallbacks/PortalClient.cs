@@ -53,8 +53,9 @@ namespace AdCallbacks
 
         RestRequest CreateRequest(string resource, HttpMethod method)
         {
-            // Absolute URLs are used as given; anything else is appended to BaseApiUrl.
-            if (resource.StartsWith("https://") || resource.StartsWith("http://"))
+            // Absolute https URLs are used as given; anything else, including plain http URLs, is
+            // appended to BaseApiUrl.
+            if (resource.StartsWith("https://"))
                 return new RestRequest(resource, method);
             else
                 return new RestRequest(AppSettings2.ApiConfig.BaseApiUrl + resource, method);
