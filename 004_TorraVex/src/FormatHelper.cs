@@ -33,7 +33,7 @@ public static class FormatHelper
 		return billions.ToString("###.#B");
 	}
 
-	public static string BytesToString(long byteCount)
+	public static string BytesToString(this long byteCount)
 	{
 		string[] suffixes = { "B", "KB", "MB", "GB", "TB", "PB", "EB" }; //Longs run out around EB
 		if (byteCount == 0) return "0" + suffixes[0];

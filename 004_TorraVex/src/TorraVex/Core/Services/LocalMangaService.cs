@@ -169,11 +169,14 @@ namespace TorraVex.Core.Services
             return result;
         }
 
+        /// <summary>
+        /// Page pageIndex (from 1, as the portal counts) of pageSize mangas; pageSize 0 gives all.
+        /// </summary>
         static PagingMangaCollection Page(IList<Manga> mangas, int pageSize, int pageIndex)
         {
             IEnumerable<Manga> page = mangas;
             if (pageSize > 0)
-                page = mangas.Skip(Math.Max(0, pageIndex) * pageSize).Take(pageSize);
+                page = mangas.Skip(Math.Max(0, pageIndex - 1) * pageSize).Take(pageSize);
             return new PagingMangaCollection
             {
                 Count = mangas.Count,
@@ -273,10 +276,29 @@ namespace TorraVex.Core.Services
             Deliver(complete, Page(DownloadedMangas(), pageSize, pageIndex));
         }
 
+        /// <summary>
+        /// Pages through the downloaded mangas by the filter's page_size and page; its other keys do
+        /// not apply offline.
+        /// </summary>
         public void GetMangaCollection(string filter, bool refresh, Action<PagingMangaCollection> complete)
         {
             Begin();
-            Deliver(complete, Page(DownloadedMangas(), 0, 0));
+            Deliver(complete, Page(DownloadedMangas(), QueryInt(filter, "page_size"), QueryInt(filter, "page")));
+        }
+
+        static int QueryInt(string query, string name)
+        {
+            if (string.IsNullOrEmpty(query))
+                return 0;
+            int start = query.IndexOf('?');
+            foreach (var pair in query.Substring(start + 1).Split('&'))
+            {
+                var parts = pair.Split('=');
+                int value;
+                if (parts.Length == 2 && parts[0] == name && int.TryParse(parts[1], out value))
+                    return value;
+            }
+            return 0;
         }
 
         /// <summary>

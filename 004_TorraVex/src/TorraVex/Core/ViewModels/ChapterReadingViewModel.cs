@@ -149,7 +149,7 @@ namespace TorraVex.Core.ViewModels
 					// chapter collection.
 					var fake = new ChapterReadingParameters();
 					fake.ChapterCollection = FakeDataGenerator.CreateChapterCollection();
-					fake.Chapter = FakeDataGenerator.CreateChapterDetail(17150);
+					fake.Chapter = FakeDataGenerator.CreateChapterDetail("17150");
 					value = fake;
 				}
 				// Equal parameters are ignored so the tracker and navigation do not reset.

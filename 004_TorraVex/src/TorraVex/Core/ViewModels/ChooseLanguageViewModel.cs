@@ -79,7 +79,7 @@ namespace TorraVex.Core.ViewModels
 		public void ShowNext ()
 		{
 			// The callback passes Closed on, so this screen learns when the tutorial has finished.
-			this.ShowViewModelExt<TutorialViewModel> (callback: Closed);
+			this.ShowViewModelExt<TutorialViewModel> (onClose: Closed);
 		}
 
 		MvxCommand _showNextCommand;

@@ -210,7 +210,7 @@ namespace TorraVex.Core.ViewModels
 			});
 			// Items is replaced as a whole, so a rebuild raises a single property change for the
 			// entire menu.
-			Items = items.Clone (true);
+			Items = items.Clone<NavMenuItemCollection> (true);
 		}
 
 		public void RefreshUserSection(User360 user)

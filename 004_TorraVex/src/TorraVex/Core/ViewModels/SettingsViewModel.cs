@@ -51,7 +51,7 @@ namespace TorraVex.Core.ViewModels
             this.themeService = themeService;
             // The injected ICache must be a GlobalCache, otherwise this cast throws. Only its
             // persisting cache is kept, so CacheSize reports that cache's second-level storage.
-            this.cache = ((GlobalCache)cache).PersistingCache;
+            this.cache = (Cache)((GlobalCache)cache).PersistingCache;
             this.downloadStorage = downloadStorage;
             this.iapService = iapService;
             this.localeService = localeService;
