@@ -33,6 +33,24 @@ namespace TorraVex.Core.ViewModels
     }
 
     /// <summary>
+    /// Keys of the texts of the copyright and discussion screens, named after the views that show
+    /// them (Resource.Id.x is the key "x").
+    /// </summary>
+    public static class Resource
+    {
+        public static class Id
+        {
+            public const string lbl_copyright = "lbl_copyright";
+            public const string lbl_noCommentTitle = "lbl_noCommentTitle";
+            public const string lbl_noCommentDesc = "lbl_noCommentDesc";
+            public const string lbl_signInToPost = "lbl_signInToPost";
+            public const string lbl_signInToPostBody = "lbl_signInToPostBody";
+            public const string lbl_siteUpdateTitle = "lbl_siteUpdateTitle";
+            public const string btn_ok = "btn_ok";
+        }
+    }
+
+    /// <summary>
     /// Keys of the reader's texts.
     /// </summary>
     public static class StringId

@@ -174,9 +174,9 @@ namespace TorraVex.Droid.Views.Fragments
             templateId = 0;
             var sectionString = (int)typeof (Resource.String).GetField("music_app_name").GetValue(null);
 
-            if (item is GroupedObservableCollection<string, string, IMenuItemGroup>.GroupMetaItem)
+            if (item is GroupedObservableCollection.GroupMetaItem)
             {
-                if (string.IsNullOrWhiteSpace(((GroupedObservableCollection<string, string, IMenuItemGroup>.GroupMetaItem)item).Key.ToString()))
+                if (string.IsNullOrWhiteSpace(((GroupedObservableCollection.GroupMetaItem)item).Key.ToString()))
                 {
                     templateId = Resource.Layout.list_item_left_menu_group_header;
                     return true;
