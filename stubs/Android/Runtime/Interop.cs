@@ -1,5 +1,7 @@
 // Stand-in for Mono.Android's Android.Runtime core: the peer interface, handle ownership and the
-// [Register] attribute that binds a managed type or member to its Java name.
+// attributes of bound code ([Register] binds a managed type or member to its Java name,
+// [Annotation] a managed attribute to its Java annotation, [GeneratedEnum] marks an int constant
+// the binder turned into an enum).
 using System;
 
 namespace Android.Runtime
@@ -35,5 +37,21 @@ namespace Android.Runtime
         public string Signature { get; set; }
         public string Connector { get; set; }
         public bool DoNotGenerateAcw { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
+    public sealed class AnnotationAttribute : Attribute
+    {
+        public AnnotationAttribute(string javaName)
+        {
+            JavaName = javaName;
+        }
+
+        public string JavaName { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.ReturnValue | AttributeTargets.Parameter, AllowMultiple = false)]
+    public sealed class GeneratedEnumAttribute : Attribute
+    {
     }
 }

@@ -30,10 +30,11 @@ namespace Java.Lang
             handle = value;
         }
 
-        /// <summary>The peer of a handle; without a Java VM no handle has one, so zero gives null.</summary>
+        /// <summary>The peer behind a handle: the object that was handed across the (stand-in) JNI
+        /// bridge, if it is a T; zero, or a handle from Java (there is none here), gives null.</summary>
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
         {
-            return null;
+            return JNIEnv.TakeRef(handle, transfer) as T;
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
