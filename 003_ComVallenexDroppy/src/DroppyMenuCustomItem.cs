@@ -128,5 +128,38 @@ namespace Com.Vallenex.Droppy {
 			} finally {
 			}
 		}
+
+		static Delegate cb_getView;
+#pragma warning disable 0169
+		static Delegate GetGetViewHandler ()
+		{
+			if (cb_getView == null)
+				cb_getView = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetView);
+			return cb_getView;
+		}
+
+		static IntPtr n_GetView (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Com.Vallenex.Droppy.DroppyMenuCustomItem __this = global::Java.Lang.Object.GetObject<global::Com.Vallenex.Droppy.DroppyMenuCustomItem> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.ToLocalJniHandle (__this.View);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_getView;
+		/// <summary>
+		/// The view the item rendered into its menu, the same view a click callback receives.
+		/// </summary>
+		public virtual global::Android.Views.View View {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.vallenex.droppy']/class[@name='DroppyMenuItemAbstract']/method[@name='getView' and count(parameter)=0]"
+			[Register ("getView", "()Landroid/view/View;", "GetGetViewHandler")]
+			get {
+				if (id_getView == IntPtr.Zero)
+					id_getView = JNIEnv.GetMethodID (class_ref, "getView", "()Landroid/view/View;");
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod (Handle, id_getView), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getView", "()Landroid/view/View;")), JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }
