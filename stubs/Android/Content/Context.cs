@@ -1,16 +1,151 @@
 // Stand-in for Mono.Android's Android.Content.Context and its wrappers: the root of every
-// activity, service and application.
+// activity, service and application. All contexts of the process share the app's resources,
+// assets, preferences and folders (files, cache, external storage under HostStorage.DataFolder).
 using System;
+using System.Collections.Generic;
+using System.IO;
+using Android.Content.PM;
+using Android.Content.Res;
 using Android.Runtime;
+using Android.Util;
 
 namespace Android.Content
 {
     [Register("android/content/Context", DoNotGenerateAcw = true)]
     public abstract class Context : Java.Lang.Object
     {
+        public const string AccountService = "account";
+        public const string ActivityService = "activity";
+        public const string ConnectivityService = "connectivity";
+        public const string InputMethodService = "input_method";
+        public const string LayoutInflaterService = "layout_inflater";
+        public const string SearchService = "search";
+        public const string WindowService = "window";
+
         protected Context() { }
 
         protected Context(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public virtual Context ApplicationContext => Android.App.Application.Context;
+
+        public virtual string PackageName => PackageManager.AppPackage.PackageName;
+
+        public virtual Resources Resources => Resources.App;
+
+        public virtual AssetManager Assets => AssetManager.App;
+
+        public virtual PackageManager PackageManager => PackageManager.App;
+
+        public virtual ApplicationInfo ApplicationInfo => PackageManager.AppPackage.ApplicationInfo;
+
+        /// <summary>The app's private files folder (DATA/files).</summary>
+        public virtual Java.IO.File FilesDir => new Java.IO.File(HostStorage.Folder("files"));
+
+        /// <summary>The app's private cache folder (DATA/cache).</summary>
+        public virtual Java.IO.File CacheDir => new Java.IO.File(HostStorage.Folder("cache"));
+
+        /// <summary>The app's cache on shared storage (DATA/external/Android/data/PACKAGE/cache).</summary>
+        public virtual Java.IO.File ExternalCacheDir => new Java.IO.File(HostStorage.Folder("external", "Android", "data", PackageName, "cache"));
+
+        /// <summary>The app's files on shared storage (DATA/external/Android/data/PACKAGE/files[/type]).</summary>
+        public virtual Java.IO.File GetExternalFilesDir(string type)
+        {
+            return string.IsNullOrEmpty(type)
+                ? new Java.IO.File(HostStorage.Folder("external", "Android", "data", PackageName, "files"))
+                : new Java.IO.File(HostStorage.Folder("external", "Android", "data", PackageName, "files", type));
+        }
+
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
+        {
+            return SharedPreferencesStore.Get(name);
+        }
+
+        /// <summary>The system service with that name, or null if there is none.</summary>
+        public virtual Java.Lang.Object GetSystemService(string name)
+        {
+            return SystemServices.Get(this, name);
+        }
+
+        /// <summary>Hands the intent to the activity manager (see Android.App.ActivityStarts).</summary>
+        public virtual void StartActivity(Intent intent)
+        {
+            if (intent == null)
+                throw new ArgumentNullException(nameof(intent));
+            Android.App.ActivityStarts.Request(this, intent, -1);
+        }
+
+        public void StartActivity(Type type)
+        {
+            StartActivity(new Intent(this, type));
+        }
+
+        public string GetString(int resId)
+        {
+            return Resources.GetString(resId);
+        }
+
+        public string GetString(int resId, params Java.Lang.Object[] formatArgs)
+        {
+            return Resources.GetString(resId, formatArgs);
+        }
+
+        public TypedArray ObtainStyledAttributes(int[] attrs)
+        {
+            return ObtainStyledAttributes(null, attrs, 0, 0);
+        }
+
+        public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs)
+        {
+            return ObtainStyledAttributes(set, attrs, 0, 0);
+        }
+
+        /// <summary>The values the layout element gives the attributes (by attrs index); styles and themes give none here.</summary>
+        public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
+        {
+            if (attrs == null)
+                throw new ArgumentNullException(nameof(attrs));
+            var values = new string[attrs.Length];
+            if (set != null)
+            {
+                for (int i = 0; i < attrs.Length; i++)
+                {
+                    var name = ResourceTable.GetName(attrs[i]);
+                    if (name == null)
+                        continue;
+                    var package = name.Substring(0, name.IndexOf(':'));
+                    var attr = name.Substring(name.IndexOf('/') + 1);
+                    values[i] = package == "android"
+                        ? set.GetAttributeValue("http://schemas.android.com/apk/res/android", attr)
+                        : set.GetAttributeValue("http://schemas.android.com/apk/res-auto", attr)
+                          ?? set.GetAttributeValue("http://schemas.android.com/apk/res/" + package, attr);
+                }
+            }
+            return new TypedArray(Resources, values);
+        }
+    }
+
+    /// <summary>The system services by name; stand-ins of other services add theirs with Register.</summary>
+    static class SystemServices
+    {
+        static readonly Dictionary<string, Func<Context, Java.Lang.Object>> factories = new Dictionary<string, Func<Context, Java.Lang.Object>>
+        {
+            { Context.AccountService, context => Android.Accounts.AccountManager.Get(context) },
+        };
+
+        internal static void Register(string name, Func<Context, Java.Lang.Object> factory)
+        {
+            lock (factories)
+                factories[name] = factory;
+        }
+
+        internal static Java.Lang.Object Get(Context context, string name)
+        {
+            Func<Context, Java.Lang.Object> factory;
+            lock (factories)
+                if (name == null || !factories.TryGetValue(name, out factory))
+                    return null;
+            return factory(context);
+        }
     }
 
     [Register("android/content/ContextWrapper", DoNotGenerateAcw = true)]
@@ -24,6 +159,13 @@ namespace Android.Content
         protected ContextWrapper(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public virtual Context BaseContext { get; private set; }
+
+        protected virtual void AttachBaseContext(Context @base)
+        {
+            if (BaseContext != null)
+                throw new Java.Lang.IllegalStateException("Base context already set");
+            BaseContext = @base;
+        }
     }
 }
 

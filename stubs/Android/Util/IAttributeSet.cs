@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android's Android.Util.IAttributeSet: the attributes of a view in a layout.
+// Stand-in for Mono.Android's Android.Util.IAttributeSet: the attributes of a view in a layout, as
+// written in the XML (namespace, name, text value). The layout inflater implements it.
 using Android.Runtime;
 
 namespace Android.Util
@@ -6,5 +7,15 @@ namespace Android.Util
     [Register("android/util/AttributeSet", "", "Android.Util.IAttributeSetInvoker")]
     public interface IAttributeSet : IJavaObject
     {
+        int AttributeCount { get; }
+
+        string GetAttributeName(int index);
+
+        string GetAttributeValue(int index);
+
+        /// <summary>The value of the named attribute, or null if the element does not have it.</summary>
+        string GetAttributeValue(string namespaceURI, string name);
+
+        int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue);
     }
 }

@@ -1,0 +1,154 @@
+// Stand-in for Mono.Android's Android.Content.Res.Resources: the app's resources by id, the display
+// metrics and the configuration. Ids resolve through the generated Resource classes; values are the
+// ones the runtime loaded from the app's resource files (a missing one throws NotFoundException).
+using System;
+using System.Globalization;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Content.Res
+{
+    [Register("android/content/res/Resources", DoNotGenerateAcw = true)]
+    public class Resources : Java.Lang.Object
+    {
+        readonly Configuration configuration;
+
+        internal Resources()
+        {
+            configuration = Configuration.ForHost();
+            DisplayMetrics = DisplayMetrics.ForHost();
+        }
+
+        protected Resources(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>The resources of the application (what Context.Resources answers).</summary>
+        internal static Resources App { get; } = new Resources();
+
+        public virtual DisplayMetrics DisplayMetrics { get; }
+
+        public virtual Configuration Configuration => configuration;
+
+        public virtual void UpdateConfiguration(Configuration config, DisplayMetrics metrics)
+        {
+            if (config != null)
+                configuration.UpdateFrom(config);
+            if (metrics != null && !ReferenceEquals(metrics, DisplayMetrics))
+                DisplayMetrics.SetTo(metrics);
+        }
+
+        public virtual int GetIdentifier(string name, string defType, string defPackage)
+        {
+            return ResourceTable.GetIdentifier(name, defType, defPackage);
+        }
+
+        public virtual string GetResourceName(int resid)
+        {
+            return ResourceTable.GetName(resid) ?? throw NotFound(resid);
+        }
+
+        T Value<T>(int id, string kind)
+        {
+            if (ResourceTable.TryGetValue(id, out var value) && value is T typed)
+                return typed;
+            throw NotFound(id, kind);
+        }
+
+        static NotFoundException NotFound(int id, string kind = null)
+        {
+            return new NotFoundException((kind == null ? "Unable to find resource ID #0x" : kind + " resource ID #0x") + id.ToString("x", CultureInfo.InvariantCulture));
+        }
+
+        public virtual string GetString(int id) => Value<string>(id, "String");
+
+        public string GetString(int id, params Java.Lang.Object[] formatArgs)
+        {
+            var args = new object[formatArgs?.Length ?? 0];
+            for (int i = 0; i < args.Length; i++)
+                args[i] = formatArgs[i]?.ToString();
+            return JavaFormat(GetString(id), args);
+        }
+
+        public virtual string[] GetStringArray(int id) => Value<string[]>(id, "Array");
+
+        public virtual bool GetBoolean(int id) => Value<bool>(id, "Boolean");
+
+        public virtual int GetInteger(int id) => Value<int>(id, "Integer");
+
+        /// <summary>A dimension in pixels (dimensions are stored in pixels for this display).</summary>
+        public virtual float GetDimension(int id) => Value<float>(id, "Dimension");
+
+        public virtual int GetDimensionPixelSize(int id)
+        {
+            var pixels = GetDimension(id);
+            var size = (int)(pixels + (pixels >= 0 ? 0.5f : -0.5f));
+            return size != 0 ? size : pixels == 0 ? 0 : pixels > 0 ? 1 : -1;
+        }
+
+        public virtual int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
+
+        public virtual ColorStateList GetColorStateList(int id)
+        {
+            if (ResourceTable.TryGetValue(id, out var value))
+            {
+                if (value is ColorStateList list)
+                    return list;
+                if (value is int color)
+                    return ColorStateList.ValueOf(color);
+            }
+            throw NotFound(id, "Color");
+        }
+
+        /// <summary>Formats with Java's %s/%d/%1$s placeholders.</summary>
+        internal static string JavaFormat(string format, object[] args)
+        {
+            var builder = new System.Text.StringBuilder();
+            int next = 0;
+            for (int i = 0; i < format.Length; i++)
+            {
+                var c = format[i];
+                if (c != '%' || i + 1 >= format.Length)
+                {
+                    builder.Append(c);
+                    continue;
+                }
+                if (format[i + 1] == '%')
+                {
+                    builder.Append('%');
+                    i++;
+                    continue;
+                }
+                int j = i + 1;
+                int index = -1;
+                int start = j;
+                while (j < format.Length && char.IsDigit(format[j]))
+                    j++;
+                if (j < format.Length && format[j] == '$' && j > start)
+                {
+                    index = int.Parse(format.Substring(start, j - start), CultureInfo.InvariantCulture) - 1;
+                    j++;
+                }
+                else
+                    j = start;
+                while (j < format.Length && !char.IsLetter(format[j]))
+                    j++;
+                if (j >= format.Length)
+                {
+                    builder.Append(format, i, format.Length - i);
+                    break;
+                }
+                var argIndex = index >= 0 ? index : next++;
+                builder.Append(argIndex < args.Length ? Convert.ToString(args[argIndex], CultureInfo.InvariantCulture) : "null");
+                i = j;
+            }
+            return builder.ToString();
+        }
+
+        [Register("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
+        public class NotFoundException : Java.Lang.RuntimeException
+        {
+            public NotFoundException() { }
+            public NotFoundException(string name) : base(name) { }
+            protected NotFoundException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for Mono.Android's Java.Lang.String: a Java string peer holding a managed string.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    [Register("java/lang/String", DoNotGenerateAcw = true)]
+    public sealed class String : Object
+    {
+        readonly string value;
+
+        public String(string value)
+        {
+            this.value = value ?? string.Empty;
+        }
+
+        public int Length() => value.Length;
+
+        public override bool Equals(object obj) => obj is String s ? s.value == value : obj is string t && t == value;
+
+        public override int GetHashCode() => value.GetHashCode();
+
+        public override string ToString() => value;
+    }
+}

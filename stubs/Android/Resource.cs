@@ -1,0 +1,27 @@
+// Stand-in for Mono.Android's Android.Resource: the framework's ("android" package) resource ids
+// that the code uses, with the platform's values.
+namespace Android
+{
+    public sealed class Resource
+    {
+        public sealed class Animation
+        {
+            public const int FadeIn = 17432576;
+            public const int FadeOut = 17432577;
+        }
+
+        public sealed class Attribute
+        {
+            public const int ColumnWidth = 16843031;
+            public const int StateEnabled = 16842910;
+            public const int StatePressed = 16842919;
+        }
+
+        public sealed class Id
+        {
+            public const int Content = 16908290;
+            public const int Home = 16908332;
+            public const int List = 16908298;
+        }
+    }
+}
