@@ -1,14 +1,239 @@
-// Stand-in for Mono.Android's Android.App.Activity.
+// Stand-in for Mono.Android's Android.App.Activity: one screen of the app. It keeps its intent,
+// title, content, result and lifecycle state; the lifecycle methods are virtual with Android's
+// signatures so subclasses override them (the runtime calls them; the base versions record the
+// state). Work posted with RunOnUiThread runs on the main looper.
 using System;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
 using Android.Runtime;
+using Android.Views;
 
 namespace Android.App
 {
     [Register("android/app/Activity", DoNotGenerateAcw = true)]
-    public class Activity : Android.Views.ContextThemeWrapper
+    public class Activity : ContextThemeWrapper
     {
+        FragmentManager fragmentManager;
+        string title;
+
         public Activity() { }
 
         protected Activity(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>Where the activity is in its lifecycle.</summary>
+        internal enum LifecycleState { Initialized, Created, Started, Resumed, Paused, Stopped, Destroyed }
+
+        internal LifecycleState State { get; private set; }
+
+        /// <summary>The intent that started this activity (set by the runtime, or by SetIntent).</summary>
+        public Intent Intent { get; set; }
+
+        public Application Application => Application.Context as Application;
+
+        public string Title
+        {
+            get => title;
+            set => SetTitle(value);
+        }
+
+        public virtual bool IsFinishing { get; private set; }
+
+        public virtual bool IsDestroyed => State == LifecycleState.Destroyed;
+
+        public virtual FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(this));
+
+        /// <summary>The layout set as content (to be inflated by the runtime), or 0.</summary>
+        internal int ContentLayoutId { get; private set; }
+
+        /// <summary>The content view, once set or inflated.</summary>
+        internal View ContentView { get; set; }
+
+        internal Result ResultCode { get; private set; } = Result.Canceled;
+
+        internal Intent ResultData { get; private set; }
+
+        /// <summary>The animations asked for by OverridePendingTransition (0: the default).</summary>
+        internal int PendingEnterAnimation { get; private set; }
+
+        internal int PendingExitAnimation { get; private set; }
+
+        /// <summary>Set by InvalidateOptionsMenu until the runtime rebuilds the menu.</summary>
+        internal bool OptionsMenuInvalidated { get; set; }
+
+        internal bool EnterTransitionPostponed { get; private set; }
+
+        public void SetTitle(string value)
+        {
+            title = value;
+            OnTitleChanged(value);
+        }
+
+        public void SetTitle(int titleId)
+        {
+            SetTitle(GetString(titleId));
+        }
+
+        protected virtual void OnTitleChanged(string newTitle)
+        {
+        }
+
+        public virtual void SetContentView(int layoutResID)
+        {
+            ContentLayoutId = layoutResID;
+            ContentView = null;
+        }
+
+        public virtual void SetContentView(View view)
+        {
+            ContentView = view;
+            ContentLayoutId = 0;
+        }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+            State = LifecycleState.Created;
+        }
+
+        protected virtual void OnPostCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnStart()
+        {
+            State = LifecycleState.Started;
+        }
+
+        protected virtual void OnRestart()
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+            State = LifecycleState.Resumed;
+        }
+
+        protected virtual void OnPostResume()
+        {
+        }
+
+        protected virtual void OnPause()
+        {
+            State = LifecycleState.Paused;
+        }
+
+        protected virtual void OnStop()
+        {
+            State = LifecycleState.Stopped;
+        }
+
+        protected virtual void OnDestroy()
+        {
+            State = LifecycleState.Destroyed;
+        }
+
+        protected virtual void OnNewIntent(Intent intent)
+        {
+        }
+
+        protected virtual void OnSaveInstanceState(Bundle outState)
+        {
+        }
+
+        protected virtual void OnRestoreInstanceState(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        public virtual void OnActivityReenter(int resultCode, Intent data)
+        {
+        }
+
+        public virtual void OnConfigurationChanged(Configuration newConfig)
+        {
+        }
+
+        public virtual void OnLowMemory()
+        {
+        }
+
+        /// <summary>The back key: pops the fragment back stack, or finishes the activity.</summary>
+        public virtual void OnBackPressed()
+        {
+            if (fragmentManager != null && fragmentManager.PopBackStackImmediate())
+                return;
+            Finish();
+        }
+
+        public virtual void Finish()
+        {
+            IsFinishing = true;
+        }
+
+        public void SetResult(Result resultCode)
+        {
+            ResultCode = resultCode;
+            ResultData = null;
+        }
+
+        public void SetResult(Result resultCode, Intent data)
+        {
+            ResultCode = resultCode;
+            ResultData = data;
+        }
+
+        public override void StartActivity(Intent intent)
+        {
+            StartActivityForResult(intent, -1);
+        }
+
+        public virtual void StartActivityForResult(Intent intent, int requestCode)
+        {
+            if (intent == null)
+                throw new ArgumentNullException(nameof(intent));
+            ActivityStarts.Request(this, intent, requestCode);
+        }
+
+        /// <summary>Runs the action now on the UI thread, or posts it to the main looper from another thread.</summary>
+        public void RunOnUiThread(Action action)
+        {
+            if (action == null)
+                throw new ArgumentNullException(nameof(action));
+            if (Looper.MainLooper.IsCurrentThread)
+                action();
+            else
+                new Handler(Looper.MainLooper).Post(action);
+        }
+
+        public void RunOnUiThread(Java.Lang.IRunnable action)
+        {
+            if (action == null)
+                throw new ArgumentNullException(nameof(action));
+            RunOnUiThread(action.Run);
+        }
+
+        public virtual void OverridePendingTransition(int enterAnim, int exitAnim)
+        {
+            PendingEnterAnimation = enterAnim;
+            PendingExitAnimation = exitAnim;
+        }
+
+        public virtual void InvalidateOptionsMenu()
+        {
+            OptionsMenuInvalidated = true;
+        }
+
+        public virtual void PostponeEnterTransition()
+        {
+            EnterTransitionPostponed = true;
+        }
+
+        public virtual void StartPostponedEnterTransition()
+        {
+            EnterTransitionPostponed = false;
+        }
     }
 }

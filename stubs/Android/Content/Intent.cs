@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Content.Intent: a description of an operation to start
-// (action, data, MIME type, categories, target component) with its extras.
+// (action, data, MIME type, categories, target activity class) with its extras.
 using System;
 using System.Collections.Generic;
 using Android.OS;
@@ -42,7 +42,6 @@ namespace Android.Content
             if (type == null)
                 throw new ArgumentNullException(nameof(type));
             ComponentType = type;
-            Component = new ComponentName(packageContext?.PackageName ?? Android.App.Application.Context.PackageName, type.FullName);
         }
 
         public Intent(Intent o)
@@ -50,7 +49,6 @@ namespace Android.Content
             Action = o.Action;
             Data = o.Data;
             Type = o.Type;
-            Component = o.Component;
             ComponentType = o.ComponentType;
             Flags = o.Flags;
             categories.AddRange(o.categories);
@@ -65,8 +63,6 @@ namespace Android.Content
         public Android.Net.Uri Data { get; private set; }
 
         public string Type { get; private set; }
-
-        public ComponentName Component { get; private set; }
 
         /// <summary>The managed class of the target component, for intents made with (Context, Type).</summary>
         internal Type ComponentType { get; private set; }
@@ -97,13 +93,6 @@ namespace Android.Content
         {
             Type = type;
             Data = null;
-            return this;
-        }
-
-        public Intent SetComponent(ComponentName component)
-        {
-            Component = component;
-            ComponentType = null;
             return this;
         }
 
@@ -175,7 +164,7 @@ namespace Android.Content
             if (categories.Count > 0) parts.Add("cat=[" + string.Join(",", categories) + "]");
             if (Data != null) parts.Add("dat=" + Data);
             if (Type != null) parts.Add("typ=" + Type);
-            if (Component != null) parts.Add("cmp=" + Component.FlattenToShortString());
+            if (ComponentType != null) parts.Add("cmp=" + ComponentType.FullName);
             if (extras != null) parts.Add("(has extras)");
             return "Intent { " + string.Join(" ", parts) + " }";
         }
@@ -189,30 +178,6 @@ namespace Android.Content
         SingleTop = 536870912,
         NoHistory = 1073741824,
         ClearTask = 32768,
-    }
-
-    [Register("android/content/ComponentName", DoNotGenerateAcw = true)]
-    public sealed class ComponentName : Java.Lang.Object
-    {
-        public ComponentName(string pkg, string cls)
-        {
-            PackageName = pkg ?? throw new ArgumentNullException(nameof(pkg));
-            ClassName = cls ?? throw new ArgumentNullException(nameof(cls));
-        }
-
-        public ComponentName(Context pkg, Type cls) : this(pkg.PackageName, cls.FullName) { }
-
-        public string PackageName { get; }
-
-        public string ClassName { get; }
-
-        public string FlattenToShortString() => PackageName + "/" + ClassName;
-
-        public override bool Equals(object obj) => obj is ComponentName other && other.PackageName == PackageName && other.ClassName == ClassName;
-
-        public override int GetHashCode() => FlattenToShortString().GetHashCode();
-
-        public override string ToString() => "ComponentInfo{" + FlattenToShortString() + "}";
     }
 
     [Register("android/content/ActivityNotFoundException", DoNotGenerateAcw = true)]

@@ -1,0 +1,174 @@
+// Stand-in for Mono.Android's Android.App.Fragment: a part of an activity's screen with its own
+// lifecycle. It keeps its host, container id, tag, arguments, view and flags; the lifecycle methods
+// are virtual with Android's signatures (the runtime calls them; the base versions record state).
+using System;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+    [Register("android/app/Fragment", DoNotGenerateAcw = true)]
+    public class Fragment : Java.Lang.Object
+    {
+        FragmentManager childFragmentManager;
+        Bundle arguments;
+
+        public Fragment() { }
+
+        protected Fragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>The activity this fragment is attached to (its manager's host), or null.</summary>
+        public Activity Activity => FragmentManager?.Host;
+
+        public Context Context => Activity;
+
+        public FragmentManager FragmentManager { get; private set; }
+
+        public FragmentManager ChildFragmentManager
+        {
+            get
+            {
+                if (Activity == null)
+                    throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to Activity");
+                return childFragmentManager ?? (childFragmentManager = new FragmentManager(Activity, this));
+            }
+        }
+
+        public Fragment ParentFragment => FragmentManager?.Parent;
+
+        /// <summary>The container view id this fragment was added to (0 if none).</summary>
+        public int Id { get; private set; }
+
+        public string Tag { get; private set; }
+
+        public Bundle Arguments
+        {
+            get => arguments;
+            set
+            {
+                if (FragmentManager != null)
+                    throw new Java.Lang.IllegalStateException("Fragment already active");
+                arguments = value;
+            }
+        }
+
+        public bool IsAdded => FragmentManager != null;
+
+        public bool IsDetached { get; internal set; }
+
+        public bool IsHidden { get; internal set; }
+
+        public bool IsVisible => IsAdded && !IsHidden && !IsDetached && View != null;
+
+        public bool HasOptionsMenu { get; set; }
+
+        public bool RetainInstance { get; set; }
+
+        public virtual bool UserVisibleHint { get; set; } = true;
+
+        /// <summary>The view made by OnCreateView (set by the runtime), or null.</summary>
+        public virtual View View { get; internal set; }
+
+        public Resources Resources
+        {
+            get
+            {
+                if (Activity == null)
+                    throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to Activity");
+                return Activity.Resources;
+            }
+        }
+
+        internal void AttachTo(FragmentManager manager, int containerId, string tag)
+        {
+            FragmentManager = manager;
+            Id = containerId;
+            if (tag != null)
+                Tag = tag;
+        }
+
+        internal void DetachFromManager()
+        {
+            FragmentManager = null;
+        }
+
+        public string GetString(int resId) => Resources.GetString(resId);
+
+        public void StartActivity(Intent intent)
+        {
+            StartActivityForResult(intent, -1);
+        }
+
+        public void StartActivityForResult(Intent intent, int requestCode)
+        {
+            if (Activity == null)
+                throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to Activity");
+            ActivityStarts.Request(Activity, intent, requestCode);
+        }
+
+        public virtual void OnAttach(Activity activity)
+        {
+        }
+
+        public virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState)
+        {
+        }
+
+        public virtual void OnActivityCreated(Bundle savedInstanceState)
+        {
+        }
+
+        public virtual void OnStart()
+        {
+        }
+
+        public virtual void OnResume()
+        {
+        }
+
+        public virtual void OnPause()
+        {
+        }
+
+        public virtual void OnStop()
+        {
+        }
+
+        public virtual void OnDestroyView()
+        {
+        }
+
+        public virtual void OnDestroy()
+        {
+        }
+
+        public virtual void OnDetach()
+        {
+        }
+
+        public virtual void OnSaveInstanceState(Bundle outState)
+        {
+        }
+
+        public virtual void OnConfigurationChanged(Configuration newConfig)
+        {
+        }
+
+        public virtual void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        public virtual void OnLowMemory()
+        {
+        }
+
+        public override string ToString() => GetType().Name + "{" + (Id != 0 ? "id=0x" + Id.ToString("x") : string.Empty) + (Tag != null ? " " + Tag : string.Empty) + "}";
+    }
+}

@@ -1,0 +1,272 @@
+// Stand-in for Mono.Android's Android.App.FragmentManager, FragmentTransaction and FragmentTransit:
+// the fragments an activity holds in its containers and the back stack of committed transactions.
+// A commit runs on the main looper (or at once through ExecutePendingTransactions); popping the back
+// stack undoes the transaction. The runtime drives the fragments' own lifecycle.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.App
+{
+    [Register("android/app/FragmentManager", DoNotGenerateAcw = true)]
+    public class FragmentManager : Java.Lang.Object
+    {
+        readonly List<Fragment> added = new List<Fragment>();
+        readonly List<FragmentTransaction> backStack = new List<FragmentTransaction>();
+        readonly List<FragmentTransaction> pending = new List<FragmentTransaction>();
+        int nextIndex;
+
+        internal FragmentManager(Activity host, Fragment parent = null)
+        {
+            Host = host;
+            Parent = parent;
+        }
+
+        protected FragmentManager(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        internal Activity Host { get; }
+
+        internal Fragment Parent { get; }
+
+        /// <summary>The fragments now added, in the order they were added.</summary>
+        internal IReadOnlyList<Fragment> Added => added.ToArray();
+
+        /// <summary>Raised after a transaction (or a pop) changed the added fragments.</summary>
+        internal event EventHandler Changed;
+
+        public virtual int BackStackEntryCount => backStack.Count;
+
+        public virtual FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+
+        public virtual Fragment FindFragmentById(int id)
+        {
+            for (int i = added.Count - 1; i >= 0; i--)
+                if (added[i].Id == id)
+                    return added[i];
+            return null;
+        }
+
+        public virtual Fragment FindFragmentByTag(string tag)
+        {
+            if (tag == null)
+                return null;
+            for (int i = added.Count - 1; i >= 0; i--)
+                if (added[i].Tag == tag)
+                    return added[i];
+            return null;
+        }
+
+        internal int Enqueue(FragmentTransaction transaction)
+        {
+            int index = transaction.AddsToBackStack ? nextIndex++ : -1;
+            lock (pending)
+                pending.Add(transaction);
+            new Handler(Looper.MainLooper).Post(() => ExecutePendingTransactions());
+            return index;
+        }
+
+        public virtual bool ExecutePendingTransactions()
+        {
+            FragmentTransaction[] toRun;
+            lock (pending)
+            {
+                toRun = pending.ToArray();
+                pending.Clear();
+            }
+            foreach (var transaction in toRun)
+            {
+                transaction.Run(false);
+                if (transaction.AddsToBackStack)
+                    backStack.Add(transaction);
+            }
+            if (toRun.Length > 0)
+                Changed?.Invoke(this, EventArgs.Empty);
+            return toRun.Length > 0;
+        }
+
+        public virtual void PopBackStack()
+        {
+            new Handler(Looper.MainLooper).Post(() => PopBackStackImmediate());
+        }
+
+        /// <summary>Undoes the last transaction on the back stack; false if the stack is empty.</summary>
+        public virtual bool PopBackStackImmediate()
+        {
+            ExecutePendingTransactions();
+            if (backStack.Count == 0)
+                return false;
+            var last = backStack[backStack.Count - 1];
+            backStack.RemoveAt(backStack.Count - 1);
+            last.Run(true);
+            Changed?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+
+        internal void AddFragment(Fragment fragment, int containerId, string tag)
+        {
+            if (fragment.FragmentManager != null && fragment.FragmentManager != this)
+                throw new Java.Lang.IllegalStateException("Fragment already added: " + fragment);
+            if (!added.Contains(fragment))
+                added.Add(fragment);
+            fragment.AttachTo(this, containerId, tag);
+        }
+
+        internal void RemoveFragment(Fragment fragment)
+        {
+            if (added.Remove(fragment))
+                fragment.DetachFromManager();
+        }
+
+        internal IList<Fragment> InContainer(int containerId) => added.Where(f => f.Id == containerId).ToList();
+    }
+
+    [Register("android/app/FragmentTransaction", DoNotGenerateAcw = true)]
+    public class FragmentTransaction : Java.Lang.Object
+    {
+        enum OpKind { Add, Replace, Remove, Attach, Detach, Show, Hide }
+
+        sealed class Op
+        {
+            public OpKind Kind;
+            public int ContainerId;
+            public Fragment Fragment;
+            public string Tag;
+            public IList<Fragment> Replaced;
+        }
+
+        readonly FragmentManager manager;
+        readonly List<Op> ops = new List<Op>();
+        bool committed;
+
+        internal FragmentTransaction(FragmentManager manager)
+        {
+            this.manager = manager;
+        }
+
+        protected FragmentTransaction(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        internal bool AddsToBackStack { get; private set; }
+
+        internal string Name { get; private set; }
+
+        internal FragmentTransit Transition { get; private set; }
+
+        FragmentTransaction Do(OpKind kind, int containerId, Fragment fragment, string tag)
+        {
+            if (fragment == null)
+                throw new ArgumentNullException(nameof(fragment));
+            ops.Add(new Op { Kind = kind, ContainerId = containerId, Fragment = fragment, Tag = tag });
+            return this;
+        }
+
+        public virtual FragmentTransaction Add(int containerViewId, Fragment fragment) => Do(OpKind.Add, containerViewId, fragment, null);
+
+        public virtual FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => Do(OpKind.Add, containerViewId, fragment, tag);
+
+        public virtual FragmentTransaction Add(Fragment fragment, string tag) => Do(OpKind.Add, 0, fragment, tag);
+
+        public virtual FragmentTransaction Replace(int containerViewId, Fragment fragment) => Do(OpKind.Replace, containerViewId, fragment, null);
+
+        public virtual FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => Do(OpKind.Replace, containerViewId, fragment, tag);
+
+        public virtual FragmentTransaction Remove(Fragment fragment) => Do(OpKind.Remove, 0, fragment, null);
+
+        public virtual FragmentTransaction Attach(Fragment fragment) => Do(OpKind.Attach, 0, fragment, null);
+
+        public virtual FragmentTransaction Detach(Fragment fragment) => Do(OpKind.Detach, 0, fragment, null);
+
+        public virtual FragmentTransaction Show(Fragment fragment) => Do(OpKind.Show, 0, fragment, null);
+
+        public virtual FragmentTransaction Hide(Fragment fragment) => Do(OpKind.Hide, 0, fragment, null);
+
+        public virtual FragmentTransaction AddToBackStack(string name)
+        {
+            AddsToBackStack = true;
+            Name = name;
+            return this;
+        }
+
+        public virtual FragmentTransaction SetTransition(FragmentTransit transit)
+        {
+            Transition = transit;
+            return this;
+        }
+
+        public virtual int Commit() => CommitInternal();
+
+        public virtual int CommitAllowingStateLoss() => CommitInternal();
+
+        int CommitInternal()
+        {
+            if (committed)
+                throw new Java.Lang.IllegalStateException("commit already called");
+            committed = true;
+            return manager.Enqueue(this);
+        }
+
+        /// <summary>Applies the operations, or undoes them in reverse order.</summary>
+        internal void Run(bool undo)
+        {
+            if (!undo)
+            {
+                foreach (var op in ops)
+                {
+                    switch (op.Kind)
+                    {
+                        case OpKind.Add:
+                            manager.AddFragment(op.Fragment, op.ContainerId, op.Tag);
+                            break;
+                        case OpKind.Replace:
+                            op.Replaced = manager.InContainer(op.ContainerId).Where(f => f != op.Fragment).ToList();
+                            foreach (var old in op.Replaced)
+                                manager.RemoveFragment(old);
+                            manager.AddFragment(op.Fragment, op.ContainerId, op.Tag);
+                            break;
+                        case OpKind.Remove:
+                            op.ContainerId = op.Fragment.Id;
+                            op.Tag = op.Fragment.Tag;
+                            manager.RemoveFragment(op.Fragment);
+                            break;
+                        case OpKind.Attach: op.Fragment.IsDetached = false; break;
+                        case OpKind.Detach: op.Fragment.IsDetached = true; break;
+                        case OpKind.Show: op.Fragment.IsHidden = false; break;
+                        case OpKind.Hide: op.Fragment.IsHidden = true; break;
+                    }
+                }
+                return;
+            }
+            for (int i = ops.Count - 1; i >= 0; i--)
+            {
+                var op = ops[i];
+                switch (op.Kind)
+                {
+                    case OpKind.Add:
+                        manager.RemoveFragment(op.Fragment);
+                        break;
+                    case OpKind.Replace:
+                        manager.RemoveFragment(op.Fragment);
+                        foreach (var old in op.Replaced ?? new List<Fragment>())
+                            manager.AddFragment(old, op.ContainerId, old.Tag);
+                        break;
+                    case OpKind.Remove:
+                        manager.AddFragment(op.Fragment, op.ContainerId, op.Tag);
+                        break;
+                    case OpKind.Attach: op.Fragment.IsDetached = true; break;
+                    case OpKind.Detach: op.Fragment.IsDetached = false; break;
+                    case OpKind.Show: op.Fragment.IsHidden = true; break;
+                    case OpKind.Hide: op.Fragment.IsHidden = false; break;
+                }
+            }
+        }
+    }
+
+    public enum FragmentTransit
+    {
+        None = 0,
+        FragmentOpen = 4097,
+        FragmentFade = 4099,
+        FragmentClose = 8194,
+    }
+}
