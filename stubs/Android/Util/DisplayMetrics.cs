@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Android.Util.DisplayMetrics: the size and density of the display.
-// ForHost is the display this host poses as: 720x1280 pixels at density 2 (xhdpi, 320 dpi).
+// ForHost is the display this host poses as: 1080x1920 pixels at density 3 (xxhdpi, 480 dpi), the
+// same screen as Android.Views.Display.
 using Android.Runtime;
 
 namespace Android.Util
@@ -15,13 +16,13 @@ namespace Android.Util
         {
             var metrics = new DisplayMetrics
             {
-                WidthPixels = 720,
-                HeightPixels = 1280,
-                Density = 2f,
-                ScaledDensity = 2f,
-                DensityDpi = 320,
-                Xdpi = 320f,
-                Ydpi = 320f,
+                WidthPixels = 1080,
+                HeightPixels = 1920,
+                Density = 3f,
+                ScaledDensity = 3f,
+                DensityDpi = 480,
+                Xdpi = 480f,
+                Ydpi = 480f,
             };
             return metrics;
         }

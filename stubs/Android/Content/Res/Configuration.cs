@@ -17,7 +17,7 @@ namespace Android.Content.Res
             SetTo(o);
         }
 
-        /// <summary>This host's configuration: the current culture, portrait, 360x640 dp (720x1280 at density 2).</summary>
+        /// <summary>This host's configuration: the current culture, portrait, 360x640 dp (1080x1920 at density 3).</summary>
         internal static Configuration ForHost()
         {
             return new Configuration
