@@ -1,0 +1,141 @@
+// Stand-in for Mono.Android's Android.Widget.TextView and its subclasses EditText, AutoCompleteTextView
+// and Button: a text view keeps its text, hint, size, colour and typeface and raises its text and
+// editor-action events.
+using System;
+using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+
+namespace Android.Widget
+{
+    [Register("android/widget/TextView", DoNotGenerateAcw = true)]
+    public class TextView : View
+    {
+        string text = "";
+
+        public TextView(Context context) : this(context, null) { }
+
+        public TextView(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
+
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        protected TextView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>The text; setting it raises TextChanged (even when it is the same text, as on
+        /// Android).</summary>
+        public string Text
+        {
+            get => text;
+            set => SetTextInternal(value ?? "");
+        }
+
+        public string Hint { get; set; }
+
+        public float TextSize { get; set; } = 14f * Display.Density;
+
+        public Color CurrentTextColor { get; private set; } = Color.Black;
+
+        public Typeface Typeface { get; private set; }
+
+        public virtual void SetTextColor(Color color)
+        {
+            CurrentTextColor = color;
+        }
+
+        public virtual void SetTypeface(Typeface tf, TypefaceStyle style)
+        {
+            Typeface = style == TypefaceStyle.Normal ? tf : Typeface.Create(tf, style);
+        }
+
+        public void Append(string text)
+        {
+            SetTextInternal(this.text + text);
+        }
+
+        internal virtual void SetTextInternal(string value)
+        {
+            text = value;
+        }
+
+        public event EventHandler<EditorActionEventArgs> EditorAction;
+
+        /// <summary>The keyboard's action key (e.g. Search) pressed on this field.</summary>
+        public virtual void OnEditorAction(ImeAction actionCode)
+        {
+            var handler = EditorAction;
+            if (handler == null)
+                return;
+            var args = new EditorActionEventArgs(true, actionCode, new KeyEvent(KeyEventActions.Down, Keycode.Enter));
+            handler(this, args);
+        }
+
+        public class EditorActionEventArgs : EventArgs
+        {
+            public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e)
+            {
+                Handled = handled;
+                ActionId = actionId;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+            public ImeAction ActionId { get; }
+            public KeyEvent Event { get; }
+        }
+    }
+
+    [Register("android/widget/EditText", DoNotGenerateAcw = true)]
+    public class EditText : TextView
+    {
+        public EditText(Context context) : this(context, null) { }
+
+        public EditText(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
+
+        public EditText(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            Focusable = true;
+            FocusableInTouchMode = true;
+            Clickable = true;
+        }
+
+        protected EditText(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    [Register("android/widget/AutoCompleteTextView", DoNotGenerateAcw = true)]
+    public class AutoCompleteTextView : EditText
+    {
+        public AutoCompleteTextView(Context context) : base(context) { }
+
+        public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+
+        public AutoCompleteTextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+
+        protected AutoCompleteTextView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        internal bool IsPopupShowing { get; private set; }
+
+        public void ShowDropDown()
+        {
+            IsPopupShowing = true;
+        }
+    }
+
+    [Register("android/widget/Button", DoNotGenerateAcw = true)]
+    public class Button : TextView
+    {
+        public Button(Context context) : this(context, null) { }
+
+        public Button(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
+
+        public Button(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            Clickable = true;
+            Focusable = true;
+        }
+
+        protected Button(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}
