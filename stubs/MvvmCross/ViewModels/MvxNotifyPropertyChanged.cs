@@ -5,7 +5,7 @@ using System;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using Cirrious.CrossCore.Core;
-using Cirrious.CrossCore.Exceptions;
+using Cirrious.MvvmCross.ExtensionMethods;
 
 namespace Cirrious.MvvmCross.ViewModels
 {
@@ -27,7 +27,7 @@ namespace Cirrious.MvvmCross.ViewModels
 
         public void RaisePropertyChanged<T>(Expression<Func<T>> property)
         {
-            RaisePropertyChanged(GetPropertyName(property));
+            RaisePropertyChanged(this.GetPropertyNameFromExpression(property));
         }
 
         public void RaisePropertyChanged(string whichProperty)
@@ -41,18 +41,6 @@ namespace Cirrious.MvvmCross.ViewModels
                 InvokeOnMainThread(() => PropertyChanged?.Invoke(this, changedArgs));
             else
                 PropertyChanged?.Invoke(this, changedArgs);
-        }
-
-        // () => Prop or () => this.Prop gives "Prop".
-        private static string GetPropertyName<T>(Expression<Func<T>> property)
-        {
-            var body = property.Body;
-            if (body is UnaryExpression unary && unary.NodeType == ExpressionType.Convert)
-                body = unary.Operand;
-            var member = body as MemberExpression;
-            if (member == null)
-                throw new MvxException("RaisePropertyChanged needs an expression like () => PropertyName, not {0}", property);
-            return member.Member.Name;
         }
     }
 }

@@ -12,9 +12,8 @@ using Cirrious.CrossCore;
 using Cirrious.CrossCore.Converters;
 using Cirrious.CrossCore.Exceptions;
 using Cirrious.CrossCore.Platform;
-using Cirrious.MvvmCross.Binding.BindingContext;
+using Cirrious.MvvmCross.Binding.Binders.TargetBindings;
 using Cirrious.MvvmCross.Binding.Bindings.Target;
-using Cirrious.MvvmCross.Binding.Bindings.Target.Construction;
 
 namespace Cirrious.MvvmCross.Binding.Bindings
 {
@@ -77,7 +76,7 @@ namespace Cirrious.MvvmCross.Binding.Bindings
             _mode = mode;
             _converter = converter;
             _converterParameter = converterParameter;
-            _targetBinding = CreateTargetBinding(target, targetName);
+            _targetBinding = MvxTargetBindingCreator.Create(target, targetName);
         }
 
         public object DataContext
@@ -89,34 +88,6 @@ namespace Cirrious.MvvmCross.Binding.Bindings
                 if (!_disposed)
                     Update();
             }
-        }
-
-        private static IMvxTargetBinding CreateTargetBinding(object target, string targetName)
-        {
-            if (target == null)
-                return null;
-            if (string.IsNullOrEmpty(targetName))
-            {
-                IMvxBindingNameLookup names;
-                targetName = Mvx.TryResolve(out names) ? names.DefaultFor(target.GetType()) : null;
-                if (targetName == null)
-                {
-                    MvxBindingTrace.Trace(MvxTraceLevel.Warning, "No default binding property for {0}", target.GetType().Name);
-                    return null;
-                }
-            }
-            IMvxTargetBindingFactoryRegistry registry;
-            IMvxTargetBinding binding;
-            if (Mvx.TryResolve(out registry) && registry.TryCreateBinding(target, targetName, out binding))
-                return binding;
-            var property = target.GetType().GetProperty(targetName, BindingFlags.Public | BindingFlags.Instance);
-            if (property != null && property.CanWrite)
-                return new MvxPropertyInfoTargetBinding(target, property);
-            var targetEvent = target.GetType().GetEvent(targetName, BindingFlags.Public | BindingFlags.Instance);
-            if (targetEvent != null)
-                return new MvxEventNameTargetBinding(target, targetEvent);
-            MvxBindingTrace.Trace(MvxTraceLevel.Warning, "No binding target {0} on {1}", targetName, target.GetType().Name);
-            return null;
         }
 
         private void Update()
