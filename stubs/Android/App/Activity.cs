@@ -1,7 +1,7 @@
 // Stand-in for Mono.Android's Android.App.Activity: one screen of the app. It keeps its intent,
-// title, content, result and lifecycle state; the lifecycle methods are virtual with Android's
-// signatures so subclasses override them (the runtime calls them; the base versions record the
-// state). Work posted with RunOnUiThread runs on the main looper.
+// title, window and content, result and lifecycle state; the lifecycle and menu methods are virtual
+// with Android's signatures so subclasses override them (the runtime calls them; the base versions
+// record the state). Work posted with RunOnUiThread runs on the main looper.
 using System;
 using Android.Content;
 using Android.Content.Res;
@@ -16,6 +16,8 @@ namespace Android.App
     {
         FragmentManager fragmentManager;
         string title;
+        Window window;
+        MenuInflater menuInflater;
 
         public Activity() { }
 
@@ -43,11 +45,22 @@ namespace Android.App
 
         public virtual FragmentManager FragmentManager => fragmentManager ?? (fragmentManager = new FragmentManager(this));
 
-        /// <summary>The layout set as content (to be inflated by the runtime), or 0.</summary>
+        public virtual Window Window => window ?? (window = new PhoneWindow(this));
+
+        public virtual IWindowManager WindowManager => WindowManagerImpl.Instance;
+
+        public virtual MenuInflater MenuInflater => menuInflater ?? (menuInflater = new MenuInflater(this));
+
+        public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
+
+        /// <summary>The layout set as content, or 0.</summary>
         internal int ContentLayoutId { get; private set; }
 
-        /// <summary>The content view, once set or inflated.</summary>
-        internal View ContentView { get; set; }
+        /// <summary>The content view (the inflated layout, or the view set).</summary>
+        internal View ContentView { get; private set; }
+
+        /// <summary>The action mode started by StartActionMode and not finished, or null.</summary>
+        internal ActionMode CurrentActionMode { get; private set; }
 
         internal Result ResultCode { get; private set; } = Result.Canceled;
 
@@ -78,16 +91,50 @@ namespace Android.App
         {
         }
 
+        /// <summary>The container of the content (android.R.id.content) inside the window's decor view.</summary>
+        ViewGroup ContentParent
+        {
+            get
+            {
+                var decor = (ViewGroup)Window.DecorView;
+                var parent = decor.FindViewById<ViewGroup>(Android.Resource.Id.Content);
+                if (parent == null)
+                {
+                    parent = new Android.Widget.FrameLayout(this) { Id = Android.Resource.Id.Content };
+                    decor.AddView(parent);
+                }
+                return parent;
+            }
+        }
+
+        /// <summary>Inflates the layout into the window's content area.</summary>
         public virtual void SetContentView(int layoutResID)
         {
+            var parent = ContentParent;
+            parent.RemoveAllViews();
             ContentLayoutId = layoutResID;
-            ContentView = null;
+            LayoutInflater.Inflate(layoutResID, parent, true);
+            ContentView = parent.ChildCount > 0 ? parent.GetChildAt(0) : null;
         }
 
         public virtual void SetContentView(View view)
         {
-            ContentView = view;
+            var parent = ContentParent;
+            parent.RemoveAllViews();
             ContentLayoutId = 0;
+            ContentView = view;
+            if (view != null)
+                parent.AddView(view);
+        }
+
+        public virtual View FindViewById(int id)
+        {
+            return Window.DecorView.FindViewById(id);
+        }
+
+        public T FindViewById<T>(int id) where T : View
+        {
+            return FindViewById(id) as T;
         }
 
         protected virtual void OnCreate(Bundle savedInstanceState)
@@ -158,6 +205,44 @@ namespace Android.App
 
         public virtual void OnLowMemory()
         {
+        }
+
+        public virtual bool OnCreateOptionsMenu(IMenu menu)
+        {
+            return true;
+        }
+
+        public virtual bool OnPrepareOptionsMenu(IMenu menu)
+        {
+            return true;
+        }
+
+        public virtual bool OnOptionsItemSelected(IMenuItem item)
+        {
+            return false;
+        }
+
+        /// <summary>A touch: the window's views get it first, then OnTouchEvent.</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent ev)
+        {
+            if (Window.DecorView.DispatchTouchEvent(ev))
+                return true;
+            return OnTouchEvent(ev);
+        }
+
+        public virtual bool OnTouchEvent(MotionEvent e)
+        {
+            return false;
+        }
+
+        /// <summary>Starts an action mode (its callback builds the menu); null if the callback declines.</summary>
+        public virtual ActionMode StartActionMode(ActionMode.ICallback callback)
+        {
+            var mode = new StandaloneActionMode(this, callback);
+            if (!mode.Start())
+                return null;
+            CurrentActionMode = mode;
+            return mode;
         }
 
         /// <summary>The back key: pops the fragment back stack, or finishes the activity.</summary>

@@ -17,6 +17,7 @@ namespace Android.App
 
         bool created;
         bool cancelable = true;
+        Window window;
 
         public Dialog(Context context) : this(context, 0) { }
 
@@ -49,6 +50,8 @@ namespace Android.App
         internal int ThemeResId { get; }
 
         public bool IsShowing { get; private set; }
+
+        public Window Window => window ?? (window = new PhoneWindow(Context));
 
         internal string TitleText { get; private set; }
 

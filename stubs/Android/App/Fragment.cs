@@ -117,6 +117,12 @@ namespace Android.App
         {
         }
 
+        /// <summary>Makes the fragment's view; the default has none.</summary>
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            return null;
+        }
+
         public virtual void OnViewCreated(View view, Bundle savedInstanceState)
         {
         }
@@ -167,6 +173,19 @@ namespace Android.App
 
         public virtual void OnLowMemory()
         {
+        }
+
+        public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+        {
+        }
+
+        public virtual void OnPrepareOptionsMenu(IMenu menu)
+        {
+        }
+
+        public virtual bool OnOptionsItemSelected(IMenuItem item)
+        {
+            return false;
         }
 
         public override string ToString() => GetType().Name + "{" + (Id != 0 ? "id=0x" + Id.ToString("x") : string.Empty) + (Tag != null ? " " + Tag : string.Empty) + "}";

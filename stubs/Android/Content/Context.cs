@@ -38,6 +38,8 @@ namespace Android.Content
 
         public virtual ApplicationInfo ApplicationInfo => PackageManager.AppPackage.ApplicationInfo;
 
+        public virtual ContentResolver ContentResolver => ContentResolver.App;
+
         /// <summary>The app's private files folder (DATA/files).</summary>
         public virtual Java.IO.File FilesDir => new Java.IO.File(HostStorage.Folder("files"));
 
@@ -130,6 +132,9 @@ namespace Android.Content
         static readonly Dictionary<string, Func<Context, Java.Lang.Object>> factories = new Dictionary<string, Func<Context, Java.Lang.Object>>
         {
             { Context.AccountService, context => Android.Accounts.AccountManager.Get(context) },
+            { Context.InputMethodService, context => Android.Views.InputMethods.InputMethodManager.Instance },
+            { Context.LayoutInflaterService, context => Android.Views.LayoutInflater.From(context) },
+            { Context.WindowService, context => Android.Views.WindowManagerImpl.Instance },
         };
 
         internal static void Register(string name, Func<Context, Java.Lang.Object> factory)

@@ -133,6 +133,10 @@ namespace Android.Content
 
         public Intent PutExtra(string name, Bundle value) { Extra.PutBundle(name, value); return this; }
 
+        public Intent PutExtra(string name, Java.IO.ISerializable value) { Extra.Put(name, value); return this; }
+
+        public Intent PutExtra(string name, IParcelable value) { Extra.Put(name, value); return this; }
+
         public Intent PutExtras(Bundle extras)
         {
             Extra.PutAll(extras);

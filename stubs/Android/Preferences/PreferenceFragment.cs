@@ -1,9 +1,13 @@
 // Stand-in for Mono.Android's Android.Preferences.PreferenceFragment: a fragment showing a
-// preference screen. The runtime inflates XML screens for AddPreferencesFromResource (Inflater).
+// preference screen in a list. The runtime inflates XML screens for AddPreferencesFromResource
+// (Inflater).
 using System;
 using Android.App;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
+using Android.Views;
+using Android.Widget;
 
 namespace Android.Preferences
 {
@@ -32,6 +36,15 @@ namespace Android.Preferences
             }
             while (screen.PreferenceCount > 0)
                 PreferenceScreen.AddPreference(screen.GetPreference(0));
+        }
+
+        /// <summary>The fragment's view: a frame holding the list (android.R.id.list) of the screen's rows.</summary>
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            var context = inflater?.Context ?? Activity;
+            var frame = new FrameLayout(context);
+            frame.AddView(new ListView(context) { Id = Android.Resource.Id.List });
+            return frame;
         }
 
         public Preference FindPreference(string key)

@@ -28,6 +28,8 @@ namespace Android.Preferences
 
         string dialogTitle;
 
+        public Android.Graphics.Drawables.Drawable DialogIcon { get; set; }
+
         protected override void OnClick()
         {
             ShowDialog(null);

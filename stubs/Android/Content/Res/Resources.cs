@@ -86,6 +86,33 @@ namespace Android.Content.Res
 
         public virtual int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
 
+        public virtual Android.Graphics.Color GetColor(int id)
+        {
+            if (ResourceTable.TryGetValue(id, out var value))
+            {
+                if (value is int argb)
+                    return new Android.Graphics.Color(argb);
+                if (value is Android.Graphics.Color color)
+                    return color;
+                if (value is ColorStateList list)
+                    return new Android.Graphics.Color(list.DefaultColor);
+            }
+            throw NotFound(id, "Color");
+        }
+
+        /// <summary>A drawable resource, or a color resource as a ColorDrawable.</summary>
+        public virtual Android.Graphics.Drawables.Drawable GetDrawable(int id)
+        {
+            if (ResourceTable.TryGetValue(id, out var value))
+            {
+                if (value is Android.Graphics.Drawables.Drawable drawable)
+                    return drawable;
+                if (value is int argb)
+                    return new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(argb));
+            }
+            throw NotFound(id, "Drawable");
+        }
+
         public virtual ColorStateList GetColorStateList(int id)
         {
             if (ResourceTable.TryGetValue(id, out var value))

@@ -137,6 +137,27 @@ namespace Android.Content.Res
             return id != 0 ? id : defValue;
         }
 
+        /// <summary>A "#color" as a ColorDrawable, or the drawable a "@drawable/name" names; null if neither.</summary>
+        public Android.Graphics.Drawables.Drawable GetDrawable(int index)
+        {
+            var raw = Raw(index);
+            if (raw == null)
+                return null;
+            if (raw.StartsWith("#", StringComparison.Ordinal))
+                return new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(GetColor(index, 0)));
+            var id = GetResourceId(index, 0);
+            if (id == 0)
+                return null;
+            try
+            {
+                return resources.GetDrawable(id);
+            }
+            catch (Resources.NotFoundException)
+            {
+                return null;
+            }
+        }
+
         public void Recycle()
         {
             if (recycled)

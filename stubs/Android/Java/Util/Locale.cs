@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Java.Util
 {
     [Register("java/util/Locale", DoNotGenerateAcw = true)]
-    public sealed class Locale : Java.Lang.Object
+    public sealed class Locale : Java.Lang.Object, Java.IO.ISerializable
     {
         public Locale(string language) : this(language, string.Empty) { }
 
