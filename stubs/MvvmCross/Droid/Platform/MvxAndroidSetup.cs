@@ -1,5 +1,6 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Droid.Platform.MvxAndroidSetup: the Android setup
-// sequence on top of MvxSetup (the app's Setup overrides its steps): Android globals, plugins from
+// sequence on top of MvxSetup (the app's Setup overrides its steps): Android globals, the
+// top-activity monitor, saved-state converter and view lookup, plugins from
 // "<plugin>.Droid", the app's presenter behind the view dispatcher, and in the last chance the
 // binding builder with the app's value converters (the app assembly's converters by class name
 // first), target factories and binding names. MvxAndroidSetupSingleton creates the app's Setup
@@ -13,6 +14,7 @@ using Android.Views;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Converters;
 using Cirrious.CrossCore.Droid;
+using Cirrious.CrossCore.Droid.Platform;
 using Cirrious.CrossCore.Exceptions;
 using Cirrious.CrossCore.IoC;
 using Cirrious.CrossCore.Platform;
@@ -54,6 +56,11 @@ namespace Cirrious.MvvmCross.Droid.Platform
         protected override void InitializePlatformServices()
         {
             Mvx.RegisterSingleton<IMvxAndroidGlobals>(this);
+            Mvx.RegisterSingleton<IMvxAndroidCurrentTopActivity>(new MvxAndroidLifetimeMonitor());
+            Mvx.RegisterSingleton<IMvxSavedStateConverter>(new MvxSavedStateConverter());
+            var viewsContainer = new MvxAndroidViewsContainer(ApplicationContext, new[] { ExecutableAssembly });
+            Mvx.RegisterSingleton<IMvxAndroidViewModelRequestTranslator>(viewsContainer);
+            Mvx.RegisterSingleton<IMvxAndroidViewModelLoader>(viewsContainer);
         }
 
         protected override IMvxPluginManager CreatePluginManager()

@@ -1,9 +1,10 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Droid.Views dispatching: the Android presenter
 // interface, the main-thread dispatcher (an action asked for on the main thread runs at once,
-// from another thread it is posted to the main thread's synchronization context) and the view
+// from another thread it is posted to the main looper) and the view
 // dispatcher, which hands requests and hints to the presenter on the main thread.
 using System;
-using System.Threading;
+using Android.App;
+using Android.OS;
 using Cirrious.CrossCore.Core;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Views;
@@ -16,23 +17,12 @@ namespace Cirrious.MvvmCross.Droid.Views
 
     public class MvxAndroidMainThreadDispatcher : MvxMainThreadDispatcher, IMvxMainThreadDispatcher
     {
-        private readonly Thread _mainThread;
-        private readonly SynchronizationContext _mainContext;
-
-        // Created on the main thread (by the setup), whose synchronization context receives the
-        // actions posted from other threads.
-        public MvxAndroidMainThreadDispatcher()
-        {
-            _mainThread = Thread.CurrentThread;
-            _mainContext = SynchronizationContext.Current;
-        }
-
         public bool RequestMainThreadAction(Action action)
         {
-            if (Thread.CurrentThread == _mainThread || _mainContext == null)
+            if (Looper.MainLooper.IsCurrentThread)
                 ExceptionMaskedAction(action);
             else
-                _mainContext.Post(state => ExceptionMaskedAction(action), null);
+                Application.SynchronizationContext.Post(state => ExceptionMaskedAction(action), null);
             return true;
         }
     }

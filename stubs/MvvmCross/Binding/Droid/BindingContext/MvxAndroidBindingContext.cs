@@ -1,0 +1,73 @@
+// Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding.Droid.BindingContext: the binding context
+// of an Android view owner, which also inflates layouts through the owner's layout inflater
+// (BindingInflate), and the BindingInflate extension on a binding context owner. Reading the
+// layouts' MvxBind attributes into bindings is not done here.
+using Android.Content;
+using Android.Views;
+using Cirrious.CrossCore.Exceptions;
+using Cirrious.MvvmCross.Binding.BindingContext;
+using Cirrious.MvvmCross.Binding.Droid.Views;
+
+namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
+{
+    public interface IMvxLayoutInflaterHolder
+    {
+        IMvxLayoutInflater LayoutInflater { get; set; }
+    }
+
+    public interface IMvxAndroidBindingContext : IMvxBindingContext, IMvxLayoutInflaterHolder
+    {
+        View BindingInflate(int resourceId, ViewGroup viewGroup);
+        View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot);
+    }
+
+    public class MvxAndroidBindingContext : MvxBindingContext, IMvxAndroidBindingContext
+    {
+        private readonly Context _droidContext;
+
+        public MvxAndroidBindingContext(Context droidContext, IMvxLayoutInflater layoutInflater, object source = null)
+            : base(source)
+        {
+            _droidContext = droidContext;
+            LayoutInflater = layoutInflater;
+        }
+
+        public IMvxLayoutInflater LayoutInflater { get; set; }
+
+        public View BindingInflate(int resourceId, ViewGroup viewGroup)
+        {
+            return BindingInflate(resourceId, viewGroup, viewGroup != null);
+        }
+
+        public virtual View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot)
+        {
+            var inflater = LayoutInflater != null ? LayoutInflater.LayoutInflater : null;
+            if (inflater == null && _droidContext != null)
+                inflater = Android.Views.LayoutInflater.From(_droidContext);
+            if (inflater == null)
+                throw new MvxException("No layout inflater to inflate layout {0}", resourceId);
+            return inflater.Inflate(resourceId, viewGroup, attachToRoot);
+        }
+    }
+
+    public static class MvxBindingContextOwnerExtensions
+    {
+        public static View BindingInflate(this IMvxBindingContextOwner owner, int resourceId, ViewGroup viewGroup)
+        {
+            return owner.AndroidBindingContext().BindingInflate(resourceId, viewGroup);
+        }
+
+        public static View BindingInflate(this IMvxBindingContextOwner owner, int resourceId, ViewGroup viewGroup, bool attachToRoot)
+        {
+            return owner.AndroidBindingContext().BindingInflate(resourceId, viewGroup, attachToRoot);
+        }
+
+        private static IMvxAndroidBindingContext AndroidBindingContext(this IMvxBindingContextOwner owner)
+        {
+            var context = owner.BindingContext as IMvxAndroidBindingContext;
+            if (context == null)
+                throw new MvxException("{0} has no Android binding context to inflate with", owner.GetType().Name);
+            return context;
+        }
+    }
+}
