@@ -61,5 +61,8 @@ namespace Java.Lang
 
         public override string ToString() => GetType().FullName;
 
+        /// <summary>A .NET string where a Java object is expected becomes a java.lang.String.</summary>
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+
     }
 }
