@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Java.Lang.Class, ClassLoader and Boolean. Without a Java VM a Class
+// Stand-in for Mono.Android's Java.Lang.Class and ClassLoader. Without a Java VM a Class
 // is made from a managed type (Class.FromType), one per type, named by the type's JNI name.
 using System;
 using System.Collections.Concurrent;
@@ -38,11 +38,5 @@ namespace Java.Lang
     public abstract class ClassLoader : Object
     {
         protected ClassLoader(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
-    }
-
-    [Register("java/lang/Boolean", DoNotGenerateAcw = true)]
-    public sealed class Boolean : Object, Java.IO.ISerializable
-    {
-        internal Boolean(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 }

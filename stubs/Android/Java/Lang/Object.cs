@@ -64,5 +64,11 @@ namespace Java.Lang
         /// <summary>A .NET string where a Java object is expected becomes a java.lang.String.</summary>
         public static implicit operator Object(string value) => value == null ? null : new String(value);
 
+        /// <summary>A .NET bool where a Java object is expected becomes a java.lang.Boolean.</summary>
+        public static implicit operator Object(bool value) => new Boolean(value);
+
+        /// <summary>The value of a java.lang.Boolean; any other object is not a bool.</summary>
+        public static explicit operator bool(Object value) => ((Boolean)value).BooleanValue();
+
     }
 }
