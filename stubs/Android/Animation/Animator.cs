@@ -28,7 +28,7 @@ namespace Android.Animation
         public virtual Animator SetDuration(long duration)
         {
             if (duration < 0)
-                throw new ArgumentException("Animators cannot have negative duration: " + duration);
+                throw new Java.Lang.IllegalArgumentException("Animators cannot have negative duration: " + duration);
             Duration = duration;
             return this;
         }
@@ -49,7 +49,6 @@ namespace Android.Animation
     [Register("android/animation/ValueAnimator", DoNotGenerateAcw = true)]
     public class ValueAnimator : Animator
     {
-        float[] floatValues;
         int[] intValues;
 
         public ValueAnimator() { }
@@ -58,29 +57,24 @@ namespace Android.Animation
 
         public event EventHandler<AnimatorUpdateEventArgs> Update;
 
-        // TODO(H2 Java.Lang.Integer/Float): public Java.Lang.Object AnimatedValue
-
         internal float AnimatedFraction { get; private set; }
 
         public static ValueAnimator OfInt(params int[] values)
         {
+            if (values == null || values.Length == 0)
+                throw new Java.Lang.IllegalArgumentException("values must not be empty");
             return new ValueAnimator { intValues = (int[])values.Clone() };
         }
 
-        internal static ValueAnimator OfFloat(params float[] values)
-        {
-            return new ValueAnimator { floatValues = (float[])values.Clone() };
-        }
-
-        internal object CurrentValue
+        /// <summary>The value for the current fraction (first value before, last value after the run),
+        /// boxed as a Java Integer; null when no values were set.</summary>
+        public Java.Lang.Object AnimatedValue
         {
             get
             {
-                if (intValues != null && intValues.Length > 0)
-                    return intValues[AnimatedFraction >= 1 ? intValues.Length - 1 : 0];
-                if (floatValues != null && floatValues.Length > 0)
-                    return floatValues[AnimatedFraction >= 1 ? floatValues.Length - 1 : 0];
-                return null;
+                if (intValues == null)
+                    return null;
+                return new Java.Lang.Integer(intValues[AnimatedFraction >= 1 ? intValues.Length - 1 : 0]);
             }
         }
 
@@ -98,6 +92,26 @@ namespace Android.Animation
             }
 
             public ValueAnimator Animation { get; }
+        }
+    }
+
+    /// <summary>The animator of a circular reveal (ViewAnimationUtils): it animates a clipping radius.</summary>
+    internal sealed class RevealAnimator : Animator
+    {
+        public RevealAnimator(float startRadius, float endRadius)
+        {
+            StartRadius = startRadius;
+            EndRadius = endRadius;
+            Radius = startRadius;
+        }
+
+        public float StartRadius { get; }
+        public float EndRadius { get; }
+        public float Radius { get; private set; }
+
+        internal override void OnLastFrame()
+        {
+            Radius = EndRadius;
         }
     }
 }

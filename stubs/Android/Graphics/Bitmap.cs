@@ -14,7 +14,7 @@ namespace Android.Graphics
         internal Bitmap(int width, int height, Config config, bool mutable)
         {
             if (width <= 0 || height <= 0)
-                throw new ArgumentException("width and height must be > 0");
+                throw new Java.Lang.IllegalArgumentException("width and height must be > 0");
             Reconfigure(width, height, config);
             IsMutable = mutable;
         }
@@ -55,7 +55,7 @@ namespace Android.Graphics
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {
             if (IsRecycled)
-                throw new InvalidOperationException("Can't compress a recycled bitmap");
+                throw new Java.Lang.IllegalStateException("Can't compress a recycled bitmap");
             var bytes = ImageHeader.Write(format ?? CompressFormat.Png, Width, Height);
             stream.Write(bytes, 0, bytes.Length);
             return true;

@@ -33,7 +33,7 @@ namespace Android.Graphics
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts)
         {
             if (data == null || offset < 0 || length < 0 || offset + length > data.Length)
-                throw new IndexOutOfRangeException();
+                throw new Java.Lang.ArrayIndexOutOfBoundsException();
             return Decode(data, offset, length, opts);
         }
 
@@ -48,6 +48,24 @@ namespace Android.Graphics
                 return null;
             var data = File.ReadAllBytes(pathName);
             return Decode(data, 0, data.Length, opts);
+        }
+
+        /// <summary>The bitmap of a drawable resource: the resource's image bytes, or the path of its
+        /// image file, as the runtime loaded them; null when there is none or it is not an image.</summary>
+        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id)
+        {
+            return DecodeResource(res, id, null);
+        }
+
+        public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id, Options opts)
+        {
+            if (!Android.Content.Res.ResourceTable.TryGetValue(id, out var value))
+                return null;
+            if (value is byte[] data)
+                return Decode(data, 0, data.Length, opts);
+            if (value is string path)
+                return DecodeFile(path, opts);
+            return null;
         }
 
         static Bitmap Decode(byte[] data, int offset, int length, Options opts)
@@ -80,7 +98,7 @@ namespace Android.Graphics
             {
                 bitmap = opts.InBitmap;
                 if (!bitmap.IsMutable || bitmap.IsRecycled || bitmap.AllocationByteCount < width * height * config.BytesPerPixel)
-                    throw new ArgumentException("Problem decoding into existing bitmap");
+                    throw new Java.Lang.IllegalArgumentException("Problem decoding into existing bitmap");
                 bitmap.Reconfigure(width, height, config);
             }
             else

@@ -69,7 +69,15 @@ namespace Android.Graphics
         internal string Family { get; }
         internal TypefaceStyle Style { get; }
 
-        // TODO(H2 AssetManager): CreateFromAsset
+        /// <summary>A typeface from a font file in the app's assets (the file must exist); the stand-in
+        /// keeps the file's path as its family.</summary>
+        public static Typeface CreateFromAsset(Android.Content.Res.AssetManager mgr, string path)
+        {
+            if (mgr == null || path == null)
+                throw new ArgumentNullException(mgr == null ? nameof(mgr) : nameof(path));
+            using (mgr.Open(path))
+                return new Typeface(path, TypefaceStyle.Normal);
+        }
 
         /// <summary>The given family in the given style.</summary>
         internal static Typeface Create(Typeface family, TypefaceStyle style)

@@ -44,6 +44,14 @@ namespace Android.Views
 
         public Context Context { get; private set; }
 
+        public Android.Content.Res.Resources Resources => Context?.Resources;
+
+        /// <summary>The window this view's tree is the decor of (set on a window's decor view).</summary>
+        internal Window AttachedWindow { get; set; }
+
+        /// <summary>The token of the window the view is attached to; null when it is in no window.</summary>
+        public Android.OS.IBinder WindowToken => RootView.AttachedWindow?.Token;
+
         public virtual int Id { get; set; } = NoId;
 
         public virtual Java.Lang.Object Tag { get; set; }
@@ -400,6 +408,8 @@ namespace Android.Views
         protected virtual void OnDraw(Canvas canvas) { }
 
         protected internal virtual void OnFinishInflate() { }
+
+        protected virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
 
         // ---- animation ----
 

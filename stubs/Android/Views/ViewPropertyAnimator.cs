@@ -28,7 +28,7 @@ namespace Android.Views
         public ViewPropertyAnimator SetDuration(long duration)
         {
             if (duration < 0)
-                throw new ArgumentException("Animators cannot have negative duration: " + duration);
+                throw new Java.Lang.IllegalArgumentException("Animators cannot have negative duration: " + duration);
             Duration = duration;
             return this;
         }
@@ -48,7 +48,7 @@ namespace Android.Views
         /// <summary>An animator of the clipping circle's radius from startRadius to endRadius.</summary>
         public static Animator CreateCircularReveal(View view, int centerX, int centerY, float startRadius, float endRadius)
         {
-            return ValueAnimator.OfFloat(startRadius, endRadius);
+            return new RevealAnimator(startRadius, endRadius);
         }
     }
 }

@@ -1,9 +1,10 @@
-// Stand-in for Mono.Android's Android.Views.Window, IWindowManager and Display. The stand-in screen is
-// one fixed phone display (1080x1920 pixels at density 3, no soft navigation bar).
+// Stand-in for Mono.Android's Android.Views.Window, IWindowManager and Display. The display is the
+// host's (Android.Util.DisplayMetrics.ForHost), with no soft navigation bar.
 using System;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
+using Android.Util;
 using Android.Widget;
 
 namespace Android.Views
@@ -18,6 +19,9 @@ namespace Android.Views
 
         public Context Context { get; }
 
+        /// <summary>The window's token, which the views of the window hand out as WindowToken.</summary>
+        internal Android.OS.IBinder Token { get; } = new Android.OS.Binder();
+
         /// <summary>The top-level view of the window; the activity's content goes inside it.</summary>
         public abstract View DecorView { get; }
     }
@@ -29,7 +33,7 @@ namespace Android.Views
 
         public PhoneWindow(Context context) : base(context) { }
 
-        public override View DecorView => decorView ?? (decorView = new FrameLayout(Context));
+        public override View DecorView => decorView ?? (decorView = new FrameLayout(Context) { AttachedWindow = this });
     }
 
     [Register("android/view/WindowManager", "", "Android.Views.IWindowManagerInvoker")]
@@ -38,7 +42,7 @@ namespace Android.Views
         Display DefaultDisplay { get; }
     }
 
-    /// <summary>The window manager service of the stand-in screen.</summary>
+    /// <summary>The window manager service (Context.WindowService).</summary>
     internal sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager
     {
         public static WindowManagerImpl Instance { get; } = new WindowManagerImpl();
@@ -49,21 +53,18 @@ namespace Android.Views
     [Register("android/view/Display", DoNotGenerateAcw = true)]
     public sealed class Display : Java.Lang.Object
     {
-        internal const int WidthPixels = 1080;
-        internal const int HeightPixels = 1920;
-        internal const float Density = 3f;
-
         internal Display() { }
 
-        /// <summary>The size available to the app (the whole screen: there is no navigation bar).</summary>
+        /// <summary>The size available to the app: the whole display (there is no navigation bar).</summary>
         public void GetSize(Point outSize)
         {
-            outSize.Set(WidthPixels, HeightPixels);
+            GetRealSize(outSize);
         }
 
         public void GetRealSize(Point outSize)
         {
-            outSize.Set(WidthPixels, HeightPixels);
+            var metrics = DisplayMetrics.ForHost();
+            outSize.Set(metrics.WidthPixels, metrics.HeightPixels);
         }
     }
 }

@@ -15,6 +15,7 @@ namespace Android.Widget
     public class TextView : View
     {
         string text = "";
+        Java.Lang.ICharSequence formatted;
 
         public TextView(Context context) : this(context, null) { }
 
@@ -29,12 +30,26 @@ namespace Android.Widget
         public string Text
         {
             get => text;
-            set => SetTextInternal(value ?? "");
+            set => SetTextInternal(value ?? "", null);
+        }
+
+        /// <summary>The text with its spans (what was set, while it is the text shown).</summary>
+        public Java.Lang.ICharSequence TextFormatted
+        {
+            get => formatted ?? new Java.Lang.String(text);
+            set => SetTextInternal(value?.ToString() ?? "", value);
+        }
+
+        /// <summary>Shows a string resource.</summary>
+        public void SetText(int resid)
+        {
+            Text = Context.Resources.GetString(resid);
         }
 
         public string Hint { get; set; }
 
-        public float TextSize { get; set; } = 14f * Display.Density;
+        /// <summary>The text size in pixels (default 14sp).</summary>
+        public float TextSize { get; set; } = 14f * DisplayMetrics.ForHost().ScaledDensity;
 
         public Color CurrentTextColor { get; private set; } = Color.Black;
 
@@ -52,13 +67,19 @@ namespace Android.Widget
 
         public void Append(string text)
         {
-            SetTextInternal(this.text + text);
+            SetTextInternal(this.text + text, null);
         }
 
-        internal virtual void SetTextInternal(string value)
+        void SetTextInternal(string value, Java.Lang.ICharSequence withSpans)
         {
+            var old = text;
             text = value;
+            formatted = withSpans;
+            // As a TextWatcher sees it: the whole old text was replaced by the whole new one.
+            TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(value, 0, old.Length, value.Length));
         }
+
+        public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
 
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
@@ -137,5 +158,26 @@ namespace Android.Widget
         }
 
         protected Button(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+}
+
+namespace Android.Text
+{
+    /// <summary>The change reported by TextView.TextChanged: count characters from start replaced the
+    /// before characters that were there (Mono.Android keeps this type in Android.Text).</summary>
+    public class TextChangedEventArgs : EventArgs
+    {
+        public TextChangedEventArgs(System.Collections.Generic.IEnumerable<char> text, int start, int before, int after)
+        {
+            Text = text;
+            Start = start;
+            BeforeCount = before;
+            AfterCount = after;
+        }
+
+        public System.Collections.Generic.IEnumerable<char> Text { get; }
+        public int Start { get; }
+        public int BeforeCount { get; }
+        public int AfterCount { get; }
     }
 }

@@ -26,6 +26,11 @@ namespace Android.Widget
         /// <summary>The toast's view: a text view with the message, inside a plain container.</summary>
         public View View { get; set; }
 
+        public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration)
+        {
+            return MakeText(context, text?.ToString(), duration);
+        }
+
         public static Toast MakeText(Context context, string text, ToastLength duration)
         {
             var toast = new Toast(context) { Duration = duration };

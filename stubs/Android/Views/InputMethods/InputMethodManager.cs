@@ -32,7 +32,17 @@ namespace Android.Views.InputMethods
 
         bool forced;
 
-        // TODO(H2 IBinder): HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags)
+        /// <summary>Hides the keyboard shown for the window with that token; true when it was hidden
+        /// (with ImplicitOnly, a keyboard forced open stays).</summary>
+        public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags)
+        {
+            if (windowToken == null || !IsSoftInputShown)
+                return false;
+            if ((flags & HideSoftInputFlags.ImplicitOnly) != 0 && forced)
+                return false;
+            IsSoftInputShown = false;
+            return true;
+        }
     }
 
     [Flags]
