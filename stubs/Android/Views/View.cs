@@ -108,6 +108,10 @@ namespace Android.Views
         public virtual bool ClipToOutline { get; set; }
         public virtual OverScrollMode OverScrollMode { get; set; } = OverScrollMode.IfContentScrolls;
 
+        /// <summary>The visual position in the parent: the layout position plus the translation.</summary>
+        public float GetX() => Left + TranslationX;
+        public float GetY() => Top + TranslationY;
+
         public virtual ViewGroup.LayoutParams LayoutParameters
         {
             get => layoutParameters;
