@@ -47,6 +47,8 @@ namespace Android.Graphics.Drawables
             Bitmap = bitmap;
         }
 
+        public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap) : this(bitmap) { }
+
         public Bitmap Bitmap { get; }
 
         public override int IntrinsicWidth => Bitmap?.Width ?? -1;
