@@ -8,7 +8,7 @@ namespace Com.Unity3d.Ads.Android.Unity3d {
 	/// wrapper is generated for this type itself, only for managed subclasses.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("com/unity3d/ads/android/unity3d/AldeRaUnityWrapper", DoNotGenerateAcw=true)]
-	public class AldeRaUnityWrapper : global::Java.Lang.Object, global::Com.Unity3d.Ads.Android.Unity3d.IAldeRaListener {
+	public class AldeRaUnityWrapper : global::Java.Lang.Object, global::Com.Unity3d.Ads.Android.IAldeRaListener {
 		/// <summary>
 		/// Stays zero until class_ref is first read. Always read it through class_ref, never
 		/// directly.
