@@ -150,7 +150,8 @@ namespace Cirrious.MvvmCross.Droid.Platform
             get { return _setup; }
         }
 
-        // Creates the app's Setup (the one concrete MvxAndroidSetup among the loaded assemblies)
+        // Creates the app's Setup (the concrete MvxAndroidSetup among the loaded assemblies, one
+        // named Setup first)
         // with the application context, and runs it, once.
         public static MvxAndroidSetup EnsureInitialized(Context applicationContext)
         {
@@ -162,7 +163,9 @@ namespace Cirrious.MvvmCross.Droid.Platform
                 var setupType = AppDomain.CurrentDomain.GetAssemblies()
                     .Where(assembly => assembly.GetReferencedAssemblies().Any(reference => reference.Name == stubsName))
                     .SelectMany(assembly => assembly.CreatableTypes())
-                    .FirstOrDefault(type => typeof(MvxAndroidSetup).IsAssignableFrom(type));
+                    .Where(type => typeof(MvxAndroidSetup).IsAssignableFrom(type))
+                    .OrderBy(type => type.Name == "Setup" ? 0 : 1)
+                    .FirstOrDefault();
                 if (setupType == null)
                     throw new MvxException("No Setup class (an MvxAndroidSetup) found");
                 var setup = (MvxAndroidSetup)Activator.CreateInstance(setupType, applicationContext);
