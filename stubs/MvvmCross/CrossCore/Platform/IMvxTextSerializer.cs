@@ -34,7 +34,7 @@ namespace Cirrious.CrossCore.Platform
 
         private static JsonSerializerOptions CreateOptions()
         {
-            var options = new JsonSerializerOptions { IncludeFields = false };
+            var options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
             options.Converters.Add(new TypeConverter());
             return options;
         }
