@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json;
+using TorraVex.Core;
 using TorraVex.Core.Models;
 using TorraVex.Core.WebServices;
 using TorraVex.Core.Utilities;
@@ -278,7 +279,7 @@ namespace AdCallbacks
 			SendRequestAsync<BannerCollection>(request, true, complete);
         }
 
-        public void SendLoginRequest(string requestUrl, Dictionary<string, string> parameters, Action<RestResponse<LoginCredentials>, Exception> complete)
+        public void SendLoginRequest(string requestUrl, IDictionary<string, string> parameters, Action<RestResponse<LoginCredentials>, Exception> complete)
         {
             RestRequest request = CreateRequest(requestUrl, HttpMethod.Post);
             request.ContentType = PortableRest.ContentTypes.FormUrlEncoded;
