@@ -1,0 +1,86 @@
+// Stand-in for Xamarin.Android.Support.v4's Android.Support.V4.App.Fragment: a part of an activity's
+// screen with its own lifecycle. The fragment keeps its state (host activity, manager, container id,
+// tag, view, visibility hint); the runtime that hosts it makes the lifecycle calls.
+using System;
+using Android.Content;
+using Android.Content.Res;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.Support.V4.App
+{
+    [Register("android/support/v4/app/Fragment", DoNotGenerateAcw = true)]
+    public class Fragment : Java.Lang.Object
+    {
+        FragmentManager childFragmentManager;
+
+        public Fragment() { }
+
+        protected Fragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        /// <summary>The activity the fragment is added to; null while it is not added.</summary>
+        public FragmentActivity Activity { get; internal set; }
+
+        public Context Context => Activity;
+
+        public Resources Resources => Activity?.Resources;
+
+        /// <summary>The view returned by OnCreateView, kept by the host.</summary>
+        public Android.Views.View View { get; internal set; }
+
+        public FragmentManager FragmentManager { get; internal set; }
+
+        public FragmentManager ChildFragmentManager => childFragmentManager ?? (childFragmentManager = new FragmentManager(Activity, this));
+
+        public int Id { get; internal set; }
+
+        public string Tag { get; internal set; }
+
+        internal bool IsDetached { get; set; }
+
+        public bool HasOptionsMenu { get; set; }
+
+        public virtual bool UserVisibleHint { get; set; } = true;
+
+        public virtual void OnAttach(Android.App.Activity activity) { }
+
+        public virtual void OnCreate(Bundle savedInstanceState) { }
+
+        public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+
+        public virtual void OnViewCreated(Android.Views.View view, Bundle savedInstanceState) { }
+
+        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
+
+        public virtual void OnStart() { }
+
+        public virtual void OnResume() { }
+
+        public virtual void OnPause() { }
+
+        public virtual void OnStop() { }
+
+        public virtual void OnDestroyView() { }
+
+        public virtual void OnDestroy() { }
+
+        public virtual void OnSaveInstanceState(Bundle outState) { }
+
+        public virtual void OnConfigurationChanged(Configuration newConfig) { }
+
+        public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
+
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+
+        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
+
+        public LayoutInflater GetLayoutInflater(Bundle savedInstanceState) => LayoutInflater.From(Activity);
+
+        public string GetString(int resId) => Resources.GetString(resId);
+
+        public void StartActivity(Intent intent) => Activity.StartActivity(intent);
+
+        public void StartActivityForResult(Intent intent, int requestCode) => Activity.StartActivityForResult(intent, requestCode);
+    }
+}
