@@ -19,8 +19,8 @@ namespace Android.Support.V4.App
 
         protected Fragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        /// <summary>The activity the fragment is added to; null while it is not added.</summary>
-        public FragmentActivity Activity { get; internal set; }
+        /// <summary>The activity the fragment is added to (through its manager); null while it is not added.</summary>
+        public FragmentActivity Activity => FragmentManager?.Host;
 
         public Context Context => Activity;
 

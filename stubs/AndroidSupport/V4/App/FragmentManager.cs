@@ -47,7 +47,6 @@ namespace Android.Support.V4.App
             fragment.Id = containerId;
             fragment.Tag = tag ?? fragment.Tag;
             fragment.FragmentManager = this;
-            fragment.Activity = Host;
             fragment.IsDetached = false;
             if (!added.Contains(fragment))
                 added.Add(fragment);
@@ -58,7 +57,6 @@ namespace Android.Support.V4.App
             if (added.Remove(fragment))
             {
                 fragment.FragmentManager = null;
-                fragment.Activity = null;
                 fragment.View = null;
             }
         }
