@@ -3,7 +3,7 @@
 namespace TorraVex.Droid {
     public partial class Resource {
         
-        public class Drawable {
+        public partial class Drawable {
             
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -874,7 +874,7 @@ namespace TorraVex.Droid {
             public const int water_mark = 2130837786;
         }
         
-        public class Dimension {
+        public partial class Dimension {
             
             static Dimension() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

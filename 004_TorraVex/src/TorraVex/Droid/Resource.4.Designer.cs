@@ -6,7 +6,6 @@ namespace TorraVex.Droid {
 	/// <summary>
 	/// Gets the resources.
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
         

@@ -10,7 +10,7 @@ namespace TorraVex.Droid
             global::Android.Runtime.ResourceIdManager.UpdateIdValues();
         }
         
-        public class Animation
+        public partial class Animation
         {
             // aapt resource value: 0x7f040000
             public const int abc_fade_in = 2130968576;
@@ -112,7 +112,7 @@ namespace TorraVex.Droid
             }
         }
         
-        public class Array
+        public partial class Array
         {
             // aapt resource value: 0x7f0e0000
             public const int busy_idc_colors = 2131623936;
