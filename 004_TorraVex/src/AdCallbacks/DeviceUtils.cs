@@ -11,7 +11,6 @@ namespace AdCallbacks
     using Android.Graphics;
     using Android.OS;
     using Android.Runtime;
-    using Android.Telephony;
     using Android.Util;
     using Android.Views;
     using Android.Views.InputMethods;

@@ -190,8 +190,7 @@ namespace AdCallbacks
                 // by its URL, or is fetched and cropped when it is missing.
                 var imageRequest = _cache.Query<Image>()
                     .WithKey(page.Url)
-                    .WithAsyncRetrieve(new ImageAsyncRetrieve(page.Url, 
-                        allowCrop: true))
+                    .WithAsyncRetrieve(new ImageAsyncRetrieve(page.Url))
                     .WithComplete((image, exception) => 
                     {
                         // The cache completion may run off the UI thread, and the dialogs and the

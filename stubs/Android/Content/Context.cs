@@ -132,6 +132,7 @@ namespace Android.Content
         static readonly Dictionary<string, Func<Context, Java.Lang.Object>> factories = new Dictionary<string, Func<Context, Java.Lang.Object>>
         {
             { Context.AccountService, context => Android.Accounts.AccountManager.Get(context) },
+            { Context.ConnectivityService, context => Android.Net.ConnectivityManager.Instance },
             { Context.InputMethodService, context => Android.Views.InputMethods.InputMethodManager.Instance },
             { Context.LayoutInflaterService, context => Android.Views.LayoutInflater.From(context) },
             { Context.WindowService, context => Android.Views.WindowManagerImpl.Instance },

@@ -61,7 +61,7 @@ namespace TorraVex.Core.Utilities
         protected override CsvReader ConfigureReader(TextReader reader)
         {
             CsvReader csv = new CsvReader(reader);
-            csv.Configuration.SkipEmptyRecords = true;
+            csv.Configuration.IgnoreBlankLines = true;
             csv.Configuration.Delimiter = ",";
             return csv;
         }

@@ -55,7 +55,7 @@ namespace TorraVex.Core.ViewModels
             {
                 Services.UserPreference.AppSettings.FavoriteListSortOption = (int)value;
                 // Changing the sort reloads the list so the new order shows at once.
-                Refetch(false);
+                Refetch(false, false, null);
             }
         }
 
@@ -64,7 +64,7 @@ namespace TorraVex.Core.ViewModels
             // The id list has to be built before the first fetch, or both fetches see null and
             // report an empty list.
             UpdateIdList();
-            Refetch(false);
+            Refetch(false, false, null);
         }
 
         protected override void OnGetPagesCount(bool refresh, Action<PagingMangaCollection> complete)
@@ -137,7 +137,7 @@ namespace TorraVex.Core.ViewModels
 
             // Local data is cleared so the removed title does not stay in the list from earlier
             // pages.
-            Refetch(false, clearLocalDataOnRefetch: true);
+            Refetch(false, true, null);
         }
 
         public void UpdateIdList()

@@ -649,7 +649,7 @@ namespace TorraVex.Core.ViewModels
 				{
 					// The tutorial opens in quick-look mode, and Closed is passed as the close
 					// callback.
-					ShowViewModelExt<TutorialViewModel>(new { isQuickLook = true }, closeBundle: Closed);
+					ShowViewModelExt<TutorialViewModel>(new { isQuickLook = true }, onClose: Closed);
 				}); 
                 return viewTutorialCommand;
 			}

@@ -182,7 +182,7 @@ namespace TorraVex.Core.ViewModels
 					// Refreshing is cleared only when the collections finish. The banner refresh
 					// runs alongside and does not affect the flag.
 					FetchCollections (true, ()=> { Refreshing = false; });
-					BannerViewModel.FetchBanners (refresh: true);
+					BannerViewModel.FetchBanners (refresh: true, complete: null);
 				});
 
 				return _refreshCommand;
