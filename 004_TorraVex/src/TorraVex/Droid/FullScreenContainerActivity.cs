@@ -7,7 +7,7 @@ using Cirrious.MvvmCross.ViewModels;
 using TorraVex.Droid.Views.Fragments;
 using TorraVex.Droid.Views;
 
-namespace TorraVex.Droid
+namespace TorraVex.Droid.Views.Activities
 {
     /// <summary>
     /// Activity containing 1 fragment with no toolbar and is full screen.

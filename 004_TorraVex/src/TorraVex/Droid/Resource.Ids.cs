@@ -273,6 +273,7 @@ namespace TorraVex.Droid
             public const int menu_item_view_group = 2131493439;
             public const int miSearch = 2131493440;
             public const int middle_fragment2 = 2131493441;
+            public const int navigation_frame = 2131493491;
             public const int nextButton = 2131493442;
             public const int nextPlusExitButton = 2131493443;
             public const int pageIndicator = 2131493444;
@@ -357,6 +358,7 @@ namespace TorraVex.Droid
             public const int activitySearchManga = 2130903226;
             public const int activity_container = 2130903227;
             public const int activity_full_screen = 2130903228;
+            public const int activity_main = 2130903249;
             public const int activity_manga = 2130903229;
             public const int chapter_collection_ctx_menu_counter = 2130903230;
             public const int chapter_collection_view_fragment = 2130903231;

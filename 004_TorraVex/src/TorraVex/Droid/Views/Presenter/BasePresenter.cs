@@ -118,7 +118,7 @@ namespace TorraVex.Droid.Views.Presenter
                 }
 
                 // Serialization happens after the TabId move so both branches below carry it. The
-                // receiving container reads the request back from the "SerializedRequest" extra.
+                // receiving container reads the request back from the extra under StringTable id 2321.
                 var serializedRequest = TorraVex.Serializer.Serializer.SerializeObject(request);
 
                 //IF the current activity is the container activity 
@@ -126,7 +126,7 @@ namespace TorraVex.Droid.Views.Presenter
                     viewModelCapacities.ContainerType.IsAssignableFrom((Activity as Cirrious.MvvmCross.Droid.Support.Fragging.Presenter.IMvxFragmentHost).GetType()))
                 {
                     Bundle intentExtras = new Bundle();
-                    intentExtras.PutString("SerializedRequest", serializedRequest);
+                    intentExtras.PutString(AdCallbacks.StringTable.GetString(2321), serializedRequest);
                     // If the running activity is already a fragment host of the required container
                     // type, the fragment is placed into it and no new activity is started.
                     var success = (Activity as Cirrious.MvvmCross.Droid.Support.Fragging.Presenter.IMvxFragmentHost).Show(request, intentExtras);
@@ -144,7 +144,7 @@ namespace TorraVex.Droid.Views.Presenter
 
                     //Or create one
                     var intent = new Intent(CurrentContext, containerType);
-                    intent.PutExtra("SerializedRequest", serializedRequest);
+                    intent.PutExtra(AdCallbacks.StringTable.GetString(2321), serializedRequest);
                     
                     // Pending web image loads are dropped before leaving the current activity,
                     // here and in the full-screen branch, but not when a fragment is shown inside

@@ -95,6 +95,14 @@ namespace TorraVex.Droid.Views.Presenter
                         ContainerType = typeof(TorraVex.Droid.Views.Activities.MainActivity)
                     } 
                 },
+                { typeof (FavoriteMangaCollectionViewModel),
+                    new ViewModelCapacities(){
+                        SingletonView = true,
+                        SingletonViewModel = true,
+                        PersitentConnection = false,
+                        ContainerType = typeof(TorraVex.Droid.Views.Activities.MainActivity)
+                    }
+                },
                 { typeof (FavoriteManga_v2_ViewModel),                      
                     new ViewModelCapacities(){
                         SingletonView = true,
