@@ -275,6 +275,12 @@ namespace Android.App
             StartActivityForResult(intent, -1);
         }
 
+        /// <summary>Starts the activity; the options (scene transition animations) change nothing here.</summary>
+        public virtual void StartActivity(Intent intent, Bundle options)
+        {
+            StartActivity(intent);
+        }
+
         public virtual void StartActivityForResult(Intent intent, int requestCode)
         {
             if (intent == null)

@@ -6,7 +6,6 @@ using TorraVex.Core.ViewModels;
 using Cirrious.MvvmCross.Droid.Support.AppCompat;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Droid.Views;
-using TorraVex.Core.Api;
 using Cirrious.CrossCore;
 
 namespace TorraVex.Droid.Views

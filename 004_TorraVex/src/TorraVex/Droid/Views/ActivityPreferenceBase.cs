@@ -43,7 +43,7 @@ namespace TorraVex.Droid.Views
             // The request is read from the intent extra and also copied into a new bundle under
             // the same key, so Show gets the request text again as its saved-state source.
             var navigationSerializer = Mvx.Resolve<IMvxNavigationSerializer>();
-            var requestText = Intent.GetStringExtra(MvxAndroidViewsConstants.ViewModelRequestBundleKey);
+            var requestText = Intent.GetStringExtra(StringTable.GetString(2321));
             var request = navigationSerializer.Serializer.DeserializeObject<MvxViewModelRequest>(requestText);
             var bundle = new Bundle();
             bundle.PutString(MvxAndroidViewsConstants.ViewModelRequestBundleKey, requestText);

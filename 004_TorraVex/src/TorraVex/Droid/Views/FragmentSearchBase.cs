@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Cirrious.CrossCore;
 using TorraVex.Core.Services;
 using TorraVex.Droid.UI.Utilities;
-using TorraVex.Droid.Views.Adapters;
 using Android.Views;
 using Android.Widget;
 using Android;

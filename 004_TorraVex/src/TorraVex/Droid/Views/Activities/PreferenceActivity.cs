@@ -5,6 +5,7 @@ using Cirrious.MvvmCross.ViewModels;
 using TorraVex.Core.ViewModels;
 using TorraVex.Droid.Views.Fragments;
 using TorraVex.Droid.Views.Extensions;
+using Resource_Droid = TorraVex.Droid.Resource;
 
 namespace TorraVex.Droid.Views.Activities
 {

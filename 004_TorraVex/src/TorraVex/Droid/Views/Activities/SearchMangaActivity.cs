@@ -2,6 +2,7 @@ using Android.App;
 using Cirrious.MvvmCross.ViewModels;
 using TorraVex.Core.ViewModels;
 using TorraVex.Droid.Views.Fragments;
+using Resource_Droid = TorraVex.Droid.Resource;
 
 namespace TorraVex.Droid.Views.Activities
 {
