@@ -51,6 +51,12 @@ namespace Android.Graphics
             return new Bitmap(width, height, config, true);
         }
 
+        /// <summary>A new bitmap of the given size and this one's format (no pixels to filter).</summary>
+        public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
+        {
+            return new Bitmap(dstWidth, dstHeight, src.GetConfig(), src.IsMutable);
+        }
+
         /// <summary>Writes an image of this bitmap's size in the given format (header only: no pixels).</summary>
         public bool Compress(CompressFormat format, int quality, Stream stream)
         {

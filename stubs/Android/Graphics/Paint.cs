@@ -30,6 +30,7 @@ namespace Android.Graphics
         internal Typeface Typeface { get; private set; }
         internal Shader Shader { get; private set; }
         internal ColorFilter ColorFilter { get; private set; }
+        internal Xfermode Xfermode { get; private set; }
 
         public Typeface SetTypeface(Typeface typeface)
         {
@@ -47,6 +48,12 @@ namespace Android.Graphics
         {
             ColorFilter = filter;
             return filter;
+        }
+
+        public Xfermode SetXfermode(Xfermode xfermode)
+        {
+            Xfermode = xfermode;
+            return xfermode;
         }
 
         // Typical Roboto proportions: ascent above the baseline (negative), descent below it.
@@ -175,9 +182,26 @@ namespace Android.Graphics
 
             public static Mode SrcIn { get; } = new Mode("SRC_IN");
             public static Mode SrcAtop { get; } = new Mode("SRC_ATOP");
+            public static Mode DstIn { get; } = new Mode("DST_IN");
 
             public override string ToString() => Name;
         }
+    }
+
+    [Register("android/graphics/Xfermode", DoNotGenerateAcw = true)]
+    public class Xfermode : Java.Lang.Object
+    {
+    }
+
+    [Register("android/graphics/PorterDuffXfermode", DoNotGenerateAcw = true)]
+    public class PorterDuffXfermode : Xfermode
+    {
+        public PorterDuffXfermode(PorterDuff.Mode mode)
+        {
+            Mode = mode;
+        }
+
+        internal PorterDuff.Mode Mode { get; }
     }
 
     [Register("android/graphics/Shader", DoNotGenerateAcw = true)]

@@ -23,6 +23,7 @@ namespace Android.Views
     {
         int ItemId { get; }
         int GroupId { get; }
+        int Order { get; }
         Drawable Icon { get; }
         bool IsVisible { get; }
         View ActionView { get; }

@@ -71,8 +71,13 @@ namespace Android.Content.Res
             return raw != null && float.TryParse(raw, NumberStyles.Float, CultureInfo.InvariantCulture, out var value) ? value : defValue;
         }
 
-        /// <summary>"#RGB", "#ARGB", "#RRGGBB" or "#AARRGGBB" as an ARGB int.</summary>
-        public int GetColor(int index, int defValue)
+        /// <summary>"#RGB", "#ARGB", "#RRGGBB" or "#AARRGGBB" as a colour (as Mono.Android binds it).</summary>
+        public Android.Graphics.Color GetColor(int index, int defValue)
+        {
+            return new Android.Graphics.Color(GetColorValue(index, defValue));
+        }
+
+        int GetColorValue(int index, int defValue)
         {
             var raw = Raw(index);
             if (raw == null || !raw.StartsWith("#", StringComparison.Ordinal))
@@ -144,7 +149,7 @@ namespace Android.Content.Res
             if (raw == null)
                 return null;
             if (raw.StartsWith("#", StringComparison.Ordinal))
-                return new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(GetColor(index, 0)));
+                return new Android.Graphics.Drawables.ColorDrawable(GetColor(index, 0));
             var id = GetResourceId(index, 0);
             if (id == 0)
                 return null;

@@ -70,5 +70,8 @@ namespace Java.Lang
         /// <summary>The value of a java.lang.Boolean; any other object is not a bool.</summary>
         public static explicit operator bool(Object value) => ((Boolean)value).BooleanValue();
 
+        /// <summary>The value of a java.lang.Integer; any other object is not an int.</summary>
+        public static explicit operator int(Object value) => ((Integer)value).IntValue();
+
     }
 }

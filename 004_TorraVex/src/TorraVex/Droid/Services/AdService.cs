@@ -12,6 +12,7 @@ using TorraVex.Core.Helpers;
 
 using Android;
 using Android.App;
+using Activity = Android.App.Activity;
 using Android.Views;
 using Android.Gms.Ads;
 using Android.Net;

@@ -96,6 +96,11 @@ namespace TorraVex.Droid.Services
             }
         }
 
+        public bool HasKey(string key)
+        {
+            return key != null && typeof(Resource.String).GetField(ConvertKeyToTarget(key)) != null;
+        }
+
         public bool TryGetText(string key, out string text)
         {
             text = null;

@@ -15,6 +15,7 @@ using TorraVex.Droid.Utilities;
 using TorraVex.Droid.Views.Presenter;
 using Cirrious.CrossCore;
 using Android.Text;  
+using Android.Preferences;
 using AlertDialog = Android.Support.V7.App.AlertDialog;
 
 namespace TorraVex.Droid.Services
@@ -377,6 +378,26 @@ namespace TorraVex.Droid.Services
                 Console.WriteLine (anfe);
                 CurrentContext.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://play.google.com/store/apps/details?id=" + appPackageName)));
             }
+        }
+
+        /// <summary>
+        /// Each hint is shown as a long toast, in order; with a PersistentKey the set is shown only
+        /// once per install.
+        /// </summary>
+        public void ShowHints(UIHints hints)
+        {
+            if (hints == null || hints.Hints == null)
+                return;
+            var prefs = PreferenceManager.GetDefaultSharedPreferences(CurrentContext);
+            if (!string.IsNullOrEmpty(hints.PersistentKey) && prefs.GetBoolean(hints.PersistentKey, false))
+                return;
+            for (int i = 0; i < hints.Hints.Length; i++)
+            {
+                hints.Current = i;
+                ShowToastNotification(hints.Hints[i], false);
+            }
+            if (!string.IsNullOrEmpty(hints.PersistentKey))
+                prefs.Edit().PutBoolean(hints.PersistentKey, true).Apply();
         }
 
         public void StartActivity(Intent intent)

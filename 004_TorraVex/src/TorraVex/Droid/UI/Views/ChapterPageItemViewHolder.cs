@@ -113,6 +113,8 @@ namespace TorraVex.Droid.UI.Views
 
 		public object Data { get { return DataContext; } }
 
+		public System.Windows.Input.ICommand ItemDoubleClick { get; set; }
+
 		/// <summary>
 		/// Reports the image group's screen rectangle so the zoom view can animate from where the
 		/// page sits.

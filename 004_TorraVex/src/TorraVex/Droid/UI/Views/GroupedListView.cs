@@ -14,7 +14,6 @@ using Cirrious.MvvmCross.Binding.Bindings;
 using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.Binding.Droid.Views;
-using Droppy;
 using Cirrious.MvvmCross.Binding.ExtensionMethods;
 
 namespace TorraVex.Droid.UI.Views
@@ -33,8 +32,8 @@ namespace TorraVex.Droid.UI.Views
         {
             ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
             GroupTemplateId = MvxAttributeHelpers.ReadAttributeValue(context, attrs,
-                                                                     AdCallbacks.GroupedListViewIds.GroupedListStyleable.GroupedListView_StylableGroupId,
-                                                                     AdCallbacks.GroupedListViewIds.GroupedListStyleable.GroupedListView_GroupItemTemplateId);
+                                                                     AdCallbacks.GroupedListViewIds.Instance.GroupedListView_StylableGroupId,
+                                                                     AdCallbacks.GroupedListViewIds.Instance.GroupedListView_GroupItemTemplateId);
             // The adapter is created last so it can read the template ids already set on this
             // view.
             Adapter = new GroupedListAdapter(context, this);
@@ -131,8 +130,8 @@ namespace TorraVex.Droid.UI.Views
         public ExpandableGroupedListView (Context context, IAttributeSet attrs, ExpandableGroupedListAdapter adapter) : base (context, attrs)
         {
             var groupLayoutTemplateId = MvxAttributeHelpers.ReadAttributeValue(context, attrs,
-                                                            AdCallbacks.GroupedListViewIds.GroupedListStyleable.GroupedListView_StylableGroupId,
-                                                            AdCallbacks.GroupedListViewIds.GroupedListStyleable.GroupedListView_GroupItemTemplateId); 
+                                                            AdCallbacks.GroupedListViewIds.Instance.GroupedListView_StylableGroupId,
+                                                            AdCallbacks.GroupedListViewIds.Instance.GroupedListView_GroupItemTemplateId); 
              
             var itemLayoutTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
 

@@ -103,7 +103,7 @@ namespace TorraVex.Droid.UI.Widgets
 			{
 				if (Adapter is MvxRecyclerAdapterEx)
 				{
-					((Adapter as MvxRecyclerAdapterEx).ItemPopupMenuItemClick = value);
+					(Adapter as MvxRecyclerAdapterEx).ItemPopupMenuItemClick = value;
 				}
 			}
 		}
@@ -123,7 +123,7 @@ namespace TorraVex.Droid.UI.Widgets
 			{
 				if (Adapter is MvxRecyclerAdapterEx)
 				{
-					((Adapter as MvxRecyclerAdapterEx).ItemContextMenuResourceId = (value));
+					(Adapter as MvxRecyclerAdapterEx).ItemContextMenuResourceId = (value);
 				}
 			}
 		}

@@ -289,7 +289,7 @@ namespace TorraVex.Droid.UI.Widgets
 
                 if ((!loaded && TransitionType == WebImageTrasitionType.WhenNotInDisk) ||
                     (!downloading && TransitionType == WebImageTrasitionType.WhenNotInMem) ||
-                    (TransitionType == WebImageTrasitionType.AllTimes))
+                    (TransitionType == WebImageTrasitionType.Always))
                 {
                     haveAnimation = true;
                 }

@@ -11,7 +11,6 @@ using Java.IO;
 using Java.Util.Concurrent;
 using Java.Util;
 using TorraVex.Core.Services;
-using TorraVex.Droid.UI.Adapters;
 using TorraVex.Droid.UI.Views;
 using TorraVex.Core.Extensions;
 using TorraVex.Core.Logging;
