@@ -76,6 +76,12 @@ namespace Android.Content
             Android.App.ActivityStarts.Request(this, intent, -1);
         }
 
+        /// <summary>The options (scene transitions) have nothing to animate here; the intent starts as usual.</summary>
+        public virtual void StartActivity(Intent intent, Android.OS.Bundle options)
+        {
+            StartActivity(intent);
+        }
+
         public void StartActivity(Type type)
         {
             StartActivity(new Intent(this, type));
@@ -84,6 +90,11 @@ namespace Android.Content
         public string GetString(int resId)
         {
             return Resources.GetString(resId);
+        }
+
+        public string GetText(int resId)
+        {
+            return Resources.GetText(resId);
         }
 
         public string GetString(int resId, params Java.Lang.Object[] formatArgs)

@@ -60,6 +60,9 @@ namespace Android.Content.Res
 
         public virtual string GetString(int id) => Value<string>(id, "String");
 
+        /// <summary>The string resource as text (there is no styled text here).</summary>
+        public string GetText(int id) => GetString(id);
+
         public string GetString(int id, params Java.Lang.Object[] formatArgs)
         {
             var args = new object[formatArgs?.Length ?? 0];

@@ -79,6 +79,8 @@ namespace Android.Support.V4.App
 
         public string GetString(int resId) => Resources.GetString(resId);
 
+        public string GetText(int resId) => Resources.GetText(resId);
+
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);
 
         public void StartActivityForResult(Intent intent, int requestCode) => Activity.StartActivityForResult(intent, requestCode);

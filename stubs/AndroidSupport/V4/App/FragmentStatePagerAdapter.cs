@@ -12,6 +12,7 @@ namespace Android.Support.V4.App
     public abstract class FragmentStatePagerAdapter : Android.Support.V4.View.PagerAdapter
     {
         readonly Dictionary<int, Fragment> pages = new Dictionary<int, Fragment>();
+        Fragment primary;
 
         protected FragmentStatePagerAdapter(FragmentManager fm)
         {
@@ -39,6 +40,20 @@ namespace Android.Support.V4.App
             var fragment = (Fragment)objectValue;
             pages.Remove(position);
             FragmentManager?.BeginTransaction().Remove(fragment).CommitAllowingStateLoss();
+        }
+
+        /// <summary>The primary page's fragment is the one the user sees (UserVisibleHint true); the
+        /// one before it no longer is.</summary>
+        public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object objectValue)
+        {
+            var fragment = objectValue as Fragment;
+            if (ReferenceEquals(fragment, primary))
+                return;
+            if (primary != null)
+                primary.UserVisibleHint = false;
+            if (fragment != null)
+                fragment.UserVisibleHint = true;
+            primary = fragment;
         }
 
         public override bool IsViewFromObject(Android.Views.View view, Java.Lang.Object objectValue) => ((Fragment)objectValue).View == view;

@@ -37,6 +37,9 @@ namespace Android.Support.V4.View
 
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
 
+        /// <summary>Called by the pager with the page it shows (the primary page).</summary>
+        public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object objectValue) { }
+
         public virtual void NotifyDataSetChanged() => DataSetChanged?.Invoke(this, EventArgs.Empty);
     }
 }

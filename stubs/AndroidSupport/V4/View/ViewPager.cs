@@ -1,7 +1,8 @@
 // Stand-in for Xamarin.Android.Support.v4's Android.Support.V4.View.ViewPager: pages from a
 // PagerAdapter, one current. Changing the current page raises PageSelected and the listeners;
 // Populate (the pager's layout step, run by whoever lays the screen out) instantiates the current
-// page and its neighbours within OffscreenPageLimit and destroys the others.
+// page and its neighbours within OffscreenPageLimit, destroys the others and tells the adapter
+// which page is primary (SetPrimaryItem).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -117,6 +118,8 @@ namespace Android.Support.V4.View
                 if (!items.ContainsKey(position))
                     items[position] = adapter.InstantiateItem(this, position);
             }
+            if (items.TryGetValue(currentItem, out var primary))
+                adapter.SetPrimaryItem(this, currentItem, primary);
         }
 
         void OnDataSetChanged(object sender, EventArgs e)

@@ -66,7 +66,7 @@ namespace TorraVex.Droid.Views.Fragments
                 case Resource.Id.x_delete:
                     {
                         System.Console.WriteLine("HERE");
-                        ViewModel.SelfDeleteCommand.Execute();
+                        ViewModel.SelfDeleteCommand.Execute(null);
                         return true;
                     }
                 case Resource.Id.x_opensource:

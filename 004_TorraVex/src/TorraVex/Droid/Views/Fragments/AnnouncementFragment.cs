@@ -54,7 +54,7 @@ namespace TorraVex.Droid.Views.Fragments
                 // to base.
                 case Resource.Id.x_clearall:
                     {
-                        ViewModel.ClearAllMessageCommand.Execute();
+                        ViewModel.ClearAllMessageCommand.Execute(null);
                         return true;
                     }
             }

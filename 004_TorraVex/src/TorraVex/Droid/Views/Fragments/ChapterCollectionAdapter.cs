@@ -11,11 +11,8 @@ using Cirrious.MvvmCross.Binding.ExtensionMethods;
 using Cirrious.MvvmCross.Binding.Droid.Views;
 using TorraVex.Core.Models;
 using TorraVex.Core.Services;
-using TorraVex.Droid.UI.Binding.Tools;
 using TorraVex.Droid.UI.Utilities;
 using TorraVex.Droid.UI.Widgets;
-using TorraVex.Droid.ViewModels.Fragments;
-using TorraVex.Droid.ViewModels.Full;
 
 namespace TorraVex.Droid.Views.Fragments
 {

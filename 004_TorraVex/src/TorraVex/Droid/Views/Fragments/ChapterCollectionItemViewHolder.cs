@@ -8,6 +8,7 @@ using Android.Views;
 using Android.Widget;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Binding.BindingContext;
+using Cirrious.MvvmCross.Binding.Droid.BindingContext;
 using Cirrious.MvvmCross.Droid.Support.RecyclerView;
 using TorraVex.Core.Models;
 using TorraVex.Core.Services;

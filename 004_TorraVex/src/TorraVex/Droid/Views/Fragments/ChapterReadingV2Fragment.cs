@@ -17,6 +17,7 @@ using Cirrious.CrossCore;
 using TorraVex.Core.ViewModels;
 using TorraVex.Core.Models;
 using TorraVex.Droid.Widgets;
+using TorraVex.Droid.UI.Widgets;
 using Com.Vallenex.Droppy;
 using TorraVex.Core.Services;
 using TorraVex.Droid.UI.Views;

@@ -73,7 +73,7 @@ namespace TorraVex.Droid.Views.Fragments
                 .SetNegativeButton(GetButtonText(I18N.FilterCancel), (sender, e) => { })
                 .SetPositiveButton(GetButtonText(I18N.FilterApplu), (sender, e) =>
                 {
-                    ViewModel.ApplyCommand.Execute();
+                    ViewModel.ApplyCommand.Execute(null);
                     // Apply has no null check, so a listener must be attached before the apply
                     // button is pressed.
                     Apply (this, null);
@@ -114,7 +114,7 @@ namespace TorraVex.Droid.Views.Fragments
             // reset may execute several times per click.
             neutralButton.Click += (sender, e) =>
             {
-                ViewModel.ResetCommand.Execute();
+                ViewModel.ResetCommand.Execute(null);
             };
         }
 

@@ -12,9 +12,7 @@ using Cirrious.MvvmCross.Droid.Views;
 using Cirrious.MvvmCross.ViewModels;
 using Cirrious.MvvmCross.Views;
 using DK.Ostebaronen.Droid.ViewPagerIndicator;
-using TorraVex.Core.ServiceModels.Request;
 using TorraVex.Core.ViewModels;
-using TorraVex.Droid.Adapters;
 using TorraVex.Droid.UI.Widgets;
 using TorraVex.Core.Models;
 

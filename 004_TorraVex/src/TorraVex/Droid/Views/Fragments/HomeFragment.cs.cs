@@ -5,7 +5,6 @@ using Cirrious.MvvmCross.Droid.Support.Fragging;
 using TorraVex.Core.ViewModels;
 using TorraVex.Droid.Views.Extensions;
 using Android.Views;
-using TorraVex.Core.Enums;
 using AdCallbacks;
 
 namespace TorraVex.Droid.Views.Fragments

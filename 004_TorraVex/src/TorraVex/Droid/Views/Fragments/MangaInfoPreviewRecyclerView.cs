@@ -36,7 +36,7 @@ namespace TorraVex.Droid.Views.Fragments
 
             // Spacing is 10 dp converted to pixels for the current screen, for example 20 px at a
             // density of 2.0.
-            AddItemDecoration(new PageDividerItemDecoration(TypedValue.ApplyDimension(ComplexUnitType.Dip, 10, Resources.DisplayMetrics)));
+            AddItemDecoration(new PageDividerItemDecoration((int)TypedValue.ApplyDimension(ComplexUnitType.Dip, 10, Resources.DisplayMetrics)));
         }
     }
 }

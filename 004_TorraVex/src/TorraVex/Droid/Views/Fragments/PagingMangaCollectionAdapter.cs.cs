@@ -16,7 +16,6 @@ using Android.Content;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Binding.Combiners;
 using Cirrious.MvvmCross.Binding.Droid.Views;
-using TorraVex.Core.Interfaces;
 
 namespace TorraVex.Droid.Views.Fragments
 {

@@ -11,7 +11,6 @@ using Cirrious.MvvmCross.Droid.Support.RecyclerView;
 using TorraVex.Core.Utilities;
 using TorraVex.Core.Services;
 using TorraVex.Core.ViewModels;
-using TorraVex.Droid.Views.Adapters;
 using TorraVex.Droid.UI.Widgets;
 using TorraVex.Droid.UI.Utilities;
 using Android.Support.V7.Widget;

@@ -7,7 +7,6 @@ using Cirrious.MvvmCross.Binding.BindingContext;
 using Cirrious.MvvmCross.Droid.Support.Fragging;
 using TorraVex.Core.Services;
 using TorraVex.Core.ViewModels;
-using TorraVex.Droid.Asynchronous.Data;
 using TorraVex.Droid.UI.Utilities;
 using TorraVex.Droid.UI.Widgets;
 
@@ -73,7 +72,7 @@ namespace TorraVex.Droid.Views.Fragments
         override protected void OnSearchManga(string keyword)
         {
             // Each search asks for at most 50 results.
-            ViewModel.FetchBySearchKeyword(keyword, 50);
+            ViewModel.FetchBySearchKeyword(keyword, 50, false, null);
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ using System;
 using System.Linq;
 using Cirrious.CrossCore;
 using AdCallbacks;
+using Com.Jakewharton.Processphoenix;
 
 namespace TorraVex.Droid.Views.Fragments
 {
