@@ -76,12 +76,6 @@ namespace Android.Content
             Android.App.ActivityStarts.Request(this, intent, -1);
         }
 
-        /// <summary>The options (scene transitions) have nothing to animate here; the intent starts as usual.</summary>
-        public virtual void StartActivity(Intent intent, Android.OS.Bundle options)
-        {
-            StartActivity(intent);
-        }
-
         public void StartActivity(Type type)
         {
             StartActivity(new Intent(this, type));
