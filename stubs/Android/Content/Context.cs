@@ -86,6 +86,11 @@ namespace Android.Content
             return Resources.GetString(resId);
         }
 
+        public string GetText(int resId)
+        {
+            return Resources.GetText(resId);
+        }
+
         public string GetString(int resId, params Java.Lang.Object[] formatArgs)
         {
             return Resources.GetString(resId, formatArgs);
