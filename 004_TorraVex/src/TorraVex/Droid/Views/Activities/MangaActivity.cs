@@ -17,7 +17,6 @@ using Cirrious.MvvmCross.Droid.Support.V4;
 using TorraVex.Core.Models;
 using TorraVex.Core.Services;
 using TorraVex.Core.ViewModels;
-using TorraVex.Droid.Resources;
 using TorraVex.Droid.UI.Views;
 using TorraVex.Droid.UI.Widgets;
 using TorraVex.Droid.Views.Extensions;

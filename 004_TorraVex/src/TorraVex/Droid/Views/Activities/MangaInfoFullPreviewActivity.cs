@@ -14,6 +14,12 @@ namespace TorraVex.Droid.Views.Activities
     [Activity(Label = "MangaInfoFullPreviewActivity")]
     public class MangaInfoFullPreviewActivity : ActivityFragmentBase
     {
+        /// <summary>
+        /// The extras the activity reads: the preview list and the starting index.
+        /// </summary>
+        public const string KEY_URL_LIST = "previews";
+        public const string KEY_CURRENT_POSTITION = "position";
+
         private ImageButton _closePreviewButton;
 
         public MangaInfoFullPreviewActivity():base(Resource.Layout.MangaInfoFullPreviewActivity)
