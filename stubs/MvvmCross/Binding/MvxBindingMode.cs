@@ -1,6 +1,6 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding: MvxBindingMode (the direction a binding
 // carries values), MvxBindingTrace (the binding trace tag) and MvxBindingBuilder, which registers
-// the binding registries in IoC and lets the setup fill them.
+// the binding registries and the MvxBind parser in IoC and lets the setup fill them.
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Converters;
 using Cirrious.CrossCore.Platform;
@@ -36,21 +36,25 @@ namespace Cirrious.MvvmCross.Binding
 
     public class MvxBindingBuilder
     {
+        // Each registry gets the builder's own entries before it is registered, so the setup's
+        // fillers (called back on registration) come after them and may overwrite them.
         public virtual void DoRegistration()
         {
+            Mvx.RegisterSingleton<IMvxBindingDescriptionParser>(new MvxBindingDescriptionParser());
+
             var converters = new MvxValueConverterRegistry();
-            Mvx.RegisterSingleton<IMvxValueConverterRegistry>(converters);
-            Mvx.RegisterSingleton<IMvxValueConverterLookup>(converters);
             FillValueConverters(converters);
+            Mvx.RegisterSingleton<IMvxValueConverterLookup>(converters);
+            Mvx.RegisterSingleton<IMvxValueConverterRegistry>(converters);
 
             var targetFactories = new MvxTargetBindingFactoryRegistry();
-            Mvx.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(targetFactories);
             FillTargetFactories(targetFactories);
+            Mvx.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(targetFactories);
 
             var bindingNames = new MvxBindingNameRegistry();
-            Mvx.RegisterSingleton<IMvxBindingNameRegistry>(bindingNames);
-            Mvx.RegisterSingleton<IMvxBindingNameLookup>(bindingNames);
             FillDefaultBindingNames(bindingNames);
+            Mvx.RegisterSingleton<IMvxBindingNameLookup>(bindingNames);
+            Mvx.RegisterSingleton<IMvxBindingNameRegistry>(bindingNames);
         }
 
         protected virtual void FillValueConverters(IMvxValueConverterRegistry registry)

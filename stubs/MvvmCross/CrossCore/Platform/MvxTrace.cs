@@ -1,6 +1,7 @@
 // Stand-in for MvvmCross 3.x Cirrious.CrossCore.Platform trace: IMvxTrace (the sink the setup's
 // CreateDebugTrace supplies), MvxTraceLevel and the static MvxTrace that formats and forwards to
-// the sink registered in IoC (or to the console when none is).
+// the sink registered in IoC (or to the console when none is; with the TORRAVEX_TRACE environment
+// variable set, to the console as well).
 using System;
 using System.Globalization;
 
@@ -24,6 +25,8 @@ namespace Cirrious.CrossCore.Platform
     {
         public const string DefaultTag = "mvx";
 
+        private static readonly bool AlsoToConsole = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TORRAVEX_TRACE"));
+
         public static void Trace(MvxTraceLevel level, string message, params object[] args)
         {
             TaggedTrace(level, DefaultTag, message, args);
@@ -35,9 +38,10 @@ namespace Cirrious.CrossCore.Platform
                 ? message
                 : string.Format(CultureInfo.InvariantCulture, message, args);
             IMvxTrace sink;
-            if (Mvx.TryResolve(out sink) && sink != null)
+            var registered = Mvx.TryResolve(out sink) && sink != null;
+            if (registered)
                 sink.Trace(level, tag, text);
-            else
+            if (!registered || AlsoToConsole)
                 Console.Error.WriteLine("{0} {1}: {2}", tag, level, text);
         }
 

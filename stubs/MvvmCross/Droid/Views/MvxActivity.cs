@@ -1,7 +1,8 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Droid.Views activities: IMvxAndroidView and
 // MvxActivity, an activity that is a view: it owns an Android binding context (DataContext is the
 // view model), inflates its content through it, loads its view model from the starting intent's
-// request when created, and reports its lifecycle to the top-activity monitor.
+// request when created, reports its lifecycle to the top-activity monitor and clears its
+// bindings when destroyed.
 using System;
 using Android.App;
 using Android.OS;
@@ -28,7 +29,11 @@ namespace Cirrious.MvvmCross.Droid.Views
             BindingContext = new MvxAndroidBindingContext(this, this);
             CreateCalled += (sender, args) => MvxActivityLifetime.OnCreate(this);
             ResumeCalled += (sender, args) => MvxActivityLifetime.OnResume(this);
-            DestroyCalled += (sender, args) => MvxActivityLifetime.OnDestroy(this);
+            DestroyCalled += (sender, args) =>
+            {
+                MvxActivityLifetime.OnDestroy(this);
+                BindingContext?.ClearAllBindings();
+            };
         }
 
         public IMvxBindingContext BindingContext { get; set; }

@@ -1,8 +1,9 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding.Droid.Binders: creating a layout's views by
 // their tag name. MvxViewTypeResolver finds the view class for a tag ("TextView" in Android.Views /
-// Android.Widget / Android.Webkit, a dotted Java name through the classes' [Register] names or
-// their C# names) in the registered view assemblies; MvxAndroidViewFactory constructs it with
-// (Context, IAttributeSet).
+// Android.Widget / Android.Webkit, "Mvx.MvxListView" in Cirrious.MvvmCross.Binding.Droid.Views, a
+// dotted Java name through the classes' [Register] names or their C# names) in the registered view
+// assemblies (without a setup: the stand-ins' and the app's); MvxAndroidViewFactory constructs it
+// with (Context, IAttributeSet), else (Context, IAttributeSet, 0).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +13,7 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Cirrious.CrossCore;
+using Cirrious.CrossCore.Exceptions;
 using Cirrious.CrossCore.Platform;
 
 namespace Cirrious.MvvmCross.Binding.Droid.Binders
@@ -38,8 +40,23 @@ namespace Cirrious.MvvmCross.Binding.Droid.Binders
             _assemblies = assemblies.Distinct().ToList();
         }
 
+        // The stand-ins' assembly and every assembly built against it.
+        public static IEnumerable<Assembly> DefaultAssemblies()
+        {
+            var stubs = typeof(View).Assembly;
+            var stubsName = stubs.GetName().Name;
+            yield return stubs;
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (!assembly.IsDynamic && assembly.GetReferencedAssemblies().Any(reference => reference.Name == stubsName))
+                    yield return assembly;
+            }
+        }
+
         public Type Resolve(string tagName)
         {
+            if (tagName.StartsWith("Mvx.", StringComparison.Ordinal))
+                tagName = "Cirrious.MvvmCross.Binding.Droid.Views." + tagName.Substring(4);
             lock (_cache)
             {
                 Type type;
@@ -83,7 +100,9 @@ namespace Cirrious.MvvmCross.Binding.Droid.Binders
         public virtual View CreateView(View parent, string name, Context context, IAttributeSet attrs)
         {
             IMvxViewTypeResolver resolver;
-            var type = Mvx.TryResolve(out resolver) ? resolver.Resolve(name) : null;
+            if (!Mvx.TryResolve(out resolver))
+                resolver = DefaultResolver;
+            var type = resolver.Resolve(name);
             if (type == null)
             {
                 MvxTrace.Warning("View type not found for tag {0}", name);
@@ -91,13 +110,25 @@ namespace Cirrious.MvvmCross.Binding.Droid.Binders
             }
             try
             {
-                return (View)Activator.CreateInstance(type, context, attrs);
-            }
-            catch (Exception exception)
-            {
-                MvxTrace.Error("Failed to create view {0}: {1}", type.FullName, (exception.InnerException ?? exception).Message);
+                if (type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) }) != null)
+                    return (View)Activator.CreateInstance(type, context, attrs);
+                if (type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet), typeof(int) }) != null)
+                    return (View)Activator.CreateInstance(type, context, attrs, 0);
+                MvxTrace.Error("View {0} has no (Context, IAttributeSet) constructor", type.FullName);
                 return null;
             }
+            catch (TargetInvocationException exception)
+            {
+                MvxTrace.Error("Failed to create view {0}: {1}", type.FullName, exception.InnerException.ToLongString());
+                return null;
+            }
+        }
+
+        private static MvxViewTypeResolver _defaultResolver;
+
+        private static MvxViewTypeResolver DefaultResolver
+        {
+            get { return _defaultResolver ?? (_defaultResolver = new MvxViewTypeResolver(MvxViewTypeResolver.DefaultAssemblies())); }
         }
     }
 }

@@ -1,11 +1,12 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding.Droid.BindingContext: the binding context
-// of an Android view owner, which also inflates layouts through the owner's layout inflater
-// (BindingInflate), and the BindingInflate extension on a binding context owner. Reading the
-// layouts' MvxBind attributes into bindings is not done here.
+// of an Android view owner, which also inflates layouts (BindingInflate) through a copy of the
+// owner's layout inflater (or its context's) whose factory binds each view as its MvxBind
+// attribute says, in this context; and the BindingInflate extension on a binding context owner.
 using Android.Content;
 using Android.Views;
 using Cirrious.CrossCore.Exceptions;
 using Cirrious.MvvmCross.Binding.BindingContext;
+using Cirrious.MvvmCross.Binding.Droid.Binders;
 using Cirrious.MvvmCross.Binding.Droid.Views;
 
 namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
@@ -42,11 +43,15 @@ namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
         public virtual View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot)
         {
             var inflater = LayoutInflater != null ? LayoutInflater.LayoutInflater : null;
-            if (inflater == null && _droidContext != null)
-                inflater = Android.Views.LayoutInflater.From(_droidContext);
+            var context = _droidContext ?? (viewGroup != null ? viewGroup.Context : null);
+            if (inflater == null && context != null)
+                inflater = Android.Views.LayoutInflater.From(context);
             if (inflater == null)
                 throw new MvxException("No layout inflater to inflate layout {0}", resourceId);
-            return inflater.Inflate(resourceId, viewGroup, attachToRoot);
+            var bindingInflater = inflater.CloneInContext(inflater.Context);
+            var previous = inflater.Factory is MvxBindingLayoutInflaterFactory ? null : inflater.Factory;
+            bindingInflater.Factory = new MvxBindingLayoutInflaterFactory(this, previous);
+            return bindingInflater.Inflate(resourceId, viewGroup, attachToRoot);
         }
     }
 

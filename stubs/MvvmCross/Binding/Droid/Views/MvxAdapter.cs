@@ -1,6 +1,7 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding.Droid.Views list adapting: MvxAdapter shows
 // an ItemsSource (following INotifyCollectionChanged) with one item view per item, inflated from
-// ItemTemplateId into an MvxListItemView whose binding context has the item as DataContext (a
+// ItemTemplateId (DropDownItemTemplateId for a spinner's drop-down, else the item template) with
+// BindingInflate into an MvxListItemView whose binding context has the item as DataContext (a
 // plain TextView with the item's text when there is no template).
 using System;
 using System.Collections;
@@ -30,6 +31,7 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         private readonly IMvxAndroidBindingContext _bindingContext;
         private IEnumerable _itemsSource;
         private int _itemTemplateId;
+        private int _dropDownItemTemplateId;
 
         public MvxAdapter(Context context)
             : this(context, new MvxAndroidBindingContext(context, null))
@@ -67,6 +69,19 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
                 if (_itemTemplateId == value)
                     return;
                 _itemTemplateId = value;
+                if (_itemsSource != null)
+                    NotifyDataSetChanged();
+            }
+        }
+
+        public int DropDownItemTemplateId
+        {
+            get { return _dropDownItemTemplateId; }
+            set
+            {
+                if (_dropDownItemTemplateId == value)
+                    return;
+                _dropDownItemTemplateId = value;
                 if (_itemsSource != null)
                     NotifyDataSetChanged();
             }
@@ -119,6 +134,11 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
             return GetView(position, convertView, parent, ItemTemplateId);
         }
 
+        public virtual View GetDropDownView(int position, View convertView, ViewGroup parent)
+        {
+            return GetView(position, convertView, parent, DropDownItemTemplateId != 0 ? DropDownItemTemplateId : ItemTemplateId);
+        }
+
         protected virtual View GetView(int position, View convertView, ViewGroup parent, int templateId)
         {
             return GetBindableView(convertView, GetRawItem(position), templateId);
@@ -153,7 +173,9 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         {
             TemplateId = templateId;
             BindingContext = new MvxAndroidBindingContext(context, layoutInflater, dataContext);
-            Content = this.BindingInflate(templateId, this);
+            Content = this.BindingInflate(templateId, this, false);
+            if (Content != null)
+                AddView(Content);
         }
 
         public IMvxBindingContext BindingContext { get; set; }

@@ -1,7 +1,7 @@
 // Stand-in for MvvmCross-AndroidSupport's Cirrious.MvvmCross.Droid.Support.AppCompat.MvxActivityCompat:
 // an AppCompat activity that is a view (binding context, DataContext/ViewModel, content inflated
 // through the binding context, view model loaded from the starting intent, lifecycle reported to
-// the top-activity monitor), like MvxActivity.
+// the top-activity monitor, bindings cleared when destroyed), like MvxActivity.
 using Android.OS;
 using Android.Support.V7.App;
 using Cirrious.MvvmCross.Binding.BindingContext;
@@ -67,6 +67,7 @@ namespace Cirrious.MvvmCross.Droid.Support.AppCompat
         {
             MvxActivityLifetime.OnDestroy(this);
             base.OnDestroy();
+            BindingContext?.ClearAllBindings();
         }
     }
 }

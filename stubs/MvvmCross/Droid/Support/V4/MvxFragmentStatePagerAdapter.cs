@@ -85,8 +85,9 @@ namespace Cirrious.MvvmCross.Droid.Support.V4
         }
 
         // The pager calls this with the page it shows.
-        public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object objectValue)
+        public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object objectValue)
         {
+            base.SetPrimaryItem(container, position, objectValue);
             var fragment = objectValue as Fragment;
             if (ReferenceEquals(fragment, _currentFragment))
                 return;

@@ -2,7 +2,8 @@
 // fragments: MvxFragment, MvxFragment<TViewModel> and MvxDialogFragment are support fragments that
 // are views: each owns an Android binding context (inflating through its activity's layout
 // inflater) whose DataContext is the view model; setting ViewModel calls OnViewModelSet. Which
-// view model a fragment gets is up to its host.
+// view model a fragment gets is up to its host. The bindings made for the fragment's view are
+// cleared when the view is destroyed.
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Views;
@@ -46,6 +47,12 @@ namespace Cirrious.MvvmCross.Droid.Support.Fragging.Fragments
 
         public virtual void OnViewModelSet()
         {
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            BindingContext?.ClearAllBindings();
         }
     }
 
@@ -91,6 +98,12 @@ namespace Cirrious.MvvmCross.Droid.Support.Fragging.Fragments
 
         public virtual void OnViewModelSet()
         {
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            BindingContext?.ClearAllBindings();
         }
 
         // The binding context exists from construction; one that was set to null is made again.
