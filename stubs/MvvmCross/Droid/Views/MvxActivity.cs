@@ -103,8 +103,11 @@ namespace Cirrious.MvvmCross.Droid.Views
             Monitor?.OnDestroy(activity);
         }
 
+        // The view model the activity's intent asks for; with no request in the intent, a new one
+        // of the activity's own view model type (its generic argument or typed ViewModel), if any.
         public static IMvxViewModel LoadViewModel(Activity activity, Bundle savedInstanceState, Type viewModelTypeHint)
         {
+            viewModelTypeHint = MvxAndroidViewsContainer.FindAssociatedViewModelType(activity.GetType()) ?? viewModelTypeHint;
             IMvxAndroidViewModelLoader loader;
             if (!Mvx.TryResolve(out loader))
                 return null;
@@ -114,13 +117,14 @@ namespace Cirrious.MvvmCross.Droid.Views
         }
     }
 
-    // The first activity: runs the app's setup when created and the app start once resumed.
+    // The first activity: runs the app's setup (once per process) when created, and the app start
+    // when it is first resumed.
     public abstract class MvxSplashScreenActivity : MvxActivity
     {
         protected const int NoContent = 0;
 
         private readonly int _resourceId;
-        private static bool _started;
+        private bool _started;
 
         protected MvxSplashScreenActivity(int resourceId = NoContent)
         {

@@ -44,7 +44,7 @@ namespace Cirrious.MvvmCross.Droid.Views
                 .Where(type => typeof(Activity).IsAssignableFrom(type) && typeof(IMvxView).IsAssignableFrom(type));
             foreach (var view in views)
             {
-                var viewModelType = FindViewModelType(view);
+                var viewModelType = FindAssociatedViewModelType(view);
                 if (viewModelType != null && !_viewTypes.ContainsKey(viewModelType))
                     _viewTypes[viewModelType] = view;
             }
@@ -63,7 +63,9 @@ namespace Cirrious.MvvmCross.Droid.Views
             return viewType;
         }
 
-        private static Type FindViewModelType(Type viewType)
+        // The view model type a view shows: a generic argument of its base types, else the type of
+        // its most derived ViewModel property; null when it names only IMvxViewModel.
+        public static Type FindAssociatedViewModelType(Type viewType)
         {
             for (var type = viewType; type != null && type != typeof(object); type = type.BaseType)
             {

@@ -1,7 +1,10 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding.Droid.BindingContext: the binding context
 // of an Android view owner, which also inflates layouts (BindingInflate) through a copy of the
 // owner's layout inflater (or its context's) whose factory binds each view as its MvxBind
-// attribute says, in this context; and the BindingInflate extension on a binding context owner.
+// attribute says, in this context (the context inflating is Current() meanwhile); and the
+// BindingInflate extension on a binding context owner.
+using System;
+using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
 using Cirrious.CrossCore.Exceptions;
@@ -51,7 +54,40 @@ namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
             var bindingInflater = inflater.CloneInContext(inflater.Context);
             var previous = inflater.Factory is MvxBindingLayoutInflaterFactory ? null : inflater.Factory;
             bindingInflater.Factory = new MvxBindingLayoutInflaterFactory(this, previous);
-            return bindingInflater.Inflate(resourceId, viewGroup, attachToRoot);
+            using (MvxAndroidBindingContextHelpers.Push(this))
+                return bindingInflater.Inflate(resourceId, viewGroup, attachToRoot);
+        }
+    }
+
+    // The binding context inflating on this thread: views made during a BindingInflate (a list's
+    // adapter) take their layout inflater from it.
+    public static class MvxAndroidBindingContextHelpers
+    {
+        [ThreadStatic]
+        private static Stack<IMvxAndroidBindingContext> _current;
+
+        public static IMvxAndroidBindingContext Current()
+        {
+            return _current != null && _current.Count > 0 ? _current.Peek() : null;
+        }
+
+        internal static IDisposable Push(IMvxAndroidBindingContext context)
+        {
+            (_current ?? (_current = new Stack<IMvxAndroidBindingContext>())).Push(context);
+            return new Popper();
+        }
+
+        private sealed class Popper : IDisposable
+        {
+            private bool _done;
+
+            public void Dispose()
+            {
+                if (_done)
+                    return;
+                _done = true;
+                _current.Pop();
+            }
         }
     }
 

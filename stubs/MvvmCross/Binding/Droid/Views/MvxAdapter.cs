@@ -33,8 +33,9 @@ namespace Cirrious.MvvmCross.Binding.Droid.Views
         private int _itemTemplateId;
         private int _dropDownItemTemplateId;
 
+        // Made while a layout is inflated, the adapter inflates its items like that layout.
         public MvxAdapter(Context context)
-            : this(context, new MvxAndroidBindingContext(context, null))
+            : this(context, MvxAndroidBindingContextHelpers.Current() ?? new MvxAndroidBindingContext(context, null))
         {
         }
 
