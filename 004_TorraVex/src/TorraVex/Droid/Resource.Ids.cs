@@ -18,6 +18,11 @@ namespace TorraVex.Droid
 
         public partial class Attribute
         {
+            public const int GroupItemTemplate = 2130772338;
+            public const int MvxBind = 2130772332;
+            public const int MvxDropDownItemTemplate = 2130772336;
+            public const int MvxItemTemplate = 2130772335;
+            public const int MvxLang = 2130772333;
             public const int buttonStyleColored = 2130772345;
             public const int centered = 2130772346;
             public const int clipPadding = 2130772347;
@@ -432,6 +437,7 @@ namespace TorraVex.Droid
             public const int mang_activity_availible_chapters_updated = 2131165821;
             public const int material_source_list_count = 2131165822;
             public const int material_source_list_title = 2131165823;
+            public const int music_app_name = 2131165841;
             public const int my_manga = 2131165824;
             public const int not_connected_to_internet = 2131165825;
             public const int ok = 2131165826;
@@ -505,6 +511,7 @@ namespace TorraVex.Droid
             public const int FilterSectionRecyclerView_columns = 0;
             public static int[] FloatingActionButton;
             public static int[] GroupedListView;
+            public const int GroupedListView_GroupItemTemplate = 0;
             public static int[] LinePageIndicator;
             public const int LinePageIndicator_android_background = 0;
             public const int LinePageIndicator_centered = 1;
@@ -522,9 +529,13 @@ namespace TorraVex.Droid
             public static int[] MenuItem;
             public static int[] MenuView;
             public static int[] MvxBinding;
+            public const int MvxBinding_MvxBind = 0;
+            public const int MvxBinding_MvxLang = 1;
             public static int[] MvxControl;
             public static int[] MvxImageView;
             public static int[] MvxListView;
+            public const int MvxListView_MvxDropDownItemTemplate = 1;
+            public const int MvxListView_MvxItemTemplate = 0;
             public static int[] MvxRecyclerViewEx;
             public static int[] MvxSwipeRefreshLayout;
             public static int[] NavigationView;
