@@ -1,8 +1,11 @@
 // Stand-in for Mono.Android's Android.App.Activity: one screen of the app. It keeps its intent,
 // title, window and content, result and lifecycle state; the lifecycle and menu methods are virtual
-// with Android's signatures so subclasses override them (the runtime calls them; the base versions
-// record the state). Work posted with RunOnUiThread runs on the main looper.
+// with Android's signatures so subclasses override them. The activity stack (ActivityStack) drives
+// the lifecycle through the Perform* steps, which also bring the activity's fragments along, as
+// Android's performCreate/performStart... do. Work posted with RunOnUiThread runs on the main looper.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.OS;
@@ -253,10 +256,104 @@ namespace Android.App
             Finish();
         }
 
+        /// <summary>Closes the activity: the stack takes it down on the main looper and the one below
+        /// comes back (with this activity's result, if it was started for one).</summary>
         public virtual void Finish()
         {
+            if (IsFinishing)
+                return;
             IsFinishing = true;
+            ActivityStack.Finish(this);
         }
+
+        // ---- the steps the activity stack runs (Android's performCreate, performStart...) ----
+
+        /// <summary>The fragment managers of this activity that exist (the support one too, in a FragmentActivity).</summary>
+        internal virtual IEnumerable<FragmentStore> FragmentStores
+        {
+            get
+            {
+                if (fragmentManager != null)
+                    yield return fragmentManager.Store;
+            }
+        }
+
+        /// <summary>The state the activity last brought its fragments to (new managers start there).</summary>
+        internal FragmentState FragmentHostState { get; private set; }
+
+        void DispatchFragments(FragmentState state)
+        {
+            FragmentHostState = state;
+            foreach (var store in FragmentStores.ToList())
+                store.DispatchState(state);
+        }
+
+        /// <summary>Gives the activity its base context (the application) and its intent.</summary>
+        internal void AttachRuntime(Context baseContext, Intent intent)
+        {
+            AttachBase(baseContext);
+            Intent = intent;
+        }
+
+        internal void PerformCreate(Bundle savedInstanceState)
+        {
+            OnCreate(savedInstanceState);
+            State = LifecycleState.Created;
+            DispatchFragments(FragmentState.Created);
+        }
+
+        internal void PerformStart()
+        {
+            OnStart();
+            State = LifecycleState.Started;
+            DispatchFragments(FragmentState.ActivityCreated);
+            DispatchFragments(FragmentState.Started);
+        }
+
+        internal void PerformPostCreate(Bundle savedInstanceState) => OnPostCreate(savedInstanceState);
+
+        internal void PerformRestart()
+        {
+            OnRestart();
+            PerformStart();
+        }
+
+        internal void PerformResume()
+        {
+            OnResume();
+            OnPostResume();
+            State = LifecycleState.Resumed;
+            DispatchFragments(FragmentState.Resumed);
+        }
+
+        internal void PerformPause()
+        {
+            DispatchFragments(FragmentState.Started);
+            OnPause();
+            State = LifecycleState.Paused;
+        }
+
+        internal void PerformStop()
+        {
+            DispatchFragments(FragmentState.ActivityCreated);
+            OnStop();
+            State = LifecycleState.Stopped;
+        }
+
+        internal void PerformDestroy()
+        {
+            DispatchFragments(FragmentState.Initializing);
+            OnDestroy();
+            State = LifecycleState.Destroyed;
+        }
+
+        internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
+
+        internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
+
+        /// <summary>The options menu as the activity (and its fragments with HasOptionsMenu) built it,
+        /// made again after InvalidateOptionsMenu.</summary>
+        internal IMenu OptionsMenu { get; set; }
 
         public void SetResult(Result resultCode)
         {

@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.App.Dialog: a window shown over an activity. It keeps its
-// title, content and cancelable flag; Show/Dismiss/Cancel change IsShowing and raise the events.
-// The dialogs now showing are kept in order (Showing), the top one last, for the screen.
+// title and cancelable flag; its content (a view, or a layout inflated at once) goes in its
+// window. Show/Hide/Dismiss/Cancel change IsShowing and raise the events. The dialogs now showing
+// are kept in order (Showing), the top one last, for the screen.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -16,6 +17,7 @@ namespace Android.App
         static readonly List<Dialog> showing = new List<Dialog>();
 
         bool created;
+        bool dismissed = true;
         bool cancelable = true;
         Window window;
 
@@ -49,7 +51,14 @@ namespace Android.App
 
         internal int ThemeResId { get; }
 
-        public bool IsShowing { get; private set; }
+        public bool IsShowing
+        {
+            get
+            {
+                lock (showing)
+                    return showing.Contains(this);
+            }
+        }
 
         public Window Window => window ?? (window = new PhoneWindow(Context));
 
@@ -59,11 +68,27 @@ namespace Android.App
 
         internal bool CanceledOnTouchOutside { get; private set; }
 
-        /// <summary>The content set as a view, or null (see ContentLayoutId).</summary>
+        /// <summary>The content view (the view set, or the layout inflated), or null.</summary>
         internal View ContentView { get; private set; }
 
-        /// <summary>The layout resource set as content (to be inflated by the runtime), or 0.</summary>
+        /// <summary>The layout resource set as content, or 0.</summary>
         internal int ContentLayoutId { get; private set; }
+
+        /// <summary>The frame in the window's decor view that holds the content.</summary>
+        ViewGroup ContentParent
+        {
+            get
+            {
+                var decor = (ViewGroup)Window.DecorView;
+                var parent = decor.FindViewById<ViewGroup>(Android.Resource.Id.Content);
+                if (parent == null)
+                {
+                    parent = new Android.Widget.FrameLayout(Context) { Id = Android.Resource.Id.Content };
+                    decor.AddView(parent);
+                }
+                return parent;
+            }
+        }
 
         public virtual void SetTitle(string title)
         {
@@ -89,14 +114,25 @@ namespace Android.App
 
         public virtual void SetContentView(View view)
         {
+            var parent = ContentParent;
+            parent.RemoveAllViews();
             ContentView = view;
             ContentLayoutId = 0;
+            if (view != null)
+            {
+                if (view.Parent is ViewGroup oldParent)
+                    oldParent.RemoveView(view);
+                parent.AddView(view);
+            }
         }
 
         public virtual void SetContentView(int layoutResID)
         {
+            var parent = ContentParent;
+            parent.RemoveAllViews();
+            LayoutInflater.From(Context).Inflate(layoutResID, parent, true);
             ContentLayoutId = layoutResID;
-            ContentView = null;
+            ContentView = parent.ChildCount > 0 ? parent.GetChildAt(0) : null;
         }
 
         /// <summary>Runs OnCreate once, as showing the dialog for the first time does.</summary>
@@ -120,13 +156,20 @@ namespace Android.App
         {
         }
 
+        /// <summary>Shows the dialog (after OnCreate, the first time, and OnStart); a hidden dialog shows again.</summary>
         public virtual void Show()
         {
             if (IsShowing)
                 return;
+            if (!dismissed)
+            {
+                lock (showing)
+                    showing.Add(this);
+                return;
+            }
             Create();
             OnStart();
-            IsShowing = true;
+            dismissed = false;
             lock (showing)
                 showing.Add(this);
             ShowEvent?.Invoke(this, EventArgs.Empty);
@@ -140,9 +183,9 @@ namespace Android.App
 
         public virtual void Dismiss()
         {
-            if (!IsShowing)
+            if (dismissed)
                 return;
-            IsShowing = false;
+            dismissed = true;
             lock (showing)
                 showing.Remove(this);
             OnStop();

@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android's Android.App.Fragment: a part of an activity's screen with its own
 // lifecycle. It keeps its host, container id, tag, arguments, view and flags; the lifecycle methods
-// are virtual with Android's signatures (the runtime calls them; the base versions record state).
+// are virtual with Android's signatures, called by its manager (see FragmentStore).
 using System;
 using Android.Content;
 using Android.Content.Res;
@@ -11,7 +11,7 @@ using Android.Views;
 namespace Android.App
 {
     [Register("android/app/Fragment", DoNotGenerateAcw = true)]
-    public class Fragment : Java.Lang.Object
+    public class Fragment : Java.Lang.Object, IFragmentRecord
     {
         FragmentManager childFragmentManager;
         Bundle arguments;
@@ -33,7 +33,7 @@ namespace Android.App
             {
                 if (Activity == null)
                     throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to Activity");
-                return childFragmentManager ?? (childFragmentManager = new FragmentManager(Activity, this));
+                return childFragmentManager ?? (childFragmentManager = new FragmentManager(() => Activity, this));
             }
         }
 
@@ -55,7 +55,8 @@ namespace Android.App
             }
         }
 
-        public bool IsAdded => FragmentManager != null;
+        /// <summary>Added to a manager and not removed since.</summary>
+        public bool IsAdded => FragmentManager != null && FragmentManager.Store.Contains(this);
 
         public bool IsDetached { get; internal set; }
 
@@ -69,7 +70,7 @@ namespace Android.App
 
         public virtual bool UserVisibleHint { get; set; } = true;
 
-        /// <summary>The view made by OnCreateView (set by the runtime), or null.</summary>
+        /// <summary>The view made by OnCreateView, while the fragment has one.</summary>
         public virtual View View { get; internal set; }
 
         public Resources Resources
@@ -82,17 +83,51 @@ namespace Android.App
             }
         }
 
+        internal FragmentState LifecycleState { get; set; }
+
+        internal bool InLayout { get; set; }
+
         internal void AttachTo(FragmentManager manager, int containerId, string tag)
         {
+            if (FragmentManager != null && FragmentManager != manager)
+                throw new Java.Lang.IllegalStateException("Fragment already added: " + this);
             FragmentManager = manager;
             Id = containerId;
             if (tag != null)
                 Tag = tag;
         }
 
-        internal void DetachFromManager()
+        FragmentState IFragmentRecord.State { get => LifecycleState; set => LifecycleState = value; }
+        int IFragmentRecord.ContainerId => Id;
+        bool IFragmentRecord.DetachedFlag => IsDetached;
+        bool IFragmentRecord.HiddenFlag => IsHidden;
+        bool IFragmentRecord.FromLayout => InLayout;
+        View IFragmentRecord.FragmentView { get => View; set => View = value; }
+        FragmentStore IFragmentRecord.ChildStore => childFragmentManager?.Store;
+        void IFragmentRecord.CallAttach(Activity activity) => OnAttach(activity);
+        void IFragmentRecord.CallCreate() => OnCreate(null);
+        View IFragmentRecord.CallCreateView(ViewGroup container) => OnCreateView(LayoutInflater.From(Activity), container, null);
+        void IFragmentRecord.CallViewCreated(View view) => OnViewCreated(view, null);
+        void IFragmentRecord.CallActivityCreated() => OnActivityCreated(null);
+        void IFragmentRecord.CallStart() => OnStart();
+        void IFragmentRecord.CallResume() => OnResume();
+        void IFragmentRecord.CallPause() => OnPause();
+        void IFragmentRecord.CallStop() => OnStop();
+        void IFragmentRecord.CallDestroyView() => OnDestroyView();
+        void IFragmentRecord.CallDestroy() => OnDestroy();
+        void IFragmentRecord.CallDetach() => OnDetach();
+        bool IFragmentRecord.HasMenu => HasOptionsMenu;
+        void IFragmentRecord.CallCreateOptionsMenu(IMenu menu, MenuInflater inflater) => OnCreateOptionsMenu(menu, inflater);
+        void IFragmentRecord.CallPrepareOptionsMenu(IMenu menu) => OnPrepareOptionsMenu(menu);
+        bool IFragmentRecord.CallOptionsItemSelected(IMenuItem item) => OnOptionsItemSelected(item);
+
+        void IFragmentRecord.Released()
         {
-            FragmentManager = null;
+            if (FragmentManager != null && !FragmentManager.Store.Contains(this))
+            {
+                FragmentManager = null;
+                childFragmentManager = null;
+            }
         }
 
         public string GetString(int resId) => Resources.GetString(resId);

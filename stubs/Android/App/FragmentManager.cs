@@ -1,7 +1,9 @@
 // Stand-in for Mono.Android's Android.App.FragmentManager, FragmentTransaction and FragmentTransit:
-// the fragments an activity holds in its containers and the back stack of committed transactions.
-// A commit runs on the main looper (or at once through ExecutePendingTransactions); popping the back
-// stack undoes the transaction. The runtime drives the fragments' own lifecycle.
+// the fragments an activity (or a parent fragment) holds in its containers and the back stack of
+// committed transactions. A commit records the change at once (FindFragmentById sees it); the
+// fragments' lifecycle (views made and placed, started, resumed, or taken down) follows on the
+// main looper, or at once through ExecutePendingTransactions (see FragmentStore). Popping the back
+// stack undoes the last transaction put on it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,28 +15,29 @@ namespace Android.App
     [Register("android/app/FragmentManager", DoNotGenerateAcw = true)]
     public class FragmentManager : Java.Lang.Object
     {
-        readonly List<Fragment> added = new List<Fragment>();
         readonly List<FragmentTransaction> backStack = new List<FragmentTransaction>();
-        readonly List<FragmentTransaction> pending = new List<FragmentTransaction>();
+        readonly Func<Activity> host;
         int nextIndex;
 
-        internal FragmentManager(Activity host, Fragment parent = null)
+        internal FragmentManager(Activity host) : this(() => host, null) { }
+
+        internal FragmentManager(Func<Activity> host, Fragment parent)
         {
-            Host = host;
+            this.host = host;
             Parent = parent;
+            Store = new FragmentStore(host, parent);
         }
 
         protected FragmentManager(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        internal Activity Host { get; }
+        internal Activity Host => host();
 
         internal Fragment Parent { get; }
 
-        /// <summary>The fragments now added, in the order they were added.</summary>
-        internal IReadOnlyList<Fragment> Added => added.ToArray();
+        internal FragmentStore Store { get; }
 
-        /// <summary>Raised after a transaction (or a pop) changed the added fragments.</summary>
-        internal event EventHandler Changed;
+        /// <summary>The fragments now added, in the order they were added.</summary>
+        internal IReadOnlyList<Fragment> Added => Store.Added.Cast<Fragment>().ToArray();
 
         public virtual int BackStackEntryCount => backStack.Count;
 
@@ -42,6 +45,7 @@ namespace Android.App
 
         public virtual Fragment FindFragmentById(int id)
         {
+            var added = Added;
             for (int i = added.Count - 1; i >= 0; i--)
                 if (added[i].Id == id)
                     return added[i];
@@ -52,74 +56,73 @@ namespace Android.App
         {
             if (tag == null)
                 return null;
+            var added = Added;
             for (int i = added.Count - 1; i >= 0; i--)
                 if (added[i].Tag == tag)
                     return added[i];
             return null;
         }
 
-        internal int Enqueue(FragmentTransaction transaction)
+        internal int Commit(FragmentTransaction transaction)
         {
-            int index = transaction.AddsToBackStack ? nextIndex++ : -1;
-            lock (pending)
-                pending.Add(transaction);
-            new Handler(Looper.MainLooper).Post(() => ExecutePendingTransactions());
-            return index;
+            transaction.Run(false);
+            if (!transaction.AddsToBackStack)
+                return -1;
+            backStack.Add(transaction);
+            return nextIndex++;
         }
 
+        /// <summary>Brings the fragments of the committed transactions to their states now.</summary>
         public virtual bool ExecutePendingTransactions()
         {
-            FragmentTransaction[] toRun;
-            lock (pending)
-            {
-                toRun = pending.ToArray();
-                pending.Clear();
-            }
-            foreach (var transaction in toRun)
-            {
-                transaction.Run(false);
-                if (transaction.AddsToBackStack)
-                    backStack.Add(transaction);
-            }
-            if (toRun.Length > 0)
-                Changed?.Invoke(this, EventArgs.Empty);
-            return toRun.Length > 0;
+            Store.Sync();
+            return true;
         }
 
         public virtual void PopBackStack()
         {
-            new Handler(Looper.MainLooper).Post(() => PopBackStackImmediate());
+            PopBackStackState();
         }
 
-        /// <summary>Undoes the last transaction on the back stack; false if the stack is empty.</summary>
+        /// <summary>Undoes the last transaction on the back stack and brings the fragments to their
+        /// states now; false if the stack is empty.</summary>
         public virtual bool PopBackStackImmediate()
         {
-            ExecutePendingTransactions();
+            if (!PopBackStackState())
+                return false;
+            Store.Sync();
+            return true;
+        }
+
+        bool PopBackStackState()
+        {
             if (backStack.Count == 0)
                 return false;
             var last = backStack[backStack.Count - 1];
             backStack.RemoveAt(backStack.Count - 1);
             last.Run(true);
-            Changed?.Invoke(this, EventArgs.Empty);
             return true;
         }
 
         internal void AddFragment(Fragment fragment, int containerId, string tag)
         {
-            if (fragment.FragmentManager != null && fragment.FragmentManager != this)
-                throw new Java.Lang.IllegalStateException("Fragment already added: " + fragment);
-            if (!added.Contains(fragment))
-                added.Add(fragment);
             fragment.AttachTo(this, containerId, tag);
+            Store.Add(fragment);
         }
 
         internal void RemoveFragment(Fragment fragment)
         {
-            if (added.Remove(fragment))
-                fragment.DetachFromManager();
+            Store.Remove(fragment);
         }
 
-        internal IList<Fragment> InContainer(int containerId) => added.Where(f => f.Id == containerId).ToList();
+        /// <summary>A fragment of a &lt;fragment&gt; layout element (see FragmentInflation).</summary>
+        internal void AddFromLayout(Fragment fragment, int id, string tag)
+        {
+            fragment.InLayout = true;
+            AddFragment(fragment, id, tag);
+        }
+
+        internal IList<Fragment> InContainer(int containerId) => Added.Where(f => f.Id == containerId).ToList();
     }
 
     [Register("android/app/FragmentTransaction", DoNotGenerateAcw = true)]
@@ -203,7 +206,20 @@ namespace Android.App
             if (committed)
                 throw new Java.Lang.IllegalStateException("commit already called");
             committed = true;
-            return manager.Enqueue(this);
+            return manager.Commit(this);
+        }
+
+        static void SetHidden(Fragment fragment, bool hidden)
+        {
+            fragment.IsHidden = hidden;
+            if (fragment.View != null)
+                fragment.View.Visibility = hidden ? Android.Views.ViewStates.Gone : Android.Views.ViewStates.Visible;
+        }
+
+        static void SetDetached(FragmentManager manager, Fragment fragment, bool detached)
+        {
+            fragment.IsDetached = detached;
+            manager.Store.ScheduleSync();
         }
 
         /// <summary>Applies the operations, or undoes them in reverse order.</summary>
@@ -229,10 +245,10 @@ namespace Android.App
                             op.Tag = op.Fragment.Tag;
                             manager.RemoveFragment(op.Fragment);
                             break;
-                        case OpKind.Attach: op.Fragment.IsDetached = false; break;
-                        case OpKind.Detach: op.Fragment.IsDetached = true; break;
-                        case OpKind.Show: op.Fragment.IsHidden = false; break;
-                        case OpKind.Hide: op.Fragment.IsHidden = true; break;
+                        case OpKind.Attach: SetDetached(manager, op.Fragment, false); break;
+                        case OpKind.Detach: SetDetached(manager, op.Fragment, true); break;
+                        case OpKind.Show: SetHidden(op.Fragment, false); break;
+                        case OpKind.Hide: SetHidden(op.Fragment, true); break;
                     }
                 }
                 return;
@@ -253,10 +269,10 @@ namespace Android.App
                     case OpKind.Remove:
                         manager.AddFragment(op.Fragment, op.ContainerId, op.Tag);
                         break;
-                    case OpKind.Attach: op.Fragment.IsDetached = true; break;
-                    case OpKind.Detach: op.Fragment.IsDetached = false; break;
-                    case OpKind.Show: op.Fragment.IsHidden = true; break;
-                    case OpKind.Hide: op.Fragment.IsHidden = false; break;
+                    case OpKind.Attach: SetDetached(manager, op.Fragment, true); break;
+                    case OpKind.Detach: SetDetached(manager, op.Fragment, false); break;
+                    case OpKind.Show: SetHidden(op.Fragment, true); break;
+                    case OpKind.Hide: SetHidden(op.Fragment, false); break;
                 }
             }
         }

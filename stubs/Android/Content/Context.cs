@@ -106,7 +106,8 @@ namespace Android.Content
             return ObtainStyledAttributes(set, attrs, 0, 0);
         }
 
-        /// <summary>The values the layout element gives the attributes (by attrs index); styles and themes give none here.</summary>
+        /// <summary>The values the layout element gives the attributes (by attrs index, read by the
+        /// attributes' names in the Resource classes); styles and themes give none here.</summary>
         public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
         {
             if (attrs == null)
@@ -116,15 +117,10 @@ namespace Android.Content
             {
                 for (int i = 0; i < attrs.Length; i++)
                 {
-                    var name = ResourceTable.GetName(attrs[i]);
-                    if (name == null)
+                    var entry = ResourceTable.GetEntry(attrs[i]);
+                    if (entry == null || entry.Type != "attr")
                         continue;
-                    var package = name.Substring(0, name.IndexOf(':'));
-                    var attr = name.Substring(name.IndexOf('/') + 1);
-                    values[i] = package == "android"
-                        ? set.GetAttributeValue("http://schemas.android.com/apk/res/android", attr)
-                        : set.GetAttributeValue("http://schemas.android.com/apk/res-auto", attr)
-                          ?? set.GetAttributeValue("http://schemas.android.com/apk/res/" + package, attr);
+                    values[i] = set.GetAttributeValue(entry.IsAndroid ? ResourceTable.AndroidNamespace : ResourceTable.AutoNamespace, entry.Name);
                 }
             }
             return new TypedArray(Resources, values);
@@ -177,6 +173,9 @@ namespace Android.Content
                 throw new Java.Lang.IllegalStateException("Base context already set");
             BaseContext = @base;
         }
+
+        /// <summary>What the runtime calls to give a component its base context (AttachBaseContext).</summary>
+        internal void AttachBase(Context @base) => AttachBaseContext(@base);
     }
 }
 

@@ -1,9 +1,11 @@
 // Stand-in for Mono.Android's Android.Content.ISharedPreferences and its editor: named key/value
-// stores. Each name has one store per process (in memory for now; FilePath is where it will be
-// persisted). An editor collects changes and Commit/Apply writes them at once.
+// stores, persisted as Android keeps them (DATA/shared_prefs/NAME.xml, a <map> of typed entries)
+// under the data folder; each file has one store per process, read when first asked for. An
+// editor collects changes and Commit/Apply writes them at once (memory and file).
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Android.Runtime;
 
 namespace Android.Content
@@ -53,26 +55,80 @@ namespace Android.Content
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         readonly List<ISharedPreferencesOnSharedPreferenceChangeListener> listeners = new List<ISharedPreferencesOnSharedPreferenceChangeListener>();
 
-        SharedPreferencesStore(string name)
+        SharedPreferencesStore(string name, string filePath)
         {
             Name = name;
+            FilePath = filePath;
+            Load();
         }
 
         public static SharedPreferencesStore Get(string name)
         {
             name = name ?? "null";
+            var path = Path.Combine(HostStorage.DataFolder, "shared_prefs", name + ".xml");
             lock (stores)
             {
-                if (!stores.TryGetValue(name, out var store))
-                    stores[name] = store = new SharedPreferencesStore(name);
+                if (!stores.TryGetValue(path, out var store))
+                    stores[path] = store = new SharedPreferencesStore(name, path);
                 return store;
             }
         }
 
         public string Name { get; }
 
-        /// <summary>Where this store belongs on disk (Android keeps it as shared_prefs/NAME.xml).</summary>
-        public string FilePath => Path.Combine(HostStorage.DataFolder, "shared_prefs", Name + ".xml");
+        /// <summary>Where this store is kept on disk (Android keeps it as shared_prefs/NAME.xml).</summary>
+        public string FilePath { get; }
+
+        void Load()
+        {
+            if (!File.Exists(FilePath))
+                return;
+            var map = System.Xml.Linq.XDocument.Load(FilePath).Root;
+            foreach (var entry in map.Elements())
+            {
+                var key = (string)entry.Attribute("name");
+                if (key == null)
+                    continue;
+                var raw = (string)entry.Attribute("value");
+                var invariant = System.Globalization.CultureInfo.InvariantCulture;
+                switch (entry.Name.LocalName)
+                {
+                    case "string": values[key] = entry.Value; break;
+                    case "int": values[key] = int.Parse(raw, invariant); break;
+                    case "long": values[key] = long.Parse(raw, invariant); break;
+                    case "float": values[key] = float.Parse(raw, invariant); break;
+                    case "boolean": values[key] = raw == "true"; break;
+                    case "set": values[key] = new HashSet<string>(entry.Elements("string").Select(e => e.Value)); break;
+                }
+            }
+        }
+
+        void Save()
+        {
+            System.Xml.Linq.XElement map;
+            lock (values)
+            {
+                map = new System.Xml.Linq.XElement("map", values.OrderBy(v => v.Key, StringComparer.Ordinal).Select(v => Entry(v.Key, v.Value)));
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+            new System.Xml.Linq.XDocument(new System.Xml.Linq.XDeclaration("1.0", "utf-8", "yes"), map).Save(FilePath);
+        }
+
+        static System.Xml.Linq.XElement Entry(string key, object value)
+        {
+            var invariant = System.Globalization.CultureInfo.InvariantCulture;
+            var name = new System.Xml.Linq.XAttribute("name", key);
+            switch (value)
+            {
+                case string text: return new System.Xml.Linq.XElement("string", name, text);
+                case int number: return new System.Xml.Linq.XElement("int", name, new System.Xml.Linq.XAttribute("value", number.ToString(invariant)));
+                case long number: return new System.Xml.Linq.XElement("long", name, new System.Xml.Linq.XAttribute("value", number.ToString(invariant)));
+                case float number: return new System.Xml.Linq.XElement("float", name, new System.Xml.Linq.XAttribute("value", number.ToString("R", invariant)));
+                case bool flag: return new System.Xml.Linq.XElement("boolean", name, new System.Xml.Linq.XAttribute("value", flag ? "true" : "false"));
+                case HashSet<string> set: return new System.Xml.Linq.XElement("set", name, set.Select(v => new System.Xml.Linq.XElement("string", v)));
+                default: return new System.Xml.Linq.XElement("string", name, Convert.ToString(value, invariant));
+            }
+        }
 
         public IDictionary<string, object> All
         {
@@ -150,6 +206,8 @@ namespace Android.Content
                     }
                 }
             }
+            if (clear || changes.Count > 0)
+                Save();
             ISharedPreferencesOnSharedPreferenceChangeListener[] notify;
             lock (listeners)
                 notify = listeners.ToArray();

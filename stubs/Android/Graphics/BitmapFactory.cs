@@ -50,8 +50,8 @@ namespace Android.Graphics
             return Decode(data, 0, data.Length, opts);
         }
 
-        /// <summary>The bitmap of a drawable resource: the resource's image bytes, or the path of its
-        /// image file, as the runtime loaded them; null when there is none or it is not an image.</summary>
+        /// <summary>The bitmap of a drawable resource: the resource's image bytes, or its image file
+        /// (see ResourceValues); null when there is none or it is not an image.</summary>
         public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id)
         {
             return DecodeResource(res, id, null);
@@ -63,8 +63,8 @@ namespace Android.Graphics
                 return null;
             if (value is byte[] data)
                 return Decode(data, 0, data.Length, opts);
-            if (value is string path)
-                return DecodeFile(path, opts);
+            if (value is Android.Content.Res.ResourceFile file)
+                return DecodeFile(file.Path, opts);
             return null;
         }
 

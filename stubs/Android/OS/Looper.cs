@@ -91,6 +91,7 @@ namespace Android.OS
                 while (index > 0 && messages[index - 1].When > when)
                     index--;
                 messages.Insert(index, msg);
+                Monitor.PulseAll(messages);
             }
             return true;
         }
@@ -105,6 +106,19 @@ namespace Android.OS
         {
             lock (messages)
                 return messages.Exists(m => m.Target == target && match(m));
+        }
+
+        /// <summary>Blocks the looper's thread until a message is due, one is posted, or the timeout passes.</summary>
+        internal void WaitForMessage(int timeoutMillis)
+        {
+            lock (messages)
+            {
+                long wait = timeoutMillis;
+                if (messages.Count > 0)
+                    wait = Math.Min(wait, Math.Max(0, messages[0].When - SystemClock.UptimeMillis()));
+                if (wait > 0)
+                    Monitor.Wait(messages, (int)wait);
+            }
         }
 
         internal Message NextDue(long now)

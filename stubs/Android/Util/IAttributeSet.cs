@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Util.IAttributeSet: the attributes of a view in a layout, as
-// written in the XML (namespace, name, text value). The layout inflater implements it.
+// written in the XML (namespace, name, text value). The layout inflater hands out XmlAttributeSet.
 using Android.Runtime;
 
 namespace Android.Util
@@ -17,5 +17,10 @@ namespace Android.Util
         string GetAttributeValue(string namespaceURI, string name);
 
         int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue);
+
+        bool GetAttributeBooleanValue(string namespaceURI, string attribute, bool defaultValue);
+
+        /// <summary>The id a "@type/name" value names, or defaultValue.</summary>
+        int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue);
     }
 }

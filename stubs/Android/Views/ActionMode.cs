@@ -60,6 +60,8 @@ namespace Android.Views
         /// <summary>A tap on one of the mode's menu items.</summary>
         public bool ClickItem(IMenuItem item) => !finished && callback.OnActionItemClicked(this, item);
 
+        internal bool IsFinished => finished;
+
         public override void Finish()
         {
             if (finished)

@@ -1,7 +1,12 @@
 // Stand-in for Mono.Android's Android.Views menus: IMenu, IMenuItem, MenuInflater, and the plain menu
-// the stand-ins hand out (MenuBuilder, as Android's own internal menu is called).
+// the stand-ins hand out (MenuBuilder, as Android's own internal menu is called). The
+// inflater reads the app's menu resources (Resources/menu).
 using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
 using Android.Content;
+using Android.Content.Res;
+using Android.Util;
 using Android.Graphics.Drawables;
 using Android.Runtime;
 
@@ -40,9 +45,44 @@ namespace Android.Views
 
         internal Context Context { get; }
 
-        /// <summary>Adds the items of a menu resource to the menu. There are no menu resources to read
-        /// here yet (they come with the runtime), so the menu is left as it is.</summary>
-        public virtual void Inflate(int menuRes, IMenu menu) { }
+        /// <summary>Adds the items of a menu resource (Resources/menu/NAME.xml) to the menu: id,
+        /// title, orderInCategory, visible, the group's id and visibility, and an action view made
+        /// from actionViewClass. A submenu's items follow their item.</summary>
+        public virtual void Inflate(int menuRes, IMenu menu)
+        {
+            var entry = ResourceTable.GetEntry(menuRes);
+            var path = entry == null ? null : AppFiles.FindResourceFile("menu", entry.Name);
+            if (path == null)
+                throw new Resources.NotFoundException("menu/" + (entry?.Name ?? "#0x" + menuRes.ToString("x")) + ": no such file in " + AppFiles.ResourcesFolder);
+            AddItems(XDocument.Load(path).Root, menu, 0, true);
+        }
+
+        void AddItems(XElement parent, IMenu menu, int groupId, bool groupVisible)
+        {
+            foreach (var element in parent.Elements())
+            {
+                var attrs = new XmlAttributeSet(element);
+                if (element.Name.LocalName == "group")
+                {
+                    int id = ResourceTable.ResolveReference(attrs.Android("id"));
+                    AddItems(element, menu, id, attrs.GetAttributeBooleanValue(ResourceTable.AndroidNamespace, "visible", true));
+                    continue;
+                }
+                if (element.Name.LocalName != "item")
+                    continue;
+                int itemId = ResourceTable.ResolveReference(attrs.Android("id"));
+                int order = attrs.GetAttributeIntValue(ResourceTable.AndroidNamespace, "orderInCategory", 0);
+                var item = menu.Add(groupId, itemId, order, View.LayoutText(attrs.Android("title")));
+                if (!groupVisible || !attrs.GetAttributeBooleanValue(ResourceTable.AndroidNamespace, "visible", true))
+                    item.SetVisible(false);
+                var actionViewClass = attrs.GetAttributeValue(ResourceTable.AutoNamespace, "actionViewClass") ?? attrs.Android("actionViewClass");
+                var viewType = ViewClasses.Find(actionViewClass);
+                if (viewType != null && item is MenuItemImpl impl)
+                    impl.ActionView = ViewClasses.Create(viewType, Context, null);
+                foreach (var submenu in element.Elements().Where(e => e.Name.LocalName == "menu"))
+                    AddItems(submenu, menu, groupId, groupVisible);
+            }
+        }
     }
 
     /// <summary>The menu the stand-ins build: items kept in order, looked up by id.</summary>

@@ -38,6 +38,86 @@ namespace Android.Views
         public View(Context context, IAttributeSet attrs, int defStyleAttr)
         {
             Context = context;
+            if (attrs != null)
+                ReadViewAttributes(attrs);
+        }
+
+        /// <summary>The framework attributes every view reads from its layout element.</summary>
+        void ReadViewAttributes(IAttributeSet attrs)
+        {
+            var id = LayoutAttr(attrs, "id");
+            if (id != null)
+                Id = Android.Content.Res.ResourceTable.ResolveReference(id) is int resolved && resolved != 0 ? resolved : NoId;
+            int visibility = attrs.GetAttributeIntValue(Android.Content.Res.ResourceTable.AndroidNamespace, "visibility", -1);
+            if (visibility >= 0)
+                Visibility = (ViewStates)visibility;
+            if (LayoutAttr(attrs, "enabled") != null)
+                Enabled = attrs.GetAttributeBooleanValue(Android.Content.Res.ResourceTable.AndroidNamespace, "enabled", true);
+            if (LayoutAttr(attrs, "clickable") != null)
+                Clickable = attrs.GetAttributeBooleanValue(Android.Content.Res.ResourceTable.AndroidNamespace, "clickable", false);
+            if (LayoutAttr(attrs, "longClickable") != null)
+                LongClickable = attrs.GetAttributeBooleanValue(Android.Content.Res.ResourceTable.AndroidNamespace, "longClickable", false);
+            if (LayoutAttr(attrs, "focusable") != null)
+                Focusable = attrs.GetAttributeBooleanValue(Android.Content.Res.ResourceTable.AndroidNamespace, "focusable", false);
+            if (LayoutAttr(attrs, "focusableInTouchMode") != null)
+                FocusableInTouchMode = attrs.GetAttributeBooleanValue(Android.Content.Res.ResourceTable.AndroidNamespace, "focusableInTouchMode", false);
+            var background = LayoutAttr(attrs, "background");
+            if (background != null)
+            {
+                if (Android.Content.Res.ResourceValues.TryParseColor(background, out var argb))
+                    SetBackgroundColor(new Color(argb));
+                else if (Android.Content.Res.ResourceTable.ResolveReference(background) is int backgroundId && backgroundId != 0)
+                    SetBackgroundResource(backgroundId);
+            }
+            var padding = LayoutDimension(attrs, "padding");
+            int left = LayoutDimension(attrs, "paddingLeft") ?? LayoutDimension(attrs, "paddingStart") ?? padding ?? PaddingLeft;
+            int top = LayoutDimension(attrs, "paddingTop") ?? padding ?? PaddingTop;
+            int right = LayoutDimension(attrs, "paddingRight") ?? LayoutDimension(attrs, "paddingEnd") ?? padding ?? PaddingRight;
+            int bottom = LayoutDimension(attrs, "paddingBottom") ?? padding ?? PaddingBottom;
+            if (left != PaddingLeft || top != PaddingTop || right != PaddingRight || bottom != PaddingBottom)
+                SetPadding(left, top, right, bottom);
+            var description = LayoutAttr(attrs, "contentDescription");
+            if (description != null)
+                ContentDescription = LayoutText(description);
+            var tag = LayoutAttr(attrs, "tag");
+            if (tag != null)
+                Tag = new Java.Lang.String(LayoutText(tag));
+        }
+
+        /// <summary>A framework (android:) attribute of a layout element, or null.</summary>
+        internal static string LayoutAttr(IAttributeSet attrs, string name)
+        {
+            return attrs?.GetAttributeValue(Android.Content.Res.ResourceTable.AndroidNamespace, name);
+        }
+
+        /// <summary>A layout text: "@string/x" is the string resource, "\@" escapes; else the text itself.</summary>
+        internal static string LayoutText(string raw)
+        {
+            if (raw == null)
+                return null;
+            if (raw.StartsWith("@", StringComparison.Ordinal) && !raw.StartsWith("@null", StringComparison.Ordinal))
+            {
+                int id = Android.Content.Res.ResourceTable.ResolveReference(raw);
+                if (id == 0)
+                    throw new Android.Content.Res.Resources.NotFoundException("No resource " + raw);
+                return Android.Content.Res.Resources.App.GetString(id);
+            }
+            return raw.StartsWith("\\@", StringComparison.Ordinal) || raw.StartsWith("\\?", StringComparison.Ordinal) ? raw.Substring(1) : raw;
+        }
+
+        /// <summary>A framework dimension attribute in pixels ("16dp", "@dimen/x"), or null.</summary>
+        internal static int? LayoutDimension(IAttributeSet attrs, string name)
+        {
+            var raw = LayoutAttr(attrs, name);
+            if (raw == null)
+                return null;
+            if (raw.StartsWith("@", StringComparison.Ordinal))
+            {
+                int id = Android.Content.Res.ResourceTable.ResolveReference(raw);
+                return id != 0 ? Android.Content.Res.Resources.App.GetDimensionPixelSize(id) : (int?)null;
+            }
+            var pixels = Android.Content.Res.ResourceValues.ParseDimension(raw, DisplayMetrics.ForHost());
+            return pixels.HasValue ? (int)(pixels.Value + 0.5f) : (int?)null;
         }
 
         protected View(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }

@@ -39,13 +39,23 @@ namespace Android.Views
 
         public virtual void AddView(View child, int index, LayoutParams @params)
         {
+            AddViewInLayout(child, index, @params);
+        }
+
+        /// <summary>Adds the child without going through AddView overrides (as adapter views add their
+        /// item views); parameters of another kind are converted to this group's.</summary>
+        internal void AddViewInLayout(View child, int index, LayoutParams @params)
+        {
             if (child == null)
                 throw new ArgumentNullException(nameof(child), "Cannot add a null child view to a ViewGroup");
             if (child.Parent != null)
                 throw new InvalidOperationException("The specified child already has a parent. You must call RemoveView() on the child's parent first.");
             if (index < 0 || index > children.Count)
                 index = children.Count;
-            child.LayoutParameters = @params ?? GenerateDefaultLayoutParams();
+            @params = @params ?? GenerateDefaultLayoutParams();
+            if (!CheckLayoutParamsType(@params))
+                @params = ConvertLayoutParams(@params);
+            child.LayoutParameters = @params;
             children.Insert(index, child);
             child.Parent = this;
             RequestLayout();
@@ -74,9 +84,94 @@ namespace Android.Views
                 RemoveViewAt(children.Count - 1);
         }
 
+        /// <summary>Removes every child without going through RemoveView overrides.</summary>
+        internal void RemoveAllViewsInLayout()
+        {
+            while (children.Count > 0)
+            {
+                var child = children[children.Count - 1];
+                if (child.IsFocused)
+                    child.ClearFocus();
+                children.RemoveAt(children.Count - 1);
+                child.Parent = null;
+            }
+            RequestLayout();
+        }
+
         protected virtual LayoutParams GenerateDefaultLayoutParams()
         {
             return new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
+        }
+
+        /// <summary>The group's own step of a layout pass (adapter views make their item views, pagers
+        /// their pages); true when it changed the children.</summary>
+        internal virtual bool RuntimeLayout() => false;
+
+        /// <summary>The layout parameters of this kind of group for the given size (the inflater fills
+        /// in the rest from the layout element).</summary>
+        internal virtual LayoutParams NewLayoutParams(int width, int height) => new MarginLayoutParams(width, height);
+
+        /// <summary>Whether the parameters are of the kind this group uses (AddView converts others).</summary>
+        internal virtual bool CheckLayoutParamsType(LayoutParams p) => true;
+
+        internal virtual LayoutParams ConvertLayoutParams(LayoutParams p) => p;
+
+        /// <summary>The layout parameters a layout element gives a child of this group: layout_width,
+        /// layout_height (wrap_content when missing), the margins and layout_gravity.</summary>
+        internal LayoutParams GenerateLayoutParamsFromAttributes(IAttributeSet attrs)
+        {
+            var p = NewLayoutParams(LayoutSize(attrs, "layout_width"), LayoutSize(attrs, "layout_height"));
+            if (p is MarginLayoutParams m)
+            {
+                var margin = LayoutDimension(attrs, "layout_margin");
+                m.SetMargins(
+                    LayoutDimension(attrs, "layout_marginLeft") ?? LayoutDimension(attrs, "layout_marginStart") ?? margin ?? 0,
+                    LayoutDimension(attrs, "layout_marginTop") ?? margin ?? 0,
+                    LayoutDimension(attrs, "layout_marginRight") ?? LayoutDimension(attrs, "layout_marginEnd") ?? margin ?? 0,
+                    LayoutDimension(attrs, "layout_marginBottom") ?? margin ?? 0);
+            }
+            p.LayoutGravity = ParseGravity(LayoutAttr(attrs, "layout_gravity"));
+            var weight = LayoutAttr(attrs, "layout_weight");
+            if (weight != null)
+                p.Weight = float.TryParse(weight, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var w) ? w : 0f;
+            return p;
+        }
+
+        static int LayoutSize(IAttributeSet attrs, string name)
+        {
+            var raw = LayoutAttr(attrs, name);
+            if (raw == null || raw == "wrap_content")
+                return LayoutParams.WrapContent;
+            if (raw == "match_parent" || raw == "fill_parent")
+                return LayoutParams.MatchParent;
+            return LayoutDimension(attrs, name) ?? LayoutParams.WrapContent;
+        }
+
+        /// <summary>Gravity flags as Android.Views.GravityFlags values ("start|center_vertical").</summary>
+        internal static int ParseGravity(string raw)
+        {
+            if (string.IsNullOrEmpty(raw))
+                return 0;
+            int gravity = 0;
+            foreach (var part in raw.Split('|'))
+            {
+                switch (part.Trim())
+                {
+                    case "top": gravity |= 48; break;
+                    case "bottom": gravity |= 80; break;
+                    case "left": gravity |= 3; break;
+                    case "right": gravity |= 5; break;
+                    case "start": gravity |= 8388611; break;
+                    case "end": gravity |= 8388613; break;
+                    case "center_vertical": gravity |= 16; break;
+                    case "center_horizontal": gravity |= 1; break;
+                    case "center": gravity |= 17; break;
+                    case "fill_vertical": gravity |= 112; break;
+                    case "fill_horizontal": gravity |= 7; break;
+                    case "fill": gravity |= 119; break;
+                }
+            }
+            return gravity;
         }
 
         internal override View FindViewTraversal(int id)
@@ -164,10 +259,20 @@ namespace Android.Views
                 Height = height;
             }
 
-            public LayoutParams(LayoutParams source) : this(source.Width, source.Height) { }
+            public LayoutParams(LayoutParams source) : this(source.Width, source.Height)
+            {
+                LayoutGravity = source.LayoutGravity;
+                Weight = source.Weight;
+            }
 
             public int Width { get; set; }
             public int Height { get; set; }
+
+            /// <summary>layout_gravity as the layout gave it (FrameLayout, LinearLayout and DrawerLayout read it).</summary>
+            internal int LayoutGravity { get; set; }
+
+            /// <summary>layout_weight as the layout gave it.</summary>
+            internal float Weight { get; set; }
         }
 
         [Register("android/view/ViewGroup$MarginLayoutParams", DoNotGenerateAcw = true)]

@@ -21,6 +21,10 @@ namespace Android.Views
         public ViewStub(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             Visibility = ViewStates.Gone;
+            LayoutResource = Android.Content.Res.ResourceTable.ResolveReference(LayoutAttr(attrs, "layout"));
+            var inflatedId = LayoutAttr(attrs, "inflatedId");
+            if (inflatedId != null)
+                InflatedId = Android.Content.Res.ResourceTable.ResolveReference(inflatedId);
         }
 
         public int LayoutResource { get; set; }

@@ -1,6 +1,8 @@
 // Stand-in for Mono.Android's adapter views AdapterView(<T>), AbsListView, ListView and
-// ExpandableListView: they keep an adapter, ask it for item views on request (the runtime draws
-// them), and raise the item click events.
+// ExpandableListView: they keep an adapter and raise the item click events. The layout step
+// (RuntimeLayout, after the adapter or its data changed) asks the adapter for the view of every
+// row (up to Android.App.Host.MaxListItems; an expandable list's groups, and the children of the
+// expanded ones), reusing the previous row views as convert views, and shows them as children.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -19,6 +21,49 @@ namespace Android.Widget
         protected AdapterView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         internal abstract IAdapter RawAdapter { get; }
+
+        bool rowsChanged = true;
+
+        /// <summary>The rows the children show, in order: (group or item position, child position or -1).</summary>
+        internal List<KeyValuePair<int, int>> Rows { get; } = new List<KeyValuePair<int, int>>();
+
+        internal override bool RuntimeLayout()
+        {
+            if (!rowsChanged)
+                return false;
+            rowsChanged = false;
+            var previous = new List<View>();
+            for (int i = 0; i < ChildCount; i++)
+                previous.Add(GetChildAt(i));
+            RemoveAllViewsInLayout();
+            Rows.Clear();
+            var views = MakeRowViews(previous);
+            foreach (var view in views)
+            {
+                if (view.Parent is ViewGroup oldParent)
+                    oldParent.RemoveView(view);
+                AddViewInLayout(view, -1, view.LayoutParameters ?? new LayoutParams(LayoutParams.MatchParent, LayoutParams.WrapContent));
+            }
+            return true;
+        }
+
+        /// <summary>The row views (filling Rows): one per adapter item.</summary>
+        internal virtual List<View> MakeRowViews(List<View> previous)
+        {
+            var views = new List<View>();
+            var adapter = RawAdapter;
+            int count = adapter == null ? 0 : Math.Min(adapter.Count, Android.App.Host.MaxListItems);
+            for (int position = 0; position < count; position++)
+            {
+                var convert = position < previous.Count && previous[position] != null ? previous[position] : null;
+                var view = adapter.GetView(position, convert, this);
+                if (view == null)
+                    continue;
+                views.Add(view);
+                Rows.Add(new KeyValuePair<int, int>(position, -1));
+            }
+            return views;
+        }
 
         public int Count => RawAdapter?.Count ?? 0;
 
@@ -68,10 +113,16 @@ namespace Android.Widget
                 newBase.DataSetChanged += OnDataSetChanged;
             else if (newAdapter is BaseExpandableListAdapter newExpandable)
                 newExpandable.DataSetChanged += OnDataSetChanged;
-            RequestLayout();
+            RowsChanged();
         }
 
-        void OnDataSetChanged(object sender, EventArgs e) => RequestLayout();
+        void OnDataSetChanged(object sender, EventArgs e) => RowsChanged();
+
+        internal void RowsChanged()
+        {
+            rowsChanged = true;
+            RequestLayout();
+        }
 
         public class ItemClickEventArgs : EventArgs
         {
@@ -180,6 +231,7 @@ namespace Android.Widget
             if (!expandedGroups.Add(groupPos))
                 return false;
             expandableAdapter?.OnGroupExpanded(groupPos);
+            RowsChanged();
             return true;
         }
 
@@ -188,7 +240,54 @@ namespace Android.Widget
             if (!expandedGroups.Remove(groupPos))
                 return false;
             expandableAdapter?.OnGroupCollapsed(groupPos);
+            RowsChanged();
             return true;
+        }
+
+        /// <summary>The groups' rows, each followed by its children's rows when it is expanded.</summary>
+        internal override List<View> MakeRowViews(List<View> previous)
+        {
+            if (expandableAdapter == null)
+                return base.MakeRowViews(previous);
+            var views = new List<View>();
+            for (int group = 0; group < expandableAdapter.GroupCount && views.Count < Android.App.Host.MaxListItems; group++)
+            {
+                bool expanded = expandedGroups.Contains(group);
+                var groupView = expandableAdapter.GetGroupView(group, expanded, null, this);
+                if (groupView != null)
+                {
+                    views.Add(groupView);
+                    Rows.Add(new KeyValuePair<int, int>(group, -1));
+                }
+                if (!expanded)
+                    continue;
+                int children = expandableAdapter.GetChildrenCount(group);
+                for (int child = 0; child < children; child++)
+                {
+                    var childView = expandableAdapter.GetChildView(group, child, child == children - 1, null, this);
+                    if (childView == null)
+                        continue;
+                    views.Add(childView);
+                    Rows.Add(new KeyValuePair<int, int>(group, child));
+                }
+            }
+            return views;
+        }
+
+        /// <summary>A tap on row index: a group row expands or collapses it, a child row clicks the child.</summary>
+        internal void PerformRowClick(int index)
+        {
+            var row = Rows[index];
+            var view = GetChildAt(index);
+            if (row.Value >= 0)
+            {
+                PerformChildClick(view, row.Key, row.Value);
+                return;
+            }
+            if (IsGroupExpanded(row.Key))
+                CollapseGroup(row.Key);
+            else
+                ExpandGroup(row.Key);
         }
 
         public bool IsGroupExpanded(int groupPosition) => expandedGroups.Contains(groupPosition);

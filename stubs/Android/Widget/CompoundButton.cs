@@ -14,9 +14,12 @@ namespace Android.Widget
 
         protected CompoundButton(Context context) : base(context) { }
 
-        protected CompoundButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected CompoundButton(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
 
-        protected CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        protected CompoundButton(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            isChecked = attrs != null && attrs.GetAttributeBooleanValue(Android.Content.Res.ResourceTable.AndroidNamespace, "checked", false);
+        }
 
         protected CompoundButton(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 

@@ -19,7 +19,16 @@ namespace Android.Widget
 
         public ImageView(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
 
-        public ImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public ImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            var src = LayoutAttr(attrs, "src");
+            if (src == null)
+                return;
+            if (Android.Content.Res.ResourceValues.TryParseColor(src, out var argb))
+                Drawable = new ColorDrawable(new Color(argb));
+            else
+                ImageResourceId = Android.Content.Res.ResourceTable.ResolveReference(src);
+        }
 
         protected ImageView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 

@@ -13,8 +13,15 @@ namespace Android.Widget
     public class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
-        public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public LinearLayout(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
+
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            IsVertical = LayoutAttr(attrs, "orientation") == "vertical";
+        }
+
+        /// <summary>android:orientation="vertical" (the default is horizontal).</summary>
+        internal bool IsVertical { get; set; }
         protected LinearLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
     }
 
@@ -31,6 +38,8 @@ namespace Android.Widget
             return new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent);
         }
 
+        internal override ViewGroup.LayoutParams NewLayoutParams(int width, int height) => new LayoutParams(width, height);
+
         [Register("android/widget/FrameLayout$LayoutParams", DoNotGenerateAcw = true)]
         public new class LayoutParams : MarginLayoutParams
         {
@@ -45,6 +54,8 @@ namespace Android.Widget
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         protected RelativeLayout(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        internal override ViewGroup.LayoutParams NewLayoutParams(int width, int height) => new LayoutParams(width, height);
 
         [Register("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]
         public new class LayoutParams : MarginLayoutParams

@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.Widget.PopupMenu: a menu anchored to a view; choosing one of its
-// items raises MenuItemClick.
+// items raises MenuItemClick. The menus showing are kept for the screen.
 using System;
+using System.Collections.Generic;
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -10,6 +11,9 @@ namespace Android.Widget
     [Register("android/widget/PopupMenu", DoNotGenerateAcw = true)]
     public class PopupMenu : Java.Lang.Object
     {
+        /// <summary>The popup menus now showing, oldest first (printed with the screen).</summary>
+        internal static readonly List<PopupMenu> Showing = new List<PopupMenu>();
+
         readonly MenuBuilder menu = new MenuBuilder();
 
         public PopupMenu(Context context, View anchor)
@@ -29,11 +33,16 @@ namespace Android.Widget
         public void Show()
         {
             IsShowing = true;
+            lock (Showing)
+                if (!Showing.Contains(this))
+                    Showing.Add(this);
         }
 
         public void Dismiss()
         {
             IsShowing = false;
+            lock (Showing)
+                Showing.Remove(this);
         }
 
         /// <summary>The user chooses an item: the popup closes and MenuItemClick is raised.</summary>

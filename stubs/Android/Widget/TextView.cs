@@ -21,7 +21,30 @@ namespace Android.Widget
 
         public TextView(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
 
-        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            if (attrs == null)
+                return;
+            var textAttr = LayoutAttr(attrs, "text");
+            if (textAttr != null)
+                text = LayoutText(textAttr);
+            var hint = LayoutAttr(attrs, "hint");
+            if (hint != null)
+                Hint = LayoutText(hint);
+            var size = LayoutDimension(attrs, "textSize");
+            if (size.HasValue)
+                TextSize = size.Value;
+            var color = LayoutAttr(attrs, "textColor");
+            if (color != null && Android.Content.Res.ResourceValues.TryParseColor(color, out var argb))
+                CurrentTextColor = new Color(argb);
+            var ime = LayoutAttr(attrs, "imeOptions");
+            if (ime != null)
+                LayoutImeAction = ime.Contains("actionSearch") ? ImeAction.Search : ime.Contains("actionGo") ? ImeAction.Go
+                    : ime.Contains("actionSend") ? ImeAction.Send : ime.Contains("actionNext") ? ImeAction.Next : ImeAction.Done;
+        }
+
+        /// <summary>The keyboard action the layout gave (android:imeOptions), the one a submit sends.</summary>
+        internal ImeAction LayoutImeAction { get; private set; } = ImeAction.Done;
 
         protected TextView(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 

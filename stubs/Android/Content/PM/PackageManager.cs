@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Content.PM.PackageManager, PackageInfo and ApplicationInfo:
-// what the system knows of the installed app (this app only; the runtime sets the manifest values).
+// what the system knows of the installed app (this app only, from its AndroidManifest.xml).
 using System;
 using System.Reflection;
 using Android.Runtime;
@@ -37,6 +37,8 @@ namespace Android.Content.PM
     [Register("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]
     public class PackageInfo : Java.Lang.Object
     {
+        /// <summary>The app's manifest (package, versionCode, versionName) when there is one; else
+        /// the entry assembly's name and version.</summary>
         internal PackageInfo()
         {
             var app = Assembly.GetEntryAssembly();
@@ -45,6 +47,16 @@ namespace Android.Content.PM
             var version = name?.Version ?? new Version(1, 0, 0);
             VersionName = version.Major + "." + version.Minor + "." + System.Math.Max(0, version.Build);
             VersionCode = 1;
+            var manifestPath = Android.Content.Res.AppFiles.ManifestPath;
+            if (System.IO.File.Exists(manifestPath))
+            {
+                var manifest = System.Xml.Linq.XDocument.Load(manifestPath).Root;
+                var android = System.Xml.Linq.XNamespace.Get(Android.Content.Res.ResourceTable.AndroidNamespace);
+                PackageName = (string)manifest.Attribute("package") ?? PackageName;
+                VersionName = (string)manifest.Attribute(android + "versionName") ?? VersionName;
+                if (int.TryParse((string)manifest.Attribute(android + "versionCode"), out var code))
+                    VersionCode = code;
+            }
             ApplicationInfo = new ApplicationInfo { PackageName = PackageName };
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Content.Res.AssetManager: read-only files packaged with the
-// app, from the Assets folder beside the app's assemblies (the runtime may point Root elsewhere).
+// app, from the Assets folder beside the app's assemblies, else the app folder's Assets (see AppFiles).
 using System;
 using System.IO;
 using System.Linq;
@@ -15,7 +15,19 @@ namespace Android.Content.Res
         internal static AssetManager App { get; } = new AssetManager();
 
         /// <summary>The folder the assets are read from.</summary>
-        internal static string Root { get; set; } = Path.Combine(AppContext.BaseDirectory, "Assets");
+        internal static string Root
+        {
+            get
+            {
+                if (root != null)
+                    return root;
+                var beside = Path.Combine(AppContext.BaseDirectory, "Assets");
+                return Directory.Exists(beside) ? beside : AppFiles.AssetsFolder;
+            }
+            set { root = value; }
+        }
+
+        static string root;
 
         string Resolve(string fileName)
         {

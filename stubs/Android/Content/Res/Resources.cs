@@ -3,6 +3,7 @@
 // ones the runtime loaded from the app's resource files (a missing one throws NotFoundException).
 using System;
 using System.Globalization;
+using System.Linq;
 using Android.Runtime;
 using Android.Util;
 
@@ -112,8 +113,33 @@ namespace Android.Content.Res
                     return drawable;
                 if (value is int argb)
                     return new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(argb));
+                if (value is ResourceFile file)
+                    return DrawableFromFile(file.Path);
             }
             throw NotFound(id, "Drawable");
+        }
+
+        /// <summary>An image file as a BitmapDrawable (its size read from the header); an XML drawable
+        /// as the colour of its shape's solid fill (transparent when it has none).</summary>
+        static Android.Graphics.Drawables.Drawable DrawableFromFile(string path)
+        {
+            if (!path.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
+                return new Android.Graphics.Drawables.BitmapDrawable(Android.Graphics.BitmapFactory.DecodeFile(path));
+            int argb = 0;
+            try
+            {
+                var solid = System.Xml.Linq.XDocument.Load(path).Descendants("solid").FirstOrDefault();
+                var color = (string)solid?.Attribute(System.Xml.Linq.XName.Get("color", ResourceTable.AndroidNamespace));
+                if (color != null && !ResourceValues.TryParseColor(color, out argb))
+                {
+                    int colorId = ResourceTable.ResolveReference(color);
+                    argb = colorId != 0 && ResourceTable.TryGetValue(colorId, out var value) && value is int c ? c : 0;
+                }
+            }
+            catch (System.Xml.XmlException)
+            {
+            }
+            return new Android.Graphics.Drawables.ColorDrawable(new Android.Graphics.Color(argb));
         }
 
         public virtual ColorStateList GetColorStateList(int id)

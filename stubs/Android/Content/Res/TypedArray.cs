@@ -39,7 +39,7 @@ namespace Android.Content.Res
             var raw = Raw(index);
             if (raw != null && raw.StartsWith("@string/", StringComparison.Ordinal))
             {
-                int id = ResourceTable.GetIdentifier(raw.Substring(1), null, Android.App.Application.Context.PackageName);
+                int id = ResourceTable.ResolveReference(raw);
                 if (id != 0 && ResourceTable.TryGetValue(id, out var text) && text is string s)
                     return s;
             }
@@ -80,6 +80,11 @@ namespace Android.Content.Res
         int GetColorValue(int index, int defValue)
         {
             var raw = Raw(index);
+            if (raw != null && raw.StartsWith("@", StringComparison.Ordinal))
+            {
+                int id = ResourceTable.ResolveReference(raw);
+                return id != 0 && ResourceTable.TryGetValue(id, out var color) && color is int argbValue ? argbValue : defValue;
+            }
             if (raw == null || !raw.StartsWith("#", StringComparison.Ordinal))
                 return defValue;
             var digits = raw.Substring(1);
@@ -138,7 +143,7 @@ namespace Android.Content.Res
             var raw = Raw(index);
             if (raw == null || !raw.StartsWith("@", StringComparison.Ordinal))
                 return defValue;
-            var id = ResourceTable.GetIdentifier(raw.Substring(1).Replace("+", string.Empty), null, Android.App.Application.Context.PackageName);
+            var id = ResourceTable.ResolveReference(raw);
             return id != 0 ? id : defValue;
         }
 

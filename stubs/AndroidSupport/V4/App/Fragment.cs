@@ -1,17 +1,18 @@
 // Stand-in for Xamarin.Android.Support.v4's Android.Support.V4.App.Fragment: a part of an activity's
 // screen with its own lifecycle. The fragment keeps its state (host activity, manager, container id,
-// tag, view, visibility hint); the runtime that hosts it makes the lifecycle calls.
+// tag, view, visibility hint); its manager makes the lifecycle calls (see Android.App.FragmentStore).
 using System;
 using Android.Content;
 using Android.Content.Res;
 using Android.OS;
 using Android.Runtime;
+using Android.App;
 using Android.Views;
 
 namespace Android.Support.V4.App
 {
     [Register("android/support/v4/app/Fragment", DoNotGenerateAcw = true)]
-    public class Fragment : Java.Lang.Object
+    public class Fragment : Java.Lang.Object, IFragmentRecord
     {
         FragmentManager childFragmentManager;
 
@@ -26,7 +27,7 @@ namespace Android.Support.V4.App
 
         public Resources Resources => Activity?.Resources;
 
-        /// <summary>The view returned by OnCreateView, kept by the host.</summary>
+        /// <summary>The view returned by OnCreateView, while the fragment has one.</summary>
         public Android.Views.View View { get; internal set; }
 
         public FragmentManager FragmentManager { get; internal set; }
@@ -42,6 +43,53 @@ namespace Android.Support.V4.App
         public bool HasOptionsMenu { get; set; }
 
         public virtual bool UserVisibleHint { get; set; } = true;
+
+        internal FragmentState LifecycleState { get; set; }
+
+        internal bool InLayout { get; set; }
+
+        FragmentState IFragmentRecord.State { get => LifecycleState; set => LifecycleState = value; }
+        int IFragmentRecord.ContainerId => Id;
+        bool IFragmentRecord.DetachedFlag => IsDetached;
+        bool IFragmentRecord.HiddenFlag => false;
+        bool IFragmentRecord.FromLayout => InLayout;
+        Android.Views.View IFragmentRecord.FragmentView { get => View; set => View = value; }
+        FragmentStore IFragmentRecord.ChildStore => childFragmentManager?.Store;
+        void IFragmentRecord.CallAttach(Android.App.Activity activity) => OnAttach(activity);
+        void IFragmentRecord.CallCreate() => OnCreate(null);
+        Android.Views.View IFragmentRecord.CallCreateView(ViewGroup container) => PerformCreateView(container);
+        void IFragmentRecord.CallViewCreated(Android.Views.View view) => OnViewCreated(view, null);
+        void IFragmentRecord.CallActivityCreated() => PerformActivityCreated();
+        void IFragmentRecord.CallStart() => PerformStart();
+        void IFragmentRecord.CallResume() => OnResume();
+        void IFragmentRecord.CallPause() => OnPause();
+        void IFragmentRecord.CallStop() => PerformStop();
+        void IFragmentRecord.CallDestroyView() => PerformDestroyView();
+        void IFragmentRecord.CallDestroy() => OnDestroy();
+        void IFragmentRecord.CallDetach() { }
+        bool IFragmentRecord.HasMenu => HasOptionsMenu;
+        void IFragmentRecord.CallCreateOptionsMenu(IMenu menu, MenuInflater inflater) => OnCreateOptionsMenu(menu, inflater);
+        void IFragmentRecord.CallPrepareOptionsMenu(IMenu menu) { }
+        bool IFragmentRecord.CallOptionsItemSelected(IMenuItem item) => OnOptionsItemSelected(item);
+
+        void IFragmentRecord.Released()
+        {
+            if (FragmentManager != null && !FragmentManager.Store.Contains(this))
+            {
+                FragmentManager = null;
+                childFragmentManager = null;
+            }
+        }
+
+        internal virtual Android.Views.View PerformCreateView(ViewGroup container) => OnCreateView(GetLayoutInflater(null), container, null);
+
+        internal virtual void PerformActivityCreated() => OnActivityCreated(null);
+
+        internal virtual void PerformStart() => OnStart();
+
+        internal virtual void PerformStop() => OnStop();
+
+        internal virtual void PerformDestroyView() => OnDestroyView();
 
         public virtual void OnAttach(Android.App.Activity activity) { }
 

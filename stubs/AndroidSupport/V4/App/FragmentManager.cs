@@ -1,9 +1,12 @@
 // Stand-in for Xamarin.Android.Support.v4's Android.Support.V4.App.FragmentManager and
 // FragmentTransaction: the fragments of an activity (or of a parent fragment), by container id and
-// tag. A committed transaction takes effect at once (there is no pending queue here); one added to
-// the back stack is undone by PopBackStack.
+// tag. A commit records the change at once (FindFragmentById sees it); the fragments' lifecycle
+// follows on the main looper (see Android.App.FragmentStore). A transaction added to the back
+// stack is undone by PopBackStack.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Android.App;
 using Android.Runtime;
 
 namespace Android.Support.V4.App
@@ -11,30 +14,32 @@ namespace Android.Support.V4.App
     [Register("android/support/v4/app/FragmentManager", DoNotGenerateAcw = true)]
     public class FragmentManager : Java.Lang.Object
     {
-        readonly FragmentActivity hostActivity;
+        readonly Func<FragmentActivity> host;
         readonly Fragment parent;
-        readonly List<Fragment> added = new List<Fragment>();
         readonly Stack<FragmentTransaction> backStack = new Stack<FragmentTransaction>();
 
         internal FragmentManager(FragmentActivity hostActivity, Fragment parent)
         {
-            this.hostActivity = hostActivity;
             this.parent = parent;
+            host = () => parent != null ? parent.Activity : hostActivity;
+            Store = new FragmentStore(() => host(), parent);
         }
 
-        internal FragmentActivity Host => parent != null ? parent.Activity : hostActivity;
+        internal FragmentActivity Host => host();
+
+        internal FragmentStore Store { get; }
 
         /// <summary>The fragments added to this manager, in the order they were added.</summary>
-        public IList<Fragment> Fragments => added.AsReadOnly();
+        public IList<Fragment> Fragments => Store.Added.Cast<Fragment>().ToList().AsReadOnly();
 
         public int BackStackEntryCount => backStack.Count;
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
         /// <summary>The last added fragment in that container (or with that id).</summary>
-        public Fragment FindFragmentById(int id) => added.FindLast(f => f.Id == id);
+        public Fragment FindFragmentById(int id) => Fragments.LastOrDefault(f => f.Id == id);
 
-        public Fragment FindFragmentByTag(string tag) => tag == null ? null : added.FindLast(f => f.Tag == tag);
+        public Fragment FindFragmentByTag(string tag) => tag == null ? null : Fragments.LastOrDefault(f => f.Tag == tag);
 
         public void PopBackStack()
         {
@@ -42,26 +47,37 @@ namespace Android.Support.V4.App
                 backStack.Pop().Undo();
         }
 
+        /// <summary>Pops the back stack and brings the fragments to their states now (what the back key does).</summary>
+        internal bool PopBackStackImmediate()
+        {
+            if (backStack.Count == 0)
+                return false;
+            backStack.Pop().Undo();
+            Store.Sync();
+            return true;
+        }
+
         internal void Attach(Fragment fragment, int containerId, string tag)
         {
+            if (fragment.FragmentManager != null && fragment.FragmentManager != this)
+                throw new Java.Lang.IllegalStateException("Fragment already added: " + fragment);
             fragment.Id = containerId;
             fragment.Tag = tag ?? fragment.Tag;
             fragment.FragmentManager = this;
             fragment.IsDetached = false;
-            if (!added.Contains(fragment))
-                added.Add(fragment);
+            Store.Add(fragment);
         }
 
-        internal void Release(Fragment fragment)
+        internal void Release(Fragment fragment) => Store.Remove(fragment);
+
+        /// <summary>A fragment of a &lt;fragment&gt; layout element (see FragmentInflation).</summary>
+        internal void AddFromLayout(Fragment fragment, int id, string tag)
         {
-            if (added.Remove(fragment))
-            {
-                fragment.FragmentManager = null;
-                fragment.View = null;
-            }
+            fragment.InLayout = true;
+            Attach(fragment, id, tag);
         }
 
-        internal List<Fragment> InContainer(int containerId) => added.FindAll(f => f.Id == containerId);
+        internal List<Fragment> InContainer(int containerId) => Fragments.Where(f => f.Id == containerId).ToList();
 
         internal void PushBackStack(FragmentTransaction transaction) => backStack.Push(transaction);
     }
@@ -131,6 +147,8 @@ namespace Android.Support.V4.App
 
         FragmentTransaction Queue(Op op, Fragment fragment, int containerId, string tag)
         {
+            if (fragment == null)
+                throw new ArgumentNullException(nameof(fragment));
             steps.Add(new Step { Op = op, Fragment = fragment, ContainerId = containerId, Tag = tag });
             return this;
         }
@@ -155,6 +173,7 @@ namespace Android.Support.V4.App
                     break;
                 case Op.Detach:
                     f.IsDetached = true;
+                    manager.Store.ScheduleSync();
                     done.Add(step);
                     break;
             }
@@ -170,7 +189,10 @@ namespace Android.Support.V4.App
                 {
                     case Op.Add: manager.Release(step.Fragment); break;
                     case Op.Remove: manager.Attach(step.Fragment, step.ContainerId, step.Tag); break;
-                    case Op.Detach: step.Fragment.IsDetached = false; break;
+                    case Op.Detach:
+                        step.Fragment.IsDetached = false;
+                        manager.Store.ScheduleSync();
+                        break;
                 }
             }
         }

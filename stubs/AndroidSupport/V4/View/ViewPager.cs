@@ -122,8 +122,36 @@ namespace Android.Support.V4.View
                 adapter.SetPrimaryItem(this, currentItem, primary);
         }
 
+        int dataChanges;
+        object laidOutAdapter;
+        int laidOutCount = -1, laidOutCurrent = -1, laidOutChanges = -1;
+
+        /// <summary>The layout step: the pages are made again when the adapter, its data or the
+        /// current page changed since the last layout.</summary>
+        internal override bool RuntimeLayout()
+        {
+            if (adapter == null)
+                return false;
+            if (laidOutAdapter == adapter && laidOutCount == adapter.Count && laidOutCurrent == currentItem && laidOutChanges == dataChanges)
+                return false;
+            laidOutAdapter = adapter;
+            laidOutCount = adapter.Count;
+            laidOutCurrent = currentItem;
+            laidOutChanges = dataChanges;
+            Populate();
+            return true;
+        }
+
+        /// <summary>Whether the child is the view of the current page.</summary>
+        internal bool IsCurrentPageView(Android.Views.View child)
+        {
+            return adapter != null && items.TryGetValue(currentItem, out var page) && adapter.IsViewFromObject(child, page);
+        }
+
         void OnDataSetChanged(object sender, EventArgs e)
         {
+            dataChanges++;
+            RequestLayout();
             foreach (var position in new List<int>(items.Keys))
             {
                 var newPosition = adapter.GetItemPosition(items[position]);

@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.Android.Support.v7.AppCompat's Android.Support.V7.App.AppCompatActivity and
 // AppCompatDelegate: an activity with a support action bar, which SetSupportActionBar puts on a
-// Toolbar of its layout.
+// Toolbar of its layout; the activity's title shows on it.
 using System;
 using Android.App;
 using Android.Runtime;
@@ -22,6 +22,14 @@ namespace Android.Support.V7.App
         public ActionBar SupportActionBar => Delegate.SupportActionBar;
 
         public void SetSupportActionBar(Android.Support.V7.Widget.Toolbar toolbar) => Delegate.SetSupportActionBar(toolbar);
+
+        /// <summary>The activity's title shows on its action bar.</summary>
+        protected override void OnTitleChanged(string newTitle)
+        {
+            base.OnTitleChanged(newTitle);
+            if (SupportActionBar != null)
+                SupportActionBar.Title = newTitle;
+        }
     }
 
     [Register("android/support/v7/app/AppCompatCallback", "", "Android.Support.V7.App.IAppCompatCallbackInvoker")]
@@ -33,16 +41,23 @@ namespace Android.Support.V7.App
     [Register("android/support/v7/app/AppCompatDelegate", DoNotGenerateAcw = true)]
     public class AppCompatDelegate : Java.Lang.Object
     {
-        AppCompatDelegate() { }
+        readonly Activity activity;
 
-        public static AppCompatDelegate Create(Activity activity, IAppCompatCallback callback) => new AppCompatDelegate();
+        AppCompatDelegate(Activity activity)
+        {
+            this.activity = activity;
+        }
+
+        public static AppCompatDelegate Create(Activity activity, IAppCompatCallback callback) => new AppCompatDelegate(activity);
 
         public ActionBar SupportActionBar { get; private set; }
 
-        /// <summary>Shows the bar on the toolbar; null removes it.</summary>
+        /// <summary>Shows the bar on the toolbar (with the activity's title); null removes it.</summary>
         public void SetSupportActionBar(Android.Support.V7.Widget.Toolbar toolbar)
         {
             SupportActionBar = toolbar == null ? null : new ToolbarActionBar(toolbar);
+            if (toolbar != null && activity?.Title != null)
+                toolbar.Title = activity.Title;
         }
     }
 }

@@ -40,7 +40,6 @@ namespace Android.Support.V7.App
 
         internal Drawable Icon { get; private set; }
 
-        internal Android.Views.View ContentView { get; private set; }
 
         /// <summary>The list rows from SetItems or SetSingleChoiceItems (an adapter's rows are in Adapter).</summary>
         internal IList<string> Items { get; private set; } = new string[0];
@@ -96,9 +95,9 @@ namespace Android.Support.V7.App
 
             public Builder SetIcon(Drawable icon) => Step(d => d.Icon = icon);
 
-            public Builder SetView(Android.Views.View view) => Step(d => d.ContentView = view);
+            public Builder SetView(Android.Views.View view) => Step(d => d.SetContentView(view));
 
-            public Builder SetView(int layoutResId) => Step(d => d.ContentView = LayoutInflater.From(context).Inflate(layoutResId, null));
+            public Builder SetView(int layoutResId) => Step(d => d.SetContentView(layoutResId));
 
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Step(d => d.AddButton(ButtonPositive, text, handler));
 

@@ -1,11 +1,15 @@
 // Stand-in for Xamarin.Android.Support.v7.RecyclerView's Android.Support.V7.Widget.RecyclerView:
 // a list whose item views come from an Adapter as ViewHolders, placed by a LayoutManager. The view
 // keeps its adapter, layout manager, decorations and scroll listeners; adapters report changes to
-// registered AdapterDataObservers. BindHolder is the layout step (run by whoever lays the screen
-// out): it makes and binds the holder of one position; the bound holders are what
-// FindViewHolderForAdapterPosition and GetChildAdapterPosition answer from.
+// registered AdapterDataObservers. The layout step (RuntimeLayout, when the screen is laid out
+// after a change) asks the adapter for every item (up to Android.App.Host.MaxListItems): holders
+// are reused by position and view type or made (OnCreateViewHolder), bound (OnBindViewHolder),
+// and their item views become the children, attached (OnViewAttachedToWindow); holders no longer
+// shown are detached and recycled. The bound holders are what FindViewHolderForAdapterPosition
+// and GetChildAdapterPosition answer from.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
@@ -26,7 +30,9 @@ namespace Android.Support.V7.Widget
         readonly List<ItemDecoration> decorations = new List<ItemDecoration>();
         readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
         readonly SortedDictionary<int, ViewHolder> boundHolders = new SortedDictionary<int, ViewHolder>();
+        readonly List<ViewHolder> attachedHolders = new List<ViewHolder>();
         readonly DataObserver observer;
+        bool itemsChanged = true;
         Adapter adapter;
         LayoutManager layout;
 
@@ -70,6 +76,8 @@ namespace Android.Support.V7.Widget
                 layout.RecyclerView = this;
             }
             this.layout = layout;
+            itemsChanged = true;
+            RequestLayout();
         }
 
         public void AddItemDecoration(ItemDecoration decor) => decorations.Add(decor);
@@ -113,35 +121,82 @@ namespace Android.Support.V7.Widget
 
         internal IEnumerable<ViewHolder> BoundHolders => boundHolders.Values;
 
-        /// <summary>The layout step for one position: reuses the holder bound there or makes one, and binds it.</summary>
-        internal ViewHolder BindHolder(int position)
+        /// <summary>The layout step: when the items changed, shows the adapter's items as the children.</summary>
+        internal override bool RuntimeLayout()
         {
-            if (adapter == null || position < 0 || position >= adapter.ItemCount)
-                return null;
-            if (!boundHolders.TryGetValue(position, out var holder) || holder.ItemViewType != adapter.GetItemViewType(position))
+            if (!itemsChanged)
+                return false;
+            itemsChanged = false;
+            var previous = attachedHolders.ToList();
+            var unused = new List<ViewHolder>(previous);
+            var shown = new List<ViewHolder>();
+            int count = adapter == null || layout == null ? 0 : Math.Min(adapter.ItemCount, Android.App.Host.MaxListItems);
+            var previousByPosition = new Dictionary<int, ViewHolder>(boundHolders);
+            boundHolders.Clear();
+            for (int position = 0; position < count; position++)
             {
+                int viewType = adapter.GetItemViewType(position);
+                ViewHolder holder = null;
+                if (previousByPosition.TryGetValue(position, out var atPosition) && atPosition.ItemViewType == viewType && unused.Contains(atPosition))
+                    holder = atPosition;
+                else
+                    holder = unused.FirstOrDefault(h => h.ItemViewType == viewType && !previousByPosition.ContainsValue(h))
+                        ?? unused.FirstOrDefault(h => h.ItemViewType == viewType);
                 if (holder != null)
-                    adapter.RecycleViewHolder(holder);
-                holder = adapter.CreateViewHolder(this, adapter.GetItemViewType(position));
+                    unused.Remove(holder);
+                else
+                    holder = adapter.CreateViewHolder(this, viewType);
+                adapter.BindViewHolder(holder, position);
+                boundHolders[position] = holder;
+                shown.Add(holder);
             }
-            adapter.BindViewHolder(holder, position);
-            boundHolders[position] = holder;
-            return holder;
+            foreach (var holder in unused)
+            {
+                adapter?.OnViewDetachedFromWindow(holder);
+                adapter?.RecycleViewHolder(holder);
+            }
+            RemoveAllViewsInLayout();
+            foreach (var holder in shown)
+            {
+                if (holder.ItemView.Parent is ViewGroup oldParent)
+                    oldParent.RemoveView(holder.ItemView);
+                AddViewInLayout(holder.ItemView, -1, holder.ItemView.LayoutParameters ?? new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
+            }
+            attachedHolders.Clear();
+            attachedHolders.AddRange(shown);
+            foreach (var holder in shown)
+                if (!previous.Contains(holder))
+                    adapter.OnViewAttachedToWindow(holder);
+            return true;
         }
+
+        internal override bool CheckLayoutParamsType(ViewGroup.LayoutParams p) => p is LayoutParams;
+
+        internal override ViewGroup.LayoutParams ConvertLayoutParams(ViewGroup.LayoutParams p)
+        {
+            return p is ViewGroup.MarginLayoutParams margins ? new LayoutParams(margins) : new LayoutParams(p.Width, p.Height);
+        }
+
+        internal override ViewGroup.LayoutParams NewLayoutParams(int width, int height) => new LayoutParams(width, height);
 
         void ReplaceAdapter(Adapter value, bool recycle)
         {
             if (adapter != null)
                 adapter.UnregisterAdapterDataObserver(observer);
-            if (recycle)
+            foreach (var holder in attachedHolders)
             {
-                foreach (var holder in boundHolders.Values)
+                adapter?.OnViewDetachedFromWindow(holder);
+                if (recycle)
                     adapter?.RecycleViewHolder(holder);
             }
+            attachedHolders.Clear();
+            RemoveAllViewsInLayout();
             boundHolders.Clear();
             adapter = value;
             if (adapter != null)
                 adapter.RegisterAdapterDataObserver(observer);
+            itemsChanged = true;
+            RequestLayout();
         }
 
         void DispatchScrollState(int state)
@@ -173,7 +228,8 @@ namespace Android.Support.V7.Widget
             {
                 foreach (var holder in view.boundHolders.Values)
                     holder.AdapterPosition = NoPosition;
-                view.boundHolders.Clear();
+                view.itemsChanged = true;
+                view.RequestLayout();
             }
 
             public override void OnItemRangeChanged(int positionStart, int itemCount) => OnChanged();

@@ -17,9 +17,14 @@ namespace Android.Support.V7.Widget
 
         public Toolbar(Context context) : base(context) { }
 
-        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public Toolbar(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
 
-        public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public Toolbar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+            var title = attrs?.GetAttributeValue(Android.Content.Res.ResourceTable.AutoNamespace, "title") ?? LayoutAttr(attrs, "title");
+            if (title != null)
+                Title = LayoutText(title);
+        }
 
         protected Toolbar(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
