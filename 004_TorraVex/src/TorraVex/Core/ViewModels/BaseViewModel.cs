@@ -8,6 +8,7 @@ using TorraVex.Core.Services;
 using TorraVex.Core.Models;
 using Cirrious.MvvmCross.Localization;
 using Cirrious.CrossCore;
+using Cirrious.MvvmCross.Platform;
 
 namespace TorraVex.Core.ViewModels
 {
@@ -318,9 +319,12 @@ namespace TorraVex.Core.ViewModels
 			// parameter service, and only their keys go into the bundle, so the target screen can
 			// look them up by key.
 			bundle.Write (new {PresentationObjectKey = this.Services.Parameter.Store (this.PresentationObject).Key ,
-				PresentationParameterKey = this.Services.Parameter.Store (presentationParameter).Key,
-			    OnCloseKey = this.Services.Parameter.Store(onClose).Key});
-			this.ShowViewModel<TViewModel>(parameter,bundle);
+				PresentationParameterKey = this.Services.Parameter.Store (presentationParameter).Key});
+			// The close callback's key goes with the parameters, under the name that
+			// CustomViewModelLocator reads when it loads the view model.
+			MvxBundle parameterBundle = new MvxBundle (parameter.ToSimplePropertyDictionary ());
+			parameterBundle.Data ["__ClosedCallback"] = this.Services.Parameter.Store (onClose).Key.ToString ();
+			this.ShowViewModel<TViewModel>(parameterBundle,bundle);
 		}
 
 		public void ShowViewModelExt<TViewModel> () where  TViewModel : IMvxViewModel {

@@ -83,9 +83,9 @@ namespace TorraVex.Droid.Views.Fragments
         {
             base.OnCreate(savedInstanceState);
 
-            // Each fragment lifecycle step is forwarded to the free ride service with the hosting
-            // activity.
-            _freeRideService.OnCreate(Activity);
+            // The free ride's rewarded ad is set up here and receives OnCreate with the hosting
+            // activity; each later lifecycle step is forwarded to the free ride service.
+            _freeRideService.SetupRewardedAd();
         }
 
         public override void OnStart()
