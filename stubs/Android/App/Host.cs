@@ -23,8 +23,10 @@ namespace Android.App
     {
         static readonly List<string> errors = new List<string>();
 
-        /// <summary>How long the main looper must be idle (and background work done) to count as quiet.</summary>
-        const int QuietMillis = 150;
+        /// <summary>How long the main looper must be idle (and background work done) to count as quiet
+        /// after an action, and at the start (when timers of the first screens may still be running).</summary>
+        const int QuietMillis = 300;
+        const int StartQuietMillis = 1500;
 
         /// <summary>The app project folder (Resources/, Assets/, Properties/); see AppFiles.</summary>
         public static string AppFolder
@@ -92,7 +94,7 @@ namespace Android.App
                 intent.SetData(Android.Net.Uri.Parse(uri));
             }
             Application.Context.StartActivity(intent);
-            Settle(maxSeconds);
+            Run(TimeSpan.FromSeconds(maxSeconds), StartQuietMillis);
         }
 
         // ---- running the main looper ----
@@ -100,17 +102,18 @@ namespace Android.App
         /// <summary>Runs the main looper until the app is quiet, at most maxSeconds.</summary>
         public static void Settle(double maxSeconds = 10)
         {
-            Run(TimeSpan.FromSeconds(maxSeconds), true);
+            Run(TimeSpan.FromSeconds(maxSeconds), QuietMillis);
         }
 
         /// <summary>Runs the main looper (queued, delayed and background work) for that long.</summary>
         public static void RunFor(double seconds)
         {
-            Run(TimeSpan.FromSeconds(seconds), false);
+            Run(TimeSpan.FromSeconds(seconds), 0);
             Settle(1);
         }
 
-        static void Run(TimeSpan limit, bool untilQuiet)
+        /// <summary>Runs the main looper until it has been quiet for quietMillis (0: for the whole limit).</summary>
+        static void Run(TimeSpan limit, int quietMillis)
         {
             var clock = Stopwatch.StartNew();
             var quietSince = clock.Elapsed;
@@ -128,7 +131,7 @@ namespace Android.App
                 bool soon = next.HasValue && next.Value - SystemClock.UptimeMillis() <= QuietMillis;
                 if (soon || BackgroundBusy())
                     quietSince = clock.Elapsed;
-                else if (untilQuiet && (clock.Elapsed - quietSince).TotalMilliseconds >= QuietMillis)
+                else if (quietMillis > 0 && (clock.Elapsed - quietSince).TotalMilliseconds >= quietMillis)
                     return;
                 queue.WaitForMessage(20);
             }

@@ -166,7 +166,7 @@ namespace Android.App
                 {
                     Host.AddError(e);
                 }
-                PrintTree(text, activity.Window.DecorView, 0);
+                PrintChildren(text, Content(activity.Window.DecorView), 0);
             }
             foreach (var dialog in Dialog.Showing)
                 PrintDialog(text, dialog);
@@ -197,6 +197,9 @@ namespace Android.App
                 text.AppendLine("error: " + error);
             return text.ToString();
         }
+
+        /// <summary>The window's content frame (android:id/content), whose children are the content.</summary>
+        static View Content(View decor) => decor.FindViewById(Android.Resource.Id.Content) ?? decor;
 
         static string Title(Activity activity)
         {
@@ -302,7 +305,7 @@ namespace Android.App
                 for (int i = 0; i < items.Count; i++)
                     text.AppendLine("    [" + i + "] " + Quote(items[i]));
             }
-            PrintChildren(text, dialog.Window.DecorView, 1);
+            PrintChildren(text, Content(dialog.Window.DecorView), 1);
             switch (dialog)
             {
                 case Android.Support.V7.App.AlertDialog alert:
