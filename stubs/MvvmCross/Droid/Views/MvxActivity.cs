@@ -1,7 +1,8 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Droid.Views activities: IMvxAndroidView and
 // MvxActivity, an activity that is a view: it owns an Android binding context (DataContext is the
 // view model), inflates its content through it, loads its view model from the starting intent's
-// request when created, and reports its lifecycle to the top-activity monitor.
+// request when created, reports its lifecycle to the top-activity monitor and clears its
+// bindings when destroyed.
 using System;
 using Android.App;
 using Android.OS;
@@ -28,7 +29,11 @@ namespace Cirrious.MvvmCross.Droid.Views
             BindingContext = new MvxAndroidBindingContext(this, this);
             CreateCalled += (sender, args) => MvxActivityLifetime.OnCreate(this);
             ResumeCalled += (sender, args) => MvxActivityLifetime.OnResume(this);
-            DestroyCalled += (sender, args) => MvxActivityLifetime.OnDestroy(this);
+            DestroyCalled += (sender, args) =>
+            {
+                MvxActivityLifetime.OnDestroy(this);
+                BindingContext?.ClearAllBindings();
+            };
         }
 
         public IMvxBindingContext BindingContext { get; set; }
@@ -98,8 +103,11 @@ namespace Cirrious.MvvmCross.Droid.Views
             Monitor?.OnDestroy(activity);
         }
 
+        // The view model the activity's intent asks for; with no request in the intent, a new one
+        // of the activity's own view model type (its generic argument or typed ViewModel), if any.
         public static IMvxViewModel LoadViewModel(Activity activity, Bundle savedInstanceState, Type viewModelTypeHint)
         {
+            viewModelTypeHint = MvxAndroidViewsContainer.FindAssociatedViewModelType(activity.GetType()) ?? viewModelTypeHint;
             IMvxAndroidViewModelLoader loader;
             if (!Mvx.TryResolve(out loader))
                 return null;
@@ -109,13 +117,14 @@ namespace Cirrious.MvvmCross.Droid.Views
         }
     }
 
-    // The first activity: runs the app's setup when created and the app start once resumed.
+    // The first activity: runs the app's setup (once per process) when created, and the app start
+    // when it is first resumed.
     public abstract class MvxSplashScreenActivity : MvxActivity
     {
         protected const int NoContent = 0;
 
         private readonly int _resourceId;
-        private static bool _started;
+        private bool _started;
 
         protected MvxSplashScreenActivity(int resourceId = NoContent)
         {
