@@ -48,6 +48,9 @@ namespace Launcher
                 }
                 Console.Write(Host.Screen());
             }
+            // The app's own threads (timers, workers) do not keep the process alive, as Android ends them with the app.
+            Console.Out.Flush();
+            Environment.Exit(0);
             return 0;
         }
 

@@ -1,8 +1,9 @@
 // The stand-in's runtime API (no Android counterpart): what a host program (launcher/, tests) uses
 // to run the app as Android would. Start makes the calling thread the main (UI) thread, starts the
 // app's [Activity(MainLauncher = true)] with ACTION_MAIN (or ACTION_VIEW with a URI) and lets the
-// main looper run until the app is quiet: no message due soon, no background work (thread-pool
-// work, HTTP requests in flight). Screen() prints the screen; the action methods do what a user
+// main looper run until the app is quiet for a moment: no work posted to it, no background work
+// (thread-pool work, HTTP requests in flight); timers (delayed posts) run when due but are not
+// waited for. Screen() prints the screen; the action methods do what a user
 // does (tap, list item, long press, typing, submit, options menu, swipe, back), each followed by
 // Settle. Errors thrown by the app's posted work are kept and printed with the screen.
 using System;
@@ -117,6 +118,35 @@ namespace Android.App
         {
             var clock = Stopwatch.StartNew();
             var quietSince = clock.Elapsed;
+            string busyWith = null;
+            try
+            {
+                RunUntil(clock, limit, quietMillis, ref quietSince, ref busyWith);
+            }
+            finally
+            {
+                if (Trace)
+                    Console.Error.WriteLine("[host] ran " + clock.ElapsedMilliseconds + " ms" + (clock.Elapsed >= limit ? ", stopped at the limit; last busy with " + busyWith : ""));
+            }
+        }
+
+        static readonly Dictionary<string, int> ranCounts = new Dictionary<string, int>();
+
+        static void Ran(Message msg)
+        {
+            var name = msg.Action != null ? msg.Action.Method.DeclaringType?.FullName + "." + msg.Action.Method.Name
+                : msg.Callback != null ? msg.Callback.GetType().FullName : msg.Target.GetType().FullName + " what=" + msg.What;
+            ranCounts.TryGetValue(name, out int n);
+            ranCounts[name] = n + 1;
+            if (n + 1 == 50)
+                Console.Error.WriteLine("[host] 50 runs of " + name);
+        }
+
+        /// <summary>TORRAVEX_TRACE=1: how long the looper ran after each action, on standard error.</summary>
+        static readonly bool Trace = System.Environment.GetEnvironmentVariable("TORRAVEX_TRACE") == "1";
+
+        static void RunUntil(Stopwatch clock, TimeSpan limit, int quietMillis, ref TimeSpan quietSince, ref string busyWith)
+        {
             var queue = Looper.MainLooper.Queue;
             while (clock.Elapsed < limit)
             {
@@ -127,24 +157,31 @@ namespace Android.App
                     quietSince = clock.Elapsed;
                     continue;
                 }
-                var next = queue.NextWhen;
-                bool soon = next.HasValue && next.Value - SystemClock.UptimeMillis() <= QuietMillis;
-                if (soon || BackgroundBusy())
+                var busy = BackgroundBusy();
+                if (busy != null)
+                {
                     quietSince = clock.Elapsed;
+                    busyWith = busy;
+                }
                 else if (quietMillis > 0 && (clock.Elapsed - quietSince).TotalMilliseconds >= quietMillis)
                     return;
                 queue.WaitForMessage(20);
             }
         }
 
-        /// <summary>Runs the due messages one by one; an error is kept and the next message runs.</summary>
+        /// <summary>Runs the due messages one by one (an error is kept and the next message runs);
+        /// answers how many of them were posted to run at once (timers do not count: a timer that
+        /// keeps posting itself must not keep the app from being quiet).</summary>
         static int RunDue()
         {
             int count = 0;
             Message msg;
             while ((msg = Looper.MainLooper.Queue.NextDue(SystemClock.UptimeMillis())) != null)
             {
-                count++;
+                if (!msg.Delayed)
+                    count++;
+                if (Trace)
+                    Ran(msg);
                 try
                 {
                     msg.Target.DispatchMessage(msg);
@@ -176,12 +213,20 @@ namespace Android.App
             return changed;
         }
 
-        static bool BackgroundBusy()
+        /// <summary>What background work is going on (null: none): thread-pool work running or
+        /// queued, HTTP requests in flight.</summary>
+        static string BackgroundBusy()
         {
             ThreadPool.GetAvailableThreads(out int workers, out int ports);
             ThreadPool.GetMaxThreads(out int maxWorkers, out int maxPorts);
             int busy = maxWorkers - workers - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
-            return busy > 0 || ThreadPool.PendingWorkItemCount > 0 || HttpWatch.InFlight > 0;
+            if (busy > 0)
+                return busy + " thread-pool threads at work";
+            if (ThreadPool.PendingWorkItemCount > 0)
+                return ThreadPool.PendingWorkItemCount + " thread-pool items queued";
+            if (HttpWatch.InFlight > 0)
+                return HttpWatch.InFlight + " HTTP requests";
+            return null;
         }
 
         internal static void AddError(Exception e)

@@ -87,6 +87,7 @@ namespace Android.OS
             lock (messages)
             {
                 msg.When = when;
+                msg.Delayed = when > SystemClock.UptimeMillis() + 1;
                 int index = messages.Count;
                 while (index > 0 && messages[index - 1].When > when)
                     index--;

@@ -26,6 +26,9 @@ namespace Android.OS
 
         public Java.Lang.IRunnable Callback { get; internal set; }
 
+        /// <summary>Whether it was queued to run later (a timer) rather than at once.</summary>
+        internal bool Delayed { get; set; }
+
         /// <summary>A managed action posted through Handler.Post(Action).</summary>
         internal Action Action { get; set; }
 
