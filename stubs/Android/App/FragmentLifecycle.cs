@@ -59,6 +59,7 @@ namespace Android.App
     {
         readonly List<IFragmentRecord> added = new List<IFragmentRecord>();
         readonly List<IFragmentRecord> removing = new List<IFragmentRecord>();
+        readonly HashSet<IFragmentRecord> failed = new HashSet<IFragmentRecord>();
         readonly Func<Activity> activity;
         readonly IFragmentRecord parent;
         bool syncPosted;
@@ -117,31 +118,57 @@ namespace Android.App
             });
         }
 
-        /// <summary>Removed fragments leave (their views first), then the others reach their targets.</summary>
+        /// <summary>Where the errors of fragments' lifecycle methods go once a host runs the app
+        /// (Host: printed with the screen, so the activity and the other fragments go on); when
+        /// null, Sync throws the first error after moving the other fragments.</summary>
+        internal static Action<Exception> ErrorSink { get; set; }
+
+        /// <summary>Removed fragments leave (their views first), then the others reach their targets.
+        /// A fragment whose lifecycle method throws stays where it was (it is not moved again) and
+        /// the others still move.</summary>
         public void Sync()
         {
             if (syncing)
                 return;
             syncing = true;
+            Exception error = null;
             try
             {
                 while (removing.Count > 0)
                 {
                     var fragment = removing[0];
                     removing.RemoveAt(0);
-                    MoveTo(fragment, FragmentState.Initializing);
+                    if (!failed.Remove(fragment))
+                        error = Move(fragment, FragmentState.Initializing) ?? error;
                     fragment.Released();
                 }
                 var order = added.ToList();
                 if (order.Any(f => f.State > Target(f)))
                     order.Reverse();
                 foreach (var fragment in order)
-                    if (added.Contains(fragment))
-                        MoveTo(fragment, Target(fragment));
+                    if (added.Contains(fragment) && !failed.Contains(fragment))
+                        error = Move(fragment, Target(fragment)) ?? error;
             }
             finally
             {
                 syncing = false;
+            }
+            if (error != null && ErrorSink == null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        Exception Move(IFragmentRecord fragment, FragmentState target)
+        {
+            try
+            {
+                MoveTo(fragment, target);
+                return null;
+            }
+            catch (Exception e)
+            {
+                failed.Add(fragment);
+                ErrorSink?.Invoke(e);
+                return e;
             }
         }
 

@@ -80,6 +80,7 @@ namespace Android.App
         {
             Looper.MainLooper.Attach();
             HttpWatch.Install();
+            FragmentStore.ErrorSink = AddError;
             AppAssembly = app;
             ActivityStack.Install();
             var main = FindMainActivity(app) ?? throw new InvalidOperationException("No [Activity(MainLauncher = true)] in " + app.GetName().Name);
@@ -451,23 +452,34 @@ namespace Android.App
 
         static bool Exists(string name)
         {
-            int id = IdOf(name);
-            return id != 0 && ScreenText.Roots().Any(root => ScreenText.Shown(root).Any(v => v.Id == id));
+            try
+            {
+                Find(name);
+                return true;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
         }
 
-        /// <summary>The shown view with that id, in the top dialog if one is open, else in the top activity.</summary>
+        /// <summary>The shown view with that id, in the top dialog if one is open, else in the top
+        /// activity. "a/b" names the view b inside the view a (for ids that repeat, e.g. in list rows).</summary>
         static View Find(string name)
         {
-            int id = IdOf(name);
-            if (id == 0)
-                throw new InvalidOperationException("No id named " + name);
             var roots = ScreenText.Roots();
             if (roots.Count == 0)
                 throw new InvalidOperationException("No activity");
-            var view = ScreenText.Shown(roots[roots.Count - 1]).FirstOrDefault(v => v.Id == id);
-            if (view == null)
-                throw new InvalidOperationException("No view " + name + " on the screen");
-            return view;
+            View scope = roots[roots.Count - 1];
+            foreach (var part in name.Split('/'))
+            {
+                int id = IdOf(part);
+                if (id == 0)
+                    throw new InvalidOperationException("No id named " + part);
+                scope = ScreenText.Shown(scope).FirstOrDefault(v => v.Id == id && v != scope)
+                    ?? throw new InvalidOperationException("No view " + part + " on the screen" + (part != name ? " (in " + name + ")" : ""));
+            }
+            return scope;
         }
 
         static View ItemView(ViewGroup list, string id, int n)
