@@ -102,13 +102,13 @@ namespace Android.App
                     TakeDown(existing, false);
                 else
                 {
-                    Deliver(existing.Activity, intent);
+                    Deliver(existing, intent);
                     return;
                 }
             }
             else if (existing != null && singleTop && existing.Activity == Top)
             {
-                Deliver(existing.Activity, intent);
+                Deliver(existing, intent);
                 return;
             }
             if ((flags & ActivityFlags.ClearTask) != 0 && (flags & ActivityFlags.NewTask) != 0)
@@ -142,8 +142,6 @@ namespace Android.App
             activity.PerformNewIntent(intent);
             BringBack(activity);
         }
-
-        static void Deliver(Activity activity, Intent intent) => Deliver(RecordOf(activity), intent);
 
         static void Launch(Type type, ActivityAttribute attribute, Intent intent, Activity caller, int requestCode)
         {

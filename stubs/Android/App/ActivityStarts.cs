@@ -60,14 +60,5 @@ namespace Android.App
             }
             current?.Invoke(request);
         }
-
-        internal static IReadOnlyList<StartRequest> Pending
-        {
-            get
-            {
-                lock (pending)
-                    return pending.ToArray();
-            }
-        }
     }
 }

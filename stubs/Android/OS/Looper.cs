@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.OS.Looper and its message queue. There is one looper, the main
 // (UI) one; its queue holds posted work in time order until the thread that runs the UI pumps it.
-// The runtime attaches that thread (Attach) and pumps (RunDue); nothing pumps it by itself.
+// The host (Android.App.Host) attaches that thread (Attach) and pumps the queue; nothing pumps it
+// by itself.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -39,19 +40,6 @@ namespace Android.OS
         {
             thread = System.Threading.Thread.CurrentThread;
             SynchronizationContext.SetSynchronizationContext(LooperSynchronizationContext.For(this));
-        }
-
-        /// <summary>Runs every queued message that is due now, in order; returns how many ran.</summary>
-        internal int RunDue()
-        {
-            int count = 0;
-            Message msg;
-            while ((msg = Queue.NextDue(SystemClock.UptimeMillis())) != null)
-            {
-                msg.Target.DispatchMessage(msg);
-                count++;
-            }
-            return count;
         }
     }
 

@@ -148,13 +148,11 @@ namespace Android.Widget
             NotifyDataSetChanged();
         }
 
+        /// <summary>The item layout (a TextView) showing the item's ToString().</summary>
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var view = convertView ?? LayoutInflater.From(Context).Inflate(resource, parent, false);
-            // The item layout is a text view; until layouts can be read, a plain text view stands in.
-            var textView = view as TextView;
-            if (textView == null)
-                view = textView = new TextView(Context);
+            var textView = view as TextView ?? throw new Java.Lang.IllegalStateException("ArrayAdapter requires the resource ID to be a TextView");
             textView.Text = Items[position]?.ToString() ?? "";
             return view;
         }
