@@ -1,8 +1,9 @@
 // The stand-in's runtime API (no Android counterpart): what a host program (launcher/, tests) uses
 // to run the app as Android would. Start makes the calling thread the main (UI) thread, starts the
 // app's [Activity(MainLauncher = true)] with ACTION_MAIN (or ACTION_VIEW with a URI) and lets the
-// main looper run until the app is quiet: no message due soon, no background work (thread-pool
-// work, HTTP requests in flight). Screen() prints the screen; the action methods do what a user
+// main looper run until the app is quiet for a moment: no work posted to it, no background work
+// (thread-pool work, HTTP requests in flight); timers (delayed posts) run when due but are not
+// waited for. Screen() prints the screen; the action methods do what a user
 // does (tap, list item, long press, typing, submit, options menu, swipe, back), each followed by
 // Settle. Errors thrown by the app's posted work are kept and printed with the screen.
 using System;
@@ -23,8 +24,10 @@ namespace Android.App
     {
         static readonly List<string> errors = new List<string>();
 
-        /// <summary>How long the main looper must be idle (and background work done) to count as quiet.</summary>
-        const int QuietMillis = 150;
+        /// <summary>How long the main looper must be idle (and background work done) to count as quiet
+        /// after an action, and at the start (when timers of the first screens may still be running).</summary>
+        const int QuietMillis = 300;
+        const int StartQuietMillis = 1500;
 
         /// <summary>The app project folder (Resources/, Assets/, Properties/); see AppFiles.</summary>
         public static string AppFolder
@@ -77,6 +80,7 @@ namespace Android.App
         {
             Looper.MainLooper.Attach();
             HttpWatch.Install();
+            FragmentStore.ErrorSink = AddError;
             AppAssembly = app;
             ActivityStack.Install();
             var main = FindMainActivity(app) ?? throw new InvalidOperationException("No [Activity(MainLauncher = true)] in " + app.GetName().Name);
@@ -92,7 +96,7 @@ namespace Android.App
                 intent.SetData(Android.Net.Uri.Parse(uri));
             }
             Application.Context.StartActivity(intent);
-            Settle(maxSeconds);
+            Run(TimeSpan.FromSeconds(maxSeconds), StartQuietMillis);
         }
 
         // ---- running the main looper ----
@@ -100,20 +104,50 @@ namespace Android.App
         /// <summary>Runs the main looper until the app is quiet, at most maxSeconds.</summary>
         public static void Settle(double maxSeconds = 10)
         {
-            Run(TimeSpan.FromSeconds(maxSeconds), true);
+            Run(TimeSpan.FromSeconds(maxSeconds), QuietMillis);
         }
 
         /// <summary>Runs the main looper (queued, delayed and background work) for that long.</summary>
         public static void RunFor(double seconds)
         {
-            Run(TimeSpan.FromSeconds(seconds), false);
+            Run(TimeSpan.FromSeconds(seconds), 0);
             Settle(1);
         }
 
-        static void Run(TimeSpan limit, bool untilQuiet)
+        /// <summary>Runs the main looper until it has been quiet for quietMillis (0: for the whole limit).</summary>
+        static void Run(TimeSpan limit, int quietMillis)
         {
             var clock = Stopwatch.StartNew();
             var quietSince = clock.Elapsed;
+            string busyWith = null;
+            try
+            {
+                RunUntil(clock, limit, quietMillis, ref quietSince, ref busyWith);
+            }
+            finally
+            {
+                if (Trace)
+                    Console.Error.WriteLine("[host] ran " + clock.ElapsedMilliseconds + " ms" + (clock.Elapsed >= limit ? ", stopped at the limit; last busy with " + busyWith : ""));
+            }
+        }
+
+        static readonly Dictionary<string, int> ranCounts = new Dictionary<string, int>();
+
+        static void Ran(Message msg)
+        {
+            var name = msg.Action != null ? msg.Action.Method.DeclaringType?.FullName + "." + msg.Action.Method.Name
+                : msg.Callback != null ? msg.Callback.GetType().FullName : msg.Target.GetType().FullName + " what=" + msg.What;
+            ranCounts.TryGetValue(name, out int n);
+            ranCounts[name] = n + 1;
+            if (n + 1 == 50)
+                Console.Error.WriteLine("[host] 50 runs of " + name);
+        }
+
+        /// <summary>TORRAVEX_TRACE=1: how long the looper ran after each action, on standard error.</summary>
+        static readonly bool Trace = System.Environment.GetEnvironmentVariable("TORRAVEX_TRACE") == "1";
+
+        static void RunUntil(Stopwatch clock, TimeSpan limit, int quietMillis, ref TimeSpan quietSince, ref string busyWith)
+        {
             var queue = Looper.MainLooper.Queue;
             while (clock.Elapsed < limit)
             {
@@ -124,24 +158,31 @@ namespace Android.App
                     quietSince = clock.Elapsed;
                     continue;
                 }
-                var next = queue.NextWhen;
-                bool soon = next.HasValue && next.Value - SystemClock.UptimeMillis() <= QuietMillis;
-                if (soon || BackgroundBusy())
+                var busy = BackgroundBusy();
+                if (busy != null)
+                {
                     quietSince = clock.Elapsed;
-                else if (untilQuiet && (clock.Elapsed - quietSince).TotalMilliseconds >= QuietMillis)
+                    busyWith = busy;
+                }
+                else if (quietMillis > 0 && (clock.Elapsed - quietSince).TotalMilliseconds >= quietMillis)
                     return;
                 queue.WaitForMessage(20);
             }
         }
 
-        /// <summary>Runs the due messages one by one; an error is kept and the next message runs.</summary>
+        /// <summary>Runs the due messages one by one (an error is kept and the next message runs);
+        /// answers how many of them were posted to run at once (timers do not count: a timer that
+        /// keeps posting itself must not keep the app from being quiet).</summary>
         static int RunDue()
         {
             int count = 0;
             Message msg;
             while ((msg = Looper.MainLooper.Queue.NextDue(SystemClock.UptimeMillis())) != null)
             {
-                count++;
+                if (!msg.Delayed)
+                    count++;
+                if (Trace)
+                    Ran(msg);
                 try
                 {
                     msg.Target.DispatchMessage(msg);
@@ -173,12 +214,20 @@ namespace Android.App
             return changed;
         }
 
-        static bool BackgroundBusy()
+        /// <summary>What background work is going on (null: none): thread-pool work running or
+        /// queued, HTTP requests in flight.</summary>
+        static string BackgroundBusy()
         {
             ThreadPool.GetAvailableThreads(out int workers, out int ports);
             ThreadPool.GetMaxThreads(out int maxWorkers, out int maxPorts);
             int busy = maxWorkers - workers - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
-            return busy > 0 || ThreadPool.PendingWorkItemCount > 0 || HttpWatch.InFlight > 0;
+            if (busy > 0)
+                return busy + " thread-pool threads at work";
+            if (ThreadPool.PendingWorkItemCount > 0)
+                return ThreadPool.PendingWorkItemCount + " thread-pool items queued";
+            if (HttpWatch.InFlight > 0)
+                return HttpWatch.InFlight + " HTTP requests";
+            return null;
         }
 
         internal static void AddError(Exception e)
@@ -403,23 +452,34 @@ namespace Android.App
 
         static bool Exists(string name)
         {
-            int id = IdOf(name);
-            return id != 0 && ScreenText.Roots().Any(root => ScreenText.Shown(root).Any(v => v.Id == id));
+            try
+            {
+                Find(name);
+                return true;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
         }
 
-        /// <summary>The shown view with that id, in the top dialog if one is open, else in the top activity.</summary>
+        /// <summary>The shown view with that id, in the top dialog if one is open, else in the top
+        /// activity. "a/b" names the view b inside the view a (for ids that repeat, e.g. in list rows).</summary>
         static View Find(string name)
         {
-            int id = IdOf(name);
-            if (id == 0)
-                throw new InvalidOperationException("No id named " + name);
             var roots = ScreenText.Roots();
             if (roots.Count == 0)
                 throw new InvalidOperationException("No activity");
-            var view = ScreenText.Shown(roots[roots.Count - 1]).FirstOrDefault(v => v.Id == id);
-            if (view == null)
-                throw new InvalidOperationException("No view " + name + " on the screen");
-            return view;
+            View scope = roots[roots.Count - 1];
+            foreach (var part in name.Split('/'))
+            {
+                int id = IdOf(part);
+                if (id == 0)
+                    throw new InvalidOperationException("No id named " + part);
+                scope = ScreenText.Shown(scope).FirstOrDefault(v => v.Id == id && v != scope)
+                    ?? throw new InvalidOperationException("No view " + part + " on the screen" + (part != name ? " (in " + name + ")" : ""));
+            }
+            return scope;
         }
 
         static View ItemView(ViewGroup list, string id, int n)
