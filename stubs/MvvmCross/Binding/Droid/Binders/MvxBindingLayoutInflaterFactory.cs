@@ -1,6 +1,8 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding.Droid.Binders.MvxBindingLayoutInflatorFactory:
-// the LayoutInflater factory BindingInflate inflates through. For each element of the layout it
-// creates the view with the registered view factory (the setup's), then reads the element's
+// the LayoutInflater factory BindingInflate inflates through (as Factory2, so it is asked before
+// any factory the inflater already had). For each element of the layout it creates the view with
+// the registered view factory (the setup's; null leaves the element to the inflater's other
+// factories and to the inflater), then reads the element's
 // MvxBind text (and MvxLang: "Text Key" reads the text Key from the data context's TextSource)
 // and registers one live binding per clause in the binding context, on the view.
 using System;
@@ -21,36 +23,31 @@ using Cirrious.MvvmCross.Localization;
 
 namespace Cirrious.MvvmCross.Binding.Droid.Binders
 {
-    public class MvxBindingLayoutInflaterFactory : Java.Lang.Object, LayoutInflater.IFactory
+    public class MvxBindingLayoutInflaterFactory : Java.Lang.Object, LayoutInflater.IFactory2
     {
         private readonly IMvxBindingContext _bindingContext;
-        private readonly LayoutInflater.IFactory _previousFactory;
 
-        public MvxBindingLayoutInflaterFactory(IMvxBindingContext bindingContext, LayoutInflater.IFactory previousFactory = null)
+        public MvxBindingLayoutInflaterFactory(IMvxBindingContext bindingContext)
         {
             _bindingContext = bindingContext;
-            _previousFactory = previousFactory;
+        }
+
+        public View OnCreateView(string name, Context context, IAttributeSet attrs)
+        {
+            return OnCreateView(null, name, context, attrs);
         }
 
         // The view for the element (null leaves it to the inflater), bound as its MvxBind says.
-        public View OnCreateView(string name, Context context, IAttributeSet attrs)
-        {
-            var view = CreateView(name, context, attrs);
-            if (view != null)
-                BindView(view, context, attrs);
-            else if (MvxAttributeHelpers.ReadBindingText(context, attrs) != null)
-                MvxBindingTrace.Trace(MvxTraceLevel.Warning, "No view made for <{0}>: its MvxBind is not applied", name);
-            return view;
-        }
-
-        private View CreateView(string name, Context context, IAttributeSet attrs)
+        public View OnCreateView(View parent, string name, Context context, IAttributeSet attrs)
         {
             IMvxAndroidViewFactory factory;
             if (!Mvx.TryResolve(out factory))
                 factory = new MvxAndroidViewFactory();
-            var view = factory.CreateView(null, name, context, attrs);
-            if (view == null && _previousFactory != null)
-                view = _previousFactory.OnCreateView(name, context, attrs);
+            var view = factory.CreateView(parent, name, context, attrs);
+            if (view != null)
+                BindView(view, context, attrs);
+            else if (MvxAttributeHelpers.ReadBindingText(context, attrs) != null)
+                MvxBindingTrace.Trace(MvxTraceLevel.Warning, "No view made for <{0}>: its MvxBind is not applied", name);
             return view;
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for MvvmCross 3.x Cirrious.MvvmCross.Binding.Droid.BindingContext: the binding context
 // of an Android view owner, which also inflates layouts (BindingInflate) through a copy of the
-// owner's layout inflater (or its context's) whose factory binds each view as its MvxBind
+// owner's layout inflater (or its context's) whose first factory binds each view as its MvxBind
 // attribute says, in this context (the context inflating is Current() meanwhile); and the
 // BindingInflate extension on a binding context owner.
 using System;
@@ -52,8 +52,7 @@ namespace Cirrious.MvvmCross.Binding.Droid.BindingContext
             if (inflater == null)
                 throw new MvxException("No layout inflater to inflate layout {0}", resourceId);
             var bindingInflater = inflater.CloneInContext(inflater.Context);
-            var previous = inflater.Factory is MvxBindingLayoutInflaterFactory ? null : inflater.Factory;
-            bindingInflater.Factory = new MvxBindingLayoutInflaterFactory(this, previous);
+            bindingInflater.Factory2 = new MvxBindingLayoutInflaterFactory(this);
             using (MvxAndroidBindingContextHelpers.Push(this))
                 return bindingInflater.Inflate(resourceId, viewGroup, attachToRoot);
         }
