@@ -1,72 +1,89 @@
 // Stand-in for Refractored's Settings plugin Android part (Refractored.MvxPlugins.Settings.Droid):
-// the ISettings implementation and the plugin that registers it. Values are kept in a JSON file,
-// settings.json, in DataFolder (default: the TORRAVEX_DATA environment variable, else a folder
-// under the temp path); AddOrUpdateValue changes them, Save writes them.
+// the ISettings implementation over the application's default SharedPreferences (which the Android
+// stand-in keeps in its data folder), and the plugin that registers it.
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Text.Json;
+using Android.App;
+using Android.Content;
+using Android.Preferences;
 using Cirrious.CrossCore;
 using Cirrious.CrossCore.Plugins;
-using Refractored.MvxPlugins.Settings.Interfaces;
 
 namespace Refractored.MvxPlugins.Settings.Droid
 {
     public class MvxAndroidSettings : ISettings
     {
-        private readonly ISettingsStore _store;
-        private readonly IDictionary<string, string> _values;
         private readonly object _lock = new object();
 
-        public static string DataFolder { get; set; }
-
-        public MvxAndroidSettings()
-            : this(new JsonFileSettingsStore(Path.Combine(ResolveDataFolder(), "settings.json")))
+        private static ISharedPreferences Preferences
         {
-        }
-
-        public MvxAndroidSettings(ISettingsStore store)
-        {
-            _store = store;
-            _values = store.Load();
-        }
-
-        private static string ResolveDataFolder()
-        {
-            if (!string.IsNullOrEmpty(DataFolder))
-                return DataFolder;
-            var folder = Environment.GetEnvironmentVariable("TORRAVEX_DATA");
-            return string.IsNullOrEmpty(folder) ? Path.Combine(Path.GetTempPath(), "torravex-data") : folder;
+            get { return PreferenceManager.GetDefaultSharedPreferences(Application.Context); }
         }
 
         public T GetValueOrDefault<T>(string key, T defaultValue = default(T))
         {
-            string json;
             lock (_lock)
             {
-                if (!_values.TryGetValue(key, out json))
+                var preferences = Preferences;
+                if (!preferences.Contains(key))
                     return defaultValue;
-            }
-            try
-            {
-                return JsonSerializer.Deserialize<T>(json);
-            }
-            catch (JsonException)
-            {
-                return defaultValue;
+                object value;
+                switch (Type.GetTypeCode(typeof(T)))
+                {
+                    case TypeCode.Boolean: value = preferences.GetBoolean(key, false); break;
+                    case TypeCode.Int32: value = preferences.GetInt(key, 0); break;
+                    case TypeCode.Int64: value = preferences.GetLong(key, 0L); break;
+                    case TypeCode.Single: value = preferences.GetFloat(key, 0f); break;
+                    case TypeCode.String: value = preferences.GetString(key, null); break;
+                    case TypeCode.DateTime: value = new DateTime(preferences.GetLong(key, 0L)); break;
+                    default: throw new ArgumentException("Value of type " + typeof(T).Name + " is not supported.");
+                }
+                return typeof(T).IsEnum ? (T)Enum.ToObject(typeof(T), value) : (T)value;
             }
         }
 
-        // True when the stored value changed.
+        // True when the stored value changed; Save commits it.
         public bool AddOrUpdateValue(string key, object value)
         {
-            var json = JsonSerializer.Serialize(value, value?.GetType() ?? typeof(object));
             lock (_lock)
             {
-                string old;
-                if (_values.TryGetValue(key, out old) && old == json)
-                    return false;
-                _values[key] = json;
+                var preferences = Preferences;
+                var editor = preferences.Edit();
+                switch (Type.GetTypeCode(value.GetType()))
+                {
+                    case TypeCode.Boolean:
+                        if (preferences.Contains(key) && preferences.GetBoolean(key, false) == (bool)value)
+                            return false;
+                        editor.PutBoolean(key, (bool)value);
+                        break;
+                    case TypeCode.Int32:
+                        if (preferences.Contains(key) && preferences.GetInt(key, 0) == Convert.ToInt32(value))
+                            return false;
+                        editor.PutInt(key, Convert.ToInt32(value));
+                        break;
+                    case TypeCode.Int64:
+                        if (preferences.Contains(key) && preferences.GetLong(key, 0L) == Convert.ToInt64(value))
+                            return false;
+                        editor.PutLong(key, Convert.ToInt64(value));
+                        break;
+                    case TypeCode.Single:
+                        if (preferences.Contains(key) && preferences.GetFloat(key, 0f) == (float)value)
+                            return false;
+                        editor.PutFloat(key, (float)value);
+                        break;
+                    case TypeCode.String:
+                        if (preferences.Contains(key) && preferences.GetString(key, null) == (string)value)
+                            return false;
+                        editor.PutString(key, (string)value);
+                        break;
+                    case TypeCode.DateTime:
+                        if (preferences.Contains(key) && preferences.GetLong(key, 0L) == ((DateTime)value).Ticks)
+                            return false;
+                        editor.PutLong(key, ((DateTime)value).Ticks);
+                        break;
+                    default:
+                        throw new ArgumentException("Value of type " + value.GetType().Name + " is not supported.");
+                }
+                editor.Apply();
                 return true;
             }
         }
@@ -74,7 +91,7 @@ namespace Refractored.MvxPlugins.Settings.Droid
         public void Save()
         {
             lock (_lock)
-                _store.Save(_values);
+                Preferences.Edit().Commit();
         }
     }
 

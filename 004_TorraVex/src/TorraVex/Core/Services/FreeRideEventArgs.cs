@@ -1,6 +1,5 @@
 using TorraVex.Core.Models.Disqus;
 using Refractored.MvxPlugins.Settings;
-using Refractored.MvxPlugins.Settings.Interfaces;
 using System;
 
 namespace TorraVex.Core.Services
