@@ -79,6 +79,7 @@ namespace Android.App
         public static void Start(Assembly app, string uri = null, double maxSeconds = 20)
         {
             Looper.MainLooper.Attach();
+            busyBeforeStart = BusyWorkers();
             HttpWatch.Install();
             FragmentStore.ErrorSink = AddError;
             AppAssembly = app;
@@ -214,13 +215,22 @@ namespace Android.App
             return changed;
         }
 
+        /// <summary>Thread-pool threads that were already at work before the app started (the
+        /// caller's own, a test runner's): they are not the app's.</summary>
+        static int busyBeforeStart;
+
+        static int BusyWorkers()
+        {
+            ThreadPool.GetAvailableThreads(out int workers, out int ports);
+            ThreadPool.GetMaxThreads(out int maxWorkers, out int maxPorts);
+            return maxWorkers - workers;
+        }
+
         /// <summary>What background work is going on (null: none): thread-pool work running or
         /// queued, HTTP requests in flight.</summary>
         static string BackgroundBusy()
         {
-            ThreadPool.GetAvailableThreads(out int workers, out int ports);
-            ThreadPool.GetMaxThreads(out int maxWorkers, out int maxPorts);
-            int busy = maxWorkers - workers - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
+            int busy = BusyWorkers() - busyBeforeStart;
             if (busy > 0)
                 return busy + " thread-pool threads at work";
             if (ThreadPool.PendingWorkItemCount > 0)

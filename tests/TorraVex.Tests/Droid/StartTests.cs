@@ -40,7 +40,13 @@ namespace TorraVex.Tests.Droid
             Host.Tap("nextPlusExitButton");
             Host.Tap("nextButton");
 
+            // Leaving the tutorial goes on loading the remote config, then the home rows.
             var screen = Host.Screen();
+            for (var i = 0; i < 40 && !screen.Contains("STAFF PICKS"); i++)
+            {
+                Host.RunFor(0.5);
+                screen = Host.Screen();
+            }
             Assert.Equal("MainActivity", Host.TopActivity.GetType().Name);
             Assert.Contains("STAFF PICKS", screen);
             Assert.Contains("MangaCollectionStackItemRecyclerView 6 items", screen);
