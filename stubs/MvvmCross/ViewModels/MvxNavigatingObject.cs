@@ -61,6 +61,7 @@ namespace Cirrious.MvvmCross.ViewModels
                 MvxTrace.Warning("No view dispatcher: navigation to {0} dropped", viewModelType.Name);
                 return false;
             }
+            MvxTrace.Trace("Showing ViewModel {0}", viewModelType.Name);
             var request = new MvxViewModelRequest(viewModelType, parameterBundle, presentationBundle, requestedBy ?? MvxRequestedBy.UserAction);
             return dispatcher.ShowViewModel(request);
         }
