@@ -181,6 +181,8 @@ namespace PortalServer
 
             // Thumbnails, pages, banners, collection backgrounds, avatars: small generated PNGs.
             app.MapGet("/img/{kind}/{**name}", (string kind, string name) => Results.File(Png.For(kind, name), "image/png"));
+            // The tutorial pages' pictures (Constants.Tutorial*ImageUrl, beside the root).
+            app.MapGet("/tutorial/{name}", (string name) => Results.File(Png.For("tutorial", name), "image/png"));
 
             // Manga.ShareUrl (also the Disqus thread identifier) and Chapter.share_pages.
             app.MapGet("/share/manga/{id:int}", (int id, HttpRequest r) => {
