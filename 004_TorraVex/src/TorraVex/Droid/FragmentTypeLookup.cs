@@ -12,7 +12,8 @@ namespace TorraVex.Droid
     /// Finds the fragment that shows a view model: among the app's support fragments that own
     /// their view model ([MvxOwnedViewModelFragment]), the one whose generic base names that view
     /// model type (FragmentBase&lt;HomeViewModel&gt;, MangaCollectionFragment&lt;…&gt;), or else whose
-    /// ViewModel property has that type. The table is built once, when the lookup is made.
+    /// ViewModel property has that type, or else whose name is the view model's with Fragment for
+    /// ViewModel. The table is built once, when the lookup is made.
     /// </summary>
     public class FragmentTypeLookup : IFragmentTypeLookup
     {
@@ -58,7 +59,12 @@ namespace TorraVex.Droid
                     return property.PropertyType;
             }
 
-            return null;
+            // Else the view model named like the fragment (FavoriteManga_v2_Fragment, whose base
+            // names only the abstract paging view model, shows FavoriteManga_v2_ViewModel).
+            var name = fragmentType.Name.EndsWith("Fragment", StringComparison.Ordinal)
+                ? fragmentType.Name.Substring(0, fragmentType.Name.Length - "Fragment".Length) + "ViewModel"
+                : null;
+            return fragmentType.Assembly.GetTypes().FirstOrDefault(type => type.Name == name && IsConcreteViewModel(type));
         }
 
         private static bool IsConcreteViewModel(Type type)
