@@ -1,7 +1,9 @@
 // Stand-in for the app's hidden string table, AdCallbacks.StringTable (not in this source).
 // It decodes nothing and holds none of the app's strings: an id listed in stringtable.settings
 // (this machine's settings, copied beside the assemblies) answers its setting; every other id
-// answers its own number in decimal, so distinct ids stay distinct.
+// answers its own number in decimal, so distinct ids stay distinct. TORRAVEX_PORTAL (an address
+// such as http://127.0.0.1:5999) moves the settings that point at the portal stand-in's default
+// address there, for a stand-in run on another port (the tests).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,6 +14,7 @@ namespace AdCallbacks
     public static class StringTable
     {
         public const string SettingsFileName = "stringtable.settings";
+        private const string DefaultPortal = "http://127.0.0.1:5360";
 
         private static readonly object _sync = new object();
         private static Dictionary<int, string> _settings;
@@ -62,6 +65,7 @@ namespace AdCallbacks
             var result = new Dictionary<int, string>();
             if (path == null)
                 return result;
+            var portal = Environment.GetEnvironmentVariable("TORRAVEX_PORTAL");
 
             foreach (var rawLine in File.ReadAllLines(path))
             {
@@ -74,7 +78,8 @@ namespace AdCallbacks
                 int id;
                 if (!int.TryParse(line.Substring(0, eq).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out id))
                     continue;
-                result[id] = line.Substring(eq + 1);
+                var value = line.Substring(eq + 1);
+                result[id] = string.IsNullOrEmpty(portal) ? value : value.Replace(DefaultPortal, portal.TrimEnd('/'));
             }
             return result;
         }

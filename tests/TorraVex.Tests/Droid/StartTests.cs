@@ -1,10 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Http;
-using System.Net.Sockets;
-using System.Threading;
 using Android.App;
 using TorraVex.Droid;
 
@@ -19,20 +13,18 @@ namespace TorraVex.Tests.Droid
     public class StartTests : IDisposable
     {
         readonly TempFolder _data = new TempFolder();
-        Process _portal;
+        readonly PortalStandIn _portal = new PortalStandIn();
 
         public void Dispose()
         {
-            if (_portal != null && !_portal.HasExited)
-                _portal.Kill();
+            _portal.Dispose();
             _data.Dispose();
         }
 
         [Fact]
         public void TheAppStartsFromTheSplashAndTheHomeScreenShowsThePortalsRows()
         {
-            var root = StartPortal();
-            AdCallbacks.AppSettings2.ApiConfig.RootUrl = root;
+            AdCallbacks.AppSettings2.ApiConfig.RootUrl = _portal.Root;
             Host.DataFolder = _data.Path;
 
             Host.Start(typeof(SplashScreen).Assembly);
@@ -51,41 +43,6 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("STAFF PICKS", screen);
             Assert.Contains("MangaCollectionStackItemRecyclerView 6 items", screen);
             Assert.Contains("HomeBannerViewPager page", screen);
-        }
-
-        /// <summary>Runs the built portal stand-in on a free port of 127.0.0.1 and waits until it answers.</summary>
-        string StartPortal()
-        {
-            var folder = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(folder, "TorraVex.sln")))
-                folder = Path.GetDirectoryName(folder);
-            var dll = Path.Combine(folder, "stubs", "PortalServer", "bin", new DirectoryInfo(AppContext.BaseDirectory).Parent.Name, "net10.0", "PortalServer.dll");
-
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var root = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            _portal = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {root} --quiet=true")
-            {
-                WorkingDirectory = Path.GetDirectoryName(dll),
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            });
-            using (var client = new HttpClient())
-            {
-                for (var i = 0; i < 100; i++)
-                {
-                    try
-                    {
-                        if (client.GetAsync(root + "/Config").Result.IsSuccessStatusCode)
-                            return root;
-                    }
-                    catch (AggregateException) { }
-                    Thread.Sleep(200);
-                }
-            }
-            throw new InvalidOperationException("The portal stand-in did not start: " + dll);
         }
     }
 }
