@@ -1,12 +1,15 @@
 // Stand-in for Mono.Android's Android.Runtime.JNIEnv, the JNI bridge the binding folders call.
-// There is no Java VM: no Java class is found (FindClass answers zero), method and field lookups
-// answer zero, calls and field reads answer null/0/false, and creating a Java instance gives no
-// handle, so bound code runs and every JNI-based SDK answers "nothing there". Values that the
-// callers hand across the bridge (strings, arrays, collections, streams, peers) are kept in a
-// table of local/global references, so a handle made here converts back to the same value and a
-// zero handle gives null.
+// There is no Java VM: the only Java classes are the hosted stand-ins of Java libraries (JavaHost,
+// stubs/JavaLibraries), whose objects, methods and constructors the bridge finds and runs. Any other
+// class is not found (FindClass answers zero), its method and field lookups answer zero, calls and
+// field reads answer null/0/false, and creating an instance gives no handle, so bound code runs and
+// every other JNI-based SDK answers "nothing there". Values that the callers hand across the
+// bridge (strings, arrays, collections, streams, peers, hosted objects) are kept in a table of
+// local/global references, so a handle made here converts back to the same value and a zero
+// handle gives null.
 using System;
 using System.Collections.Concurrent;
+using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace Android.Runtime
@@ -55,11 +58,18 @@ namespace Android.Runtime
 
         public static IntPtr NewGlobalRef(IntPtr handle) => NewRef(PeekRef(handle));
 
-        public static IntPtr ToLocalJniHandle(IJavaObject value) => NewRef(value);
+        public static IntPtr ToLocalJniHandle(IJavaObject value) => NewRef(JavaHost.ToJava(value));
+
+        static readonly ConditionalWeakTable<object, object> peerHandles = new ConditionalWeakTable<object, object>();
+
+        /// <summary>The handle under which a managed object made in C# (it has no handle of its
+        /// own) goes across the bridge: one for each object.</summary>
+        internal static IntPtr PeerHandle(IJavaObject value) => (IntPtr)peerHandles.GetValue(value, v => NewRef(v));
 
         // --- classes, types and instances --------------------------------------------------
 
-        public static IntPtr FindClass(string classname) => IntPtr.Zero;
+        /// <summary>The hosted stand-in of the Java class (JavaHost), or zero: no other Java class is here.</summary>
+        public static IntPtr FindClass(string classname) => JavaHost.FindClass(classname);
 
         public static IntPtr FindClass(string className, ref IntPtr cachedJniClassHandle)
         {
@@ -94,75 +104,84 @@ namespace Android.Runtime
             return (string.IsNullOrEmpty(type.Namespace) ? "" : type.Namespace.ToLowerInvariant().Replace('.', '/') + "/") + type.Name;
         }
 
-        public static unsafe IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters) => StartCreateInstance(FindClass(GetJniName(type)), IntPtr.Zero);
+        /// <summary>A managed subclass's Java object: an object of the nearest hosted class among
+        /// its bases (its overrides are reached through JavaHost.Invoke); zero if there is none.</summary>
+        public static unsafe IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters) => JavaHost.Allocate(JavaHost.ClassOf(type));
 
-        public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] constructorParameters) => StartCreateInstance(FindClass(GetJniName(type)), IntPtr.Zero);
+        public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] constructorParameters) => JavaHost.Allocate(JavaHost.ClassOf(type));
 
-        public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) => StartCreateInstance(FindClass(jniClassName), IntPtr.Zero);
+        public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) => JavaHost.Allocate(FindClass(jniClassName));
 
-        public static unsafe IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => StartCreateInstance(jclass, constructorId);
+        public static unsafe IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => JavaHost.Allocate(jclass);
 
-        /// <summary>Allocates a Java object of the class; with no class found there is none.</summary>
-        public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => IntPtr.Zero;
+        /// <summary>Allocates a Java object of the class (a hosted one); FinishCreateInstance runs its constructor.</summary>
+        public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => JavaHost.Allocate(jclass);
 
-        public static unsafe void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
+        public static unsafe void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* constructorParameters)
+        {
+            IntPtr constructorId = JavaHost.Constructor(instance, jniCtorSignature);
+            JavaHost.Construct(instance, constructorId, JavaHost.Copy(constructorId, constructorParameters));
+        }
 
-        public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters) { }
+        public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters) => JavaHost.Construct(instance, JavaHost.Constructor(instance, jniCtorSignature), constructorParameters);
 
-        public static unsafe void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { }
+        public static unsafe void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) => JavaHost.Construct(instance, constructorId, JavaHost.Copy(constructorId, constructorParameters));
 
-        public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) { }
+        /// <summary>Runs the constructor on the Java object that StartCreateInstance allocated.</summary>
+        public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) => JavaHost.Construct(instance, constructorId, constructorParameters);
 
-        // --- member lookups: no class, so no member ---------------------------------------
+        // --- member lookups: the hosted classes' members, none of any other class ---------------
 
-        public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
+        public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => JavaHost.GetMethodID(kls, name, signature, false);
 
-        public static IntPtr GetStaticMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
+        public static IntPtr GetStaticMethodID(IntPtr kls, string name, string signature) => JavaHost.GetMethodID(kls, name, signature, true);
 
         public static IntPtr GetFieldID(IntPtr kls, string name, string signature) => IntPtr.Zero;
 
         public static IntPtr GetStaticFieldID(IntPtr kls, string name, string signature) => IntPtr.Zero;
 
-        // --- calls: nothing answers -------------------------------------------------------
+        // --- calls: a hosted member runs (JavaHost.Call); nothing else answers ---------------
 
-        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
-        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
-        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
-        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => false;
-        public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-        public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
-        public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
-        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => 0;
+        static T As<T>(object value) => value is T result ? result : default(T);
 
-        public static unsafe void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
-        public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-        public static unsafe bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
-        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
-        public static unsafe int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-        public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-        public static unsafe float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), false);
+        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => JavaHost.Call(jobject, jmethod, parms, false);
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => NewRef(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), false));
+        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => NewRef(JavaHost.Call(jobject, jmethod, parms, false));
+        public static unsafe bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => As<bool>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), false));
+        public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => As<bool>(JavaHost.Call(jobject, jmethod, parms, false));
+        public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => As<int>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), false));
+        public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => As<int>(JavaHost.Call(jobject, jmethod, parms, false));
+        public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => As<long>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), false));
+        public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => As<long>(JavaHost.Call(jobject, jmethod, parms, false));
+        public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => As<float>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), false));
+        public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) => As<float>(JavaHost.Call(jobject, jmethod, parms, false));
 
-        public static unsafe void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
-        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
-        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => IntPtr.Zero;
-        public static unsafe bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
-        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => false;
-        public static unsafe int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-        public static unsafe long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
-        public static unsafe float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => 0;
+        public static unsafe void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), true);
+        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaHost.Call(jobject, jmethod, parms, true);
+        public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => NewRef(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => NewRef(JavaHost.Call(jobject, jmethod, parms, true));
+        public static unsafe bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<bool>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<bool>(JavaHost.Call(jobject, jmethod, parms, true));
+        public static unsafe int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<int>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<int>(JavaHost.Call(jobject, jmethod, parms, true));
+        public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<long>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<long>(JavaHost.Call(jobject, jmethod, parms, true));
+        public static unsafe float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<float>(JavaHost.Call(jobject, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<float>(JavaHost.Call(jobject, jmethod, parms, true));
+
+        public static unsafe void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => JavaHost.Call(IntPtr.Zero, jmethod, JavaHost.Copy(jmethod, parms), true);
+        public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JavaHost.Call(IntPtr.Zero, jmethod, parms, true);
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => NewRef(JavaHost.Call(IntPtr.Zero, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => NewRef(JavaHost.Call(IntPtr.Zero, jmethod, parms, true));
+        public static unsafe bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => As<bool>(JavaHost.Call(IntPtr.Zero, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<bool>(JavaHost.Call(IntPtr.Zero, jmethod, parms, true));
+        public static unsafe int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => As<int>(JavaHost.Call(IntPtr.Zero, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<int>(JavaHost.Call(IntPtr.Zero, jmethod, parms, true));
+        public static unsafe long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => As<long>(JavaHost.Call(IntPtr.Zero, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static long CallStaticLongMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<long>(JavaHost.Call(IntPtr.Zero, jmethod, parms, true));
+        public static unsafe float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => As<float>(JavaHost.Call(IntPtr.Zero, jmethod, JavaHost.Copy(jmethod, parms), true));
+        public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) => As<float>(JavaHost.Call(IntPtr.Zero, jmethod, parms, true));
 
         // --- fields: no object, so reads answer zero and writes reach nothing ---------------
 

@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.Runtime.JValue (one JNI call argument, the C jvalue union;
 // callers fill `stackalloc JValue[n]`, so it stays an unmanaged struct) and JNINativeWrapper
-// (wraps the static n_* callbacks that Java would call).
+// (wraps the static n_* callbacks that Java would call; the hosted Java stand-ins call the managed
+// peers' [Register] methods instead, see JavaHost).
 using System;
 using System.Runtime.InteropServices;
 
@@ -28,7 +29,27 @@ namespace Android.Runtime
         public JValue(float value) : this() { f = value; }
         public JValue(double value) : this() { d = value; }
         public JValue(IntPtr value) : this() { l = value; }
-        public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
+        /// <summary>A peer's handle; a managed object with none (made in C#, not through the bridge)
+        /// goes across under a handle of its own.</summary>
+        public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle != IntPtr.Zero ? value.Handle : JNIEnv.PeerHandle(value); }
+
+        /// <summary>The value as the JNI type code of a signature gives it ('Z', 'I', 'J'...; 'L' or
+        /// '[': the value behind the reference).</summary>
+        internal object As(char type)
+        {
+            switch (type)
+            {
+                case 'Z': return z;
+                case 'B': return b;
+                case 'C': return c;
+                case 'S': return s;
+                case 'I': return i;
+                case 'J': return j;
+                case 'F': return f;
+                case 'D': return d;
+                default: return JNIEnv.PeekRef(l);
+            }
+        }
 
         public override string ToString() => "JValue(0x" + j.ToString("x") + ")";
     }

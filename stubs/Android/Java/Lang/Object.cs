@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Java.Lang.Object: the managed peer of a Java object. There is no Java
-// VM here, so a peer's Handle stays zero unless the (stand-in) JNI bridge hands one in.
+// VM here, so a peer's Handle stays zero unless the (stand-in) JNI bridge hands one in (an object
+// of a hosted Java class, see Android.Runtime.JavaHost, which the peer is then bound to).
 using System;
 using Android.Runtime;
 
@@ -28,13 +29,15 @@ namespace Java.Lang
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
             handle = value;
+            JavaHost.Bind(value, this);
         }
 
         /// <summary>The peer behind a handle: the object that was handed across the (stand-in) JNI
-        /// bridge, if it is a T; zero, or a handle from Java (there is none here), gives null.</summary>
+        /// bridge, if it is a T, or the peer of a hosted Java object (made now if it has none); zero gives null.</summary>
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
         {
-            return JNIEnv.TakeRef(handle, transfer) as T;
+            object value = JNIEnv.TakeRef(handle, transfer);
+            return value as T ?? JavaHost.PeerOf(value, typeof(T)) as T;
         }
 
         public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
