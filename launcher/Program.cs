@@ -2,8 +2,9 @@
 // this program with an [Activity(MainLauncher = true)]), starts it through the stand-ins' runtime
 // (Android.App.Host) with ACTION_MAIN, or ACTION_VIEW with the URI given (a manga360:// link),
 // prints the screen, then takes the user's actions from standard input, one a line, printing the
-// screen after each (see README, "The start"). End of input, or the app's last activity ending,
-// ends it.
+// screen after each (see README, "The start"). End of input, `quit`, or the app's last activity
+// ending, ends it; the first two leave the app as the Home key does first, so that what it saves on
+// leaving is saved.
 using System;
 using System.Globalization;
 using System.IO;
@@ -48,6 +49,8 @@ namespace Launcher
                 }
                 Console.Write(Host.Screen());
             }
+            if (!Host.Ended)
+                Host.Home();
             // The app's own threads (timers, workers) do not keep the process alive, as Android ends them with the app.
             Console.Out.Flush();
             Environment.Exit(0);
@@ -69,12 +72,15 @@ namespace Launcher
         }
 
         /// <summary>One action line: screen, tap ID, item ID N, longtap ID [N], type ID TEXT, submit ID,
-        /// menu NAME, swipe ID left|right, back, wait [S].</summary>
+        /// menu NAME, swipe ID left|right, back, home, recents, wait [S]. Behind the home screen only
+        /// screen, home, recents and wait reach the app.</summary>
         static void Perform(string line)
         {
             var parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
             string Arg(int i) => i < parts.Length ? parts[i] : throw new InvalidOperationException("Missing argument: " + line);
             int Number(int i) => int.TryParse(Arg(i), NumberStyles.Integer, CultureInfo.InvariantCulture, out var n) ? n : throw new InvalidOperationException("Not a number: " + Arg(i));
+            if (Host.InBackground && !new[] { "screen", "home", "recents", "wait" }.Contains(parts[0]))
+                throw new InvalidOperationException("The app is in the background (recents brings it back)");
             switch (parts[0])
             {
                 case "screen": break;
@@ -86,6 +92,8 @@ namespace Launcher
                 case "menu": Host.Menu(Arg(1)); break;
                 case "swipe": Host.Swipe(Arg(1), Arg(2)); break;
                 case "back": Host.Back(); break;
+                case "home": Host.Home(); break;
+                case "recents": Host.Recents(); break;
                 case "wait":
                     Host.RunFor(parts.Length > 1 && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds) ? seconds : 2);
                     break;

@@ -2,7 +2,8 @@
 // title, window and content, result and lifecycle state; the lifecycle and menu methods are virtual
 // with Android's signatures so subclasses override them. The activity stack (ActivityStack) drives
 // the lifecycle through the Perform* steps, which also bring the activity's fragments along, as
-// Android's performCreate/performStart... do. Work posted with RunOnUiThread runs on the main looper.
+// Android's performCreate/performStart... do, and report each step to the application's activity
+// lifecycle callbacks. Work posted with RunOnUiThread runs on the main looper.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -299,6 +300,7 @@ namespace Android.App
         {
             OnCreate(savedInstanceState);
             State = LifecycleState.Created;
+            Application?.DispatchActivityLifecycle(c => c.OnActivityCreated(this, savedInstanceState));
             DispatchFragments(FragmentState.Created);
         }
 
@@ -306,6 +308,7 @@ namespace Android.App
         {
             OnStart();
             State = LifecycleState.Started;
+            Application?.DispatchActivityLifecycle(c => c.OnActivityStarted(this));
             DispatchFragments(FragmentState.ActivityCreated);
             DispatchFragments(FragmentState.Started);
         }
@@ -323,6 +326,7 @@ namespace Android.App
             OnResume();
             OnPostResume();
             State = LifecycleState.Resumed;
+            Application?.DispatchActivityLifecycle(c => c.OnActivityResumed(this));
             DispatchFragments(FragmentState.Resumed);
         }
 
@@ -331,6 +335,7 @@ namespace Android.App
             DispatchFragments(FragmentState.Started);
             OnPause();
             State = LifecycleState.Paused;
+            Application?.DispatchActivityLifecycle(c => c.OnActivityPaused(this));
         }
 
         internal void PerformStop()
@@ -338,6 +343,7 @@ namespace Android.App
             DispatchFragments(FragmentState.ActivityCreated);
             OnStop();
             State = LifecycleState.Stopped;
+            Application?.DispatchActivityLifecycle(c => c.OnActivityStopped(this));
         }
 
         internal void PerformDestroy()
@@ -345,6 +351,7 @@ namespace Android.App
             DispatchFragments(FragmentState.Initializing);
             OnDestroy();
             State = LifecycleState.Destroyed;
+            Application?.DispatchActivityLifecycle(c => c.OnActivityDestroyed(this));
         }
 
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);

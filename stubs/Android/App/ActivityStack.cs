@@ -7,7 +7,9 @@
 // another is on top) and LaunchMode (SingleTask/SingleTop reuse an existing instance with
 // OnNewIntent); the ClearTop/SingleTop/ClearTask flags are honoured. Finish takes an activity
 // down; the one below comes back, after OnActivityResult if it asked for a result. Intents no app
-// activity handles (a browser, a share sheet) are recorded as started outside the app.
+// activity handles (a browser, a share sheet) are recorded as started outside the app. The task
+// goes behind the home screen (its top activity paused and stopped) and comes back (restarted and
+// resumed); an activity started from behind brings it back, as before Android 10.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,6 +41,32 @@ namespace Android.App
         internal static bool Started { get; private set; }
 
         internal static Activity Top => stack.Count == 0 ? null : stack[stack.Count - 1].Activity;
+
+        /// <summary>Whether the task is behind the home screen.</summary>
+        internal static bool InBackground { get; private set; }
+
+        /// <summary>The Home key: the top activity is paused and stopped (the ones below already are).</summary>
+        internal static void MoveTaskToBack()
+        {
+            if (InBackground)
+                return;
+            InBackground = true;
+            var top = Top;
+            if (top?.State == Activity.LifecycleState.Resumed)
+                top.PerformPause();
+            if (top?.State == Activity.LifecycleState.Paused)
+                top.PerformStop();
+        }
+
+        /// <summary>Back from the recent apps: the top activity comes back.</summary>
+        internal static void MoveTaskToFront()
+        {
+            if (!InBackground)
+                return;
+            InBackground = false;
+            if (Top != null)
+                BringBack(Top);
+        }
 
         internal static IReadOnlyList<Activity> Activities => stack.Select(r => r.Activity).ToArray();
 
@@ -140,12 +168,14 @@ namespace Android.App
             if (activity.State == Activity.LifecycleState.Resumed)
                 activity.PerformPause();
             activity.PerformNewIntent(intent);
+            InBackground = false;
             BringBack(activity);
         }
 
         static void Launch(Type type, ActivityAttribute attribute, Intent intent, Activity caller, int requestCode)
         {
             var previous = stack.LastOrDefault();
+            InBackground = false;
             var activity = (Activity)Activator.CreateInstance(type);
             activity.AttachRuntime(Application.Context, intent);
             if (attribute?.Label != null)
@@ -191,7 +221,7 @@ namespace Android.App
             stack.Remove(record);
             if (record.RequestCode >= 0 && record.Caller != null && RecordOf(record.Caller) != null)
                 record.Caller.PerformActivityResult(record.RequestCode, activity.ResultCode, activity.ResultData);
-            if (wasTop && bringBackNext && stack.Count > 0)
+            if (wasTop && bringBackNext && stack.Count > 0 && !InBackground)
                 BringBack(Top);
             if (activity.State == Activity.LifecycleState.Started || activity.State == Activity.LifecycleState.Paused)
                 activity.PerformStop();

@@ -1,10 +1,16 @@
-// Stand-in for Mono.Android's Android.App manifest attributes: [Activity], [Service], [IntentFilter].
-// They describe the manifest entries; the runtime reads them to find and start components.
+// Stand-in for Mono.Android's Android.App manifest attributes: [Application], [Activity], [Service],
+// [IntentFilter]. They describe the manifest entries; the runtime reads them to find and start
+// components (the [Application] class is the process's application object).
 using System;
 using Android.Content.PM;
 
 namespace Android.App
 {
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+    }
+
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class ActivityAttribute : Attribute
     {

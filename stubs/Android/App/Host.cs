@@ -1,11 +1,14 @@
 // The stand-in's runtime API (no Android counterpart): what a host program (launcher/, tests) uses
-// to run the app as Android would. Start makes the calling thread the main (UI) thread, starts the
+// to run the app as Android would. Start makes the calling thread the main (UI) thread, creates the
+// app's [Application] class (if it has one) and runs its OnCreate, starts the
 // app's [Activity(MainLauncher = true)] with ACTION_MAIN (or ACTION_VIEW with a URI) and lets the
 // main looper run until the app is quiet for a moment: no work posted to it, no background work
 // (thread-pool work, HTTP requests in flight); timers (delayed posts) run when due but are not
 // waited for. Screen() prints the screen; the action methods do what a user
-// does (tap, list item, long press, typing, submit, options menu, swipe, back), each followed by
-// Settle. Errors thrown by the app's posted work are kept and printed with the screen.
+// does (tap, list item, long press, typing, submit, options menu, swipe, back, the Home key and the
+// return from the recent apps), each followed by Settle. Errors thrown by the app's posted work are
+// kept and printed with the screen. When the machine's memory load is high, the application hears
+// OnLowMemory, as Android calls it when the system runs low.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -65,13 +68,31 @@ namespace Android.App
         /// <summary>True once the last activity has finished.</summary>
         public static bool Ended => ActivityStack.Started && ActivityStack.Top == null;
 
+        /// <summary>True while the app is behind the home screen (after Home, until Recents).</summary>
+        public static bool InBackground => ActivityStack.InBackground;
+
+        static Type[] TypesOf(Assembly app)
+        {
+            try { return app.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        }
+
         /// <summary>The app's [Activity(MainLauncher = true)] class.</summary>
         public static Type FindMainActivity(Assembly app)
         {
-            Type[] types;
-            try { types = app.GetTypes(); }
-            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-            return types.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttribute<ActivityAttribute>(false)?.MainLauncher == true);
+            return TypesOf(app).FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttribute<ActivityAttribute>(false)?.MainLauncher == true);
+        }
+
+        /// <summary>Android's start of the process: the app's [Application] class is made with the
+        /// constructor Xamarin.Android calls (handle, ownership) and its OnCreate runs before any activity.</summary>
+        static void CreateApplication(Assembly app)
+        {
+            var type = TypesOf(app).FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && t.GetCustomAttribute<ApplicationAttribute>(false) != null);
+            if (type == null)
+                return;
+            var application = (Application)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
+            application.OnCreate();
         }
 
         /// <summary>Starts the app as the launcher icon (uri null) or a link (ACTION_VIEW with the
@@ -84,6 +105,7 @@ namespace Android.App
             FragmentStore.ErrorSink = AddError;
             AppAssembly = app;
             ActivityStack.Install();
+            CreateApplication(app);
             var main = FindMainActivity(app) ?? throw new InvalidOperationException("No [Activity(MainLauncher = true)] in " + app.GetName().Name);
             var intent = new Intent(Application.Context, main);
             if (uri == null)
@@ -118,6 +140,7 @@ namespace Android.App
         /// <summary>Runs the main looper until it has been quiet for quietMillis (0: for the whole limit).</summary>
         static void Run(TimeSpan limit, int quietMillis)
         {
+            CheckMemory();
             var clock = Stopwatch.StartNew();
             var quietSince = clock.Elapsed;
             string busyWith = null;
@@ -130,6 +153,20 @@ namespace Android.App
                 if (Trace)
                     Console.Error.WriteLine("[host] ran " + clock.ElapsedMilliseconds + " ms" + (clock.Elapsed >= limit ? ", stopped at the limit; last busy with " + busyWith : ""));
             }
+        }
+
+        static bool lowMemory;
+
+        /// <summary>Android's low-memory call: once the machine's memory load (at the last garbage
+        /// collection) reaches the runtime's high-load threshold, the application hears OnLowMemory,
+        /// once until the load falls again.</summary>
+        static void CheckMemory()
+        {
+            var info = GC.GetGCMemoryInfo();
+            bool low = info.HighMemoryLoadThresholdBytes > 0 && info.MemoryLoadBytes >= info.HighMemoryLoadThresholdBytes;
+            if (low && !lowMemory)
+                (Application.Context as Application)?.OnLowMemory();
+            lowMemory = low;
         }
 
         static readonly Dictionary<string, int> ranCounts = new Dictionary<string, int>();
@@ -419,6 +456,20 @@ namespace Android.App
                 default:
                     throw new InvalidOperationException(id + " (" + view.GetType().Name + ") is not a pager");
             }
+            Settle();
+        }
+
+        /// <summary>The Home key: the app leaves the screen; its top activity is paused and stopped.</summary>
+        public static void Home()
+        {
+            ActivityStack.MoveTaskToBack();
+            Settle();
+        }
+
+        /// <summary>The app chosen from the recent apps: its top activity is restarted and resumed.</summary>
+        public static void Recents()
+        {
+            ActivityStack.MoveTaskToFront();
             Settle();
         }
 

@@ -150,7 +150,10 @@ namespace Android.App
         {
             var text = new StringBuilder();
             var activity = ActivityStack.Top;
-            if (activity == null)
+            bool shown = !ActivityStack.InBackground;
+            if (!shown)
+                text.AppendLine("== (the home screen: the app is in the background)");
+            else if (activity == null)
                 text.AppendLine(ActivityStack.Started ? "== (the app has ended: no activity)" : "== (no activity)");
             else
             {
@@ -168,11 +171,11 @@ namespace Android.App
                 }
                 PrintChildren(text, Content(activity.Window.DecorView), 0);
             }
-            foreach (var dialog in Dialog.Showing)
+            foreach (var dialog in Dialog.Showing.Where(d => shown))
                 PrintDialog(text, dialog);
             PopupMenu[] popups;
             lock (PopupMenu.Showing)
-                popups = PopupMenu.Showing.ToArray();
+                popups = PopupMenu.Showing.Where(p => shown).ToArray();
             foreach (var popup in popups)
             {
                 text.AppendLine("popup");
