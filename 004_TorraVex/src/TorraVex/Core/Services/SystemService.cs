@@ -88,6 +88,9 @@ namespace AdCallbacks
 
 		public void OnAppReady() {
 			var applicationLaunchTimes = Mvx.Resolve<ISettings>().GetValueOrDefault ("ApplicationLaunchTimes", 0);
+			// This launch counts from the next one on: the first launch reads 0, each later one more.
+			Mvx.Resolve<ISettings>().AddOrUpdateValue ("ApplicationLaunchTimes", applicationLaunchTimes + 1);
+			Mvx.Resolve<ISettings>().Save ();
 
 			// Set before the first-launch check so a later OpenDeepLinkingMangaIfReady call can
 			// still open the link.
