@@ -156,9 +156,11 @@ namespace TorraVex.Core.Models
 
 		/// <summary>
 		/// The number of times the message shows up when a user refreshes the message list.
+		/// Written even when 0, which protobuf-net leaves out by default: left out, a shown-up
+		/// message would load with the constructor's 3 and show again.
 		/// </summary>
 		/// <value>The appear times.</value>
-		[ProtoMember(9)]
+		[ProtoMember(9, IsRequired = true)]
 		public int AppearTimes { get; set; }
 
 		/// <summary>

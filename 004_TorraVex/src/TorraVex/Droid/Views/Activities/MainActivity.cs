@@ -5,7 +5,9 @@ using Android.Support.V4.Widget;
 using Android.Views;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.ViewModels;
+using TorraVex.Core.Services;
 using TorraVex.Core.ViewModels;
+using TorraVex.Messenger;
 
 namespace TorraVex.Droid.Views.Activities
 {
@@ -13,7 +15,8 @@ namespace TorraVex.Droid.Views.Activities
     /// The presenter's root container, which shows MainViewModel: a drawer holding the navigation
     /// menu beside a content frame. The menu and the first screen are asked for once, when the
     /// activity is first created; every later view model of this container replaces the content
-    /// and closes the drawer.
+    /// and closes the drawer. The announcements that AnnouncementService picks to show (the Alerts
+    /// of its FetchSystemMsgFinishedMessage) pop up over it.
     /// </summary>
     [Activity (Label = "Manga 360", ConfigurationChanges = ConfigChanges.Locale | ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
     [Android.Runtime.Register ("torravex.droid.views.activities.MainActivity")]
@@ -31,11 +34,18 @@ namespace TorraVex.Droid.Views.Activities
         /// </summary>
         BaseViewModel startupViewModel;
 
+        SubscriptionToken alertsToken;
+
         public MainActivity () : base (Resource.Layout.activity_main) { }
 
         protected override void OnCreate (Bundle savedInstanceState)
         {
             base.OnCreate (savedInstanceState);
+
+            alertsToken = Mvx.Resolve<IMessenger> ().Subscribe<FetchSystemMsgFinishedMessage> (msg => {
+                if (msg.Alerts != null)
+                    msg.Alerts.ForEach (Mvx.Resolve<IUIService> ().ShowMessage);
+            });
 
             if (savedInstanceState == null) {
                 ViewModel.ShowMenu ();
