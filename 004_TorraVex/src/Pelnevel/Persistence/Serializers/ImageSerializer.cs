@@ -169,8 +169,11 @@ namespace Pelnevel.Persistence.Serializers
             {
                 var wm = (IWindowManager)Android.App.Application.Context.GetSystemService("window").JavaCast<IWindowManager>();
                 var display = wm.DefaultDisplay;
-                _screenSize = new Point();
-                display.GetSize(_screenSize);
+                // Filled before it is shared: images decode on several threads, and one that saw
+                // the empty point would size its image to a screen of 0.
+                var screenSize = new Point();
+                display.GetSize(screenSize);
+                _screenSize = screenSize;
             }
 
             // The base limit is the mean of screen width and height, for example (1080 + 1920) / 2
