@@ -11,7 +11,7 @@ namespace TorraVex.Tests.Droid
     /// </summary>
     public class AppStateTests : IClassFixture<PortalStandIn>
     {
-        const string FirstStart = "tap nextPlusExitButton\ntap nextButton\nquit\n";
+        const string FirstStart = "tap nextPlusExitButton\ntap nextButton\nwait 3\nquit\n";
 
         readonly PortalStandIn _portal;
 
@@ -30,12 +30,14 @@ namespace TorraVex.Tests.Droid
         {
             using var data = new TempFolder();
             // STAFF PICKS 1 is The Ninth Library (no new chapter), 2 is Salt and Thunder (new ones).
-            var first = LauncherRun.Run(_portal, data.Path, "tap nextPlusExitButton\ntap nextButton\n"
+            var first = LauncherRun.Run(_portal, data.Path, "tap nextPlusExitButton\ntap nextButton\nwait 3\n"
                 + "longtap mangaCollection1/recycler_view 1\ntap add_to_favorite\n"
                 + "longtap mangaCollection1/recycler_view 2\ntap add_to_favorite\nhome\nrecents\nquit\n");
+            Assert.Equal(2, Regex.Matches(first, "toast \"@\\(Added_To_My_List\\)\"").Count);
             Assert.Contains("== (the home screen: the app is in the background)", first);
 
-            var second = LauncherRun.Run(_portal, data.Path, "menu home\nquit\n");
+            // The favourites' new chapters are asked for 2 s after the start.
+            var second = LauncherRun.Run(_portal, data.Path, "wait 4\nmenu home\nquit\n");
 
             Assert.Equal("1", Badge(second, "Favorites"));
         }
@@ -46,17 +48,17 @@ namespace TorraVex.Tests.Droid
             using var data = new TempFolder();
             Assert.DoesNotContain("dialog", LauncherRun.Run(_portal, data.Path, FirstStart));
 
-            var screen = LauncherRun.Run(_portal, data.Path, "tap button2\nmenu home\nitem view_menu_left_listView 3\n"
+            var screen = LauncherRun.Run(_portal, data.Path, "wait 4\ntap button2\nmenu home\nitem view_menu_left_listView 3\n"
                 + "item recycler_view 2\nmenu x_delete\nback\nmenu home\nitem view_menu_left_listView 3\nquit\n");
             var steps = screen.Split("\n> ");
 
-            Assert.Contains("dialog AlertDialog \"Salt and Thunder reaches chapter 120\"", steps[0]);
-            Assert.DoesNotContain("Please update", steps[0]);
-            Assert.Equal("4", Badge(steps[2], "ITEM_ANNOUNCEMENT"));
-            Assert.Contains("AnnouncementRecyclerView 4 items", steps[3]);
-            Assert.Contains("== \"Salt and Thunder reaches chapter 120\" (ContainerActivity)", steps[4]);
-            Assert.Contains("AnnouncementRecyclerView 3 items", steps[8]);
-            Assert.DoesNotContain("Salt and Thunder reaches", steps[8]);
+            Assert.Contains("dialog AlertDialog \"Salt and Thunder reaches chapter 120\"", steps[1]);
+            Assert.DoesNotContain("Please update", steps[1]);
+            Assert.Equal("4", Badge(steps[3], "ITEM_ANNOUNCEMENT"));
+            Assert.Contains("AnnouncementRecyclerView 4 items", steps[4]);
+            Assert.Contains("== \"Salt and Thunder reaches chapter 120\" (ContainerActivity)", steps[5]);
+            Assert.Contains("AnnouncementRecyclerView 3 items", steps[9]);
+            Assert.DoesNotContain("Salt and Thunder reaches", steps[9]);
         }
 
         [Fact]
@@ -82,8 +84,8 @@ namespace TorraVex.Tests.Droid
             using var data = new TempFolder();
             LauncherRun.Run(_portal, data.Path, FirstStart);
 
-            var link = LauncherRun.Run(_portal, data.Path, "wait 2\nquit\n", "manga360://manga?id=D1111");
-            var otherHost = LauncherRun.Run(_portal, data.Path, "wait 2\nquit\n", "manga360://other?id=D1111");
+            var link = LauncherRun.Run(_portal, data.Path, "wait 5\nquit\n", "manga360://manga?id=D1111");
+            var otherHost = LauncherRun.Run(_portal, data.Path, "wait 5\nquit\n", "manga360://other?id=D1111");
 
             Assert.Contains("(MangaActivity)", link.Split("\n> ")[1]);
             Assert.Contains("== \"common__8634\" (MainActivity)", otherHost.Split("\n> ")[1]);
