@@ -42,6 +42,11 @@ namespace Android.Support.V4.App
 
         public bool HasOptionsMenu { get; set; }
 
+        /// <summary>Whether the fragment's options menu items are shown (a pager hides an off-screen page's).</summary>
+        internal bool MenuVisible { get; private set; } = true;
+
+        public virtual void SetMenuVisibility(bool menuVisible) => MenuVisible = menuVisible;
+
         public virtual bool UserVisibleHint { get; set; } = true;
 
         internal FragmentState LifecycleState { get; set; }
@@ -67,7 +72,7 @@ namespace Android.Support.V4.App
         void IFragmentRecord.CallDestroyView() => PerformDestroyView();
         void IFragmentRecord.CallDestroy() => OnDestroy();
         void IFragmentRecord.CallDetach() { }
-        bool IFragmentRecord.HasMenu => HasOptionsMenu;
+        bool IFragmentRecord.HasMenu => HasOptionsMenu && MenuVisible;
         void IFragmentRecord.CallCreateOptionsMenu(IMenu menu, MenuInflater inflater) => OnCreateOptionsMenu(menu, inflater);
         void IFragmentRecord.CallPrepareOptionsMenu(IMenu menu) { }
         bool IFragmentRecord.CallOptionsItemSelected(IMenuItem item) => OnOptionsItemSelected(item);
