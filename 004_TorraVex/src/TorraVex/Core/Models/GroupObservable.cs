@@ -69,15 +69,15 @@ namespace TorraVex.Core.Models
         /// <summary>
         /// Groups models by the key the selector gives for each (model, index in models). Groups
         /// keep the order their keys first appear in, or are sorted by key when sortGroupsByKey;
-        /// items keep their order within a group, or are sorted by itemComparison when given. With
-        /// addGroupMetaItem each group starts with a GroupMetaItem carrying its key.
+        /// items keep their order within a group, or are sorted by itemComparison when sortItems.
+        /// The groups get no header items (Clone adds them).
         /// </summary>
         public static GroupedObservableCollection CreateAndGroupBy<TKey, TModel>(
             IEnumerable<TModel> models,
             Func<TModel, int, TKey> groupKeySelector,
-            bool addGroupMetaItem,
+            bool sortGroupsByKey,
             Comparison<TModel> itemComparison = null,
-            bool sortGroupsByKey = false)
+            bool sortItems = false)
         {
             var keys = new List<TKey>();
             var members = new List<List<TModel>>();
@@ -104,14 +104,9 @@ namespace TorraVex.Core.Models
             foreach (int i in order.ToList())
             {
                 IEnumerable<TModel> items = members[i];
-                if (itemComparison != null)
+                if (sortItems && itemComparison != null)
                     items = items.OrderBy(m => m, Comparer<TModel>.Create(itemComparison));
-
-                var groupItems = new List<object>();
-                if (addGroupMetaItem)
-                    groupItems.Add(new GroupMetaItem { Key = keys[i] });
-                groupItems.AddRange(items.Cast<object>());
-                result.AddGroup(keys[i], groupItems);
+                result.AddGroup(keys[i], items.Cast<object>().ToList());
             }
             return result;
         }

@@ -141,7 +141,7 @@ namespace TorraVex.Droid.Views.Fragments
             set
             {
                 // Repeating the same key skips looking up and setting the flag and name resources
-                // again. Keys are lowercased before the lookup.
+                // again.
                 if (_grpMetaKey == value)
                     return;
 
@@ -149,9 +149,9 @@ namespace TorraVex.Droid.Views.Fragments
 
                 if (_grpMetaKey != null)
                 {
-                    _cover.SetBackgroundResource(LanguageLocaleHelper.GetFlagResourceId(_grpMetaKey.ToLower()));
+                    _cover.SetBackgroundResource(LanguageLocaleHelper.GetFlagResourceId(_grpMetaKey));
 
-                    _valueView.SetText(LanguageLocaleHelper.GetLanguageNameResourceId(_grpMetaKey.ToLower()));
+                    _valueView.SetText(LanguageLocaleHelper.GetLanguageNameResourceId(_grpMetaKey));
                 }
             }
         }
