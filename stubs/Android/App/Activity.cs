@@ -62,8 +62,14 @@ namespace Android.App
         /// <summary>The content view (the inflated layout, or the view set).</summary>
         internal View ContentView { get; private set; }
 
+        ActionMode currentActionMode;
+
         /// <summary>The action mode started by StartActionMode and not finished, or null.</summary>
-        internal ActionMode CurrentActionMode { get; private set; }
+        internal ActionMode CurrentActionMode
+        {
+            get { return currentActionMode is StandaloneActionMode mode && mode.IsFinished ? null : currentActionMode; }
+            private set { currentActionMode = value; }
+        }
 
         internal Result ResultCode { get; private set; } = Result.Canceled;
 

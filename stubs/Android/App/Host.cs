@@ -385,13 +385,22 @@ namespace Android.App
             Settle();
         }
 
-        /// <summary>Chooses the options-menu item with that Resource.Id name ("home": the app bar's home / drawer button).</summary>
+        /// <summary>Chooses the options-menu item with that Resource.Id name ("home": the app bar's home / drawer button);
+        /// while an action mode is on, its menu's item of that name.</summary>
         public static void Menu(string name)
         {
             var activity = ActivityStack.Top ?? throw new InvalidOperationException("No activity");
             IMenuItem item;
             if (name == "home")
                 item = new MenuItemImpl(0, Android.Resource.Id.Home, 0, "home");
+            else if (activity.CurrentActionMode is StandaloneActionMode mode && (item = MenuItemNamed(mode.Menu, name)) != null)
+            {
+                if (!item.IsVisible)
+                    throw new InvalidOperationException("The menu item " + name + " is hidden");
+                mode.ClickItem(item);
+                Settle();
+                return;
+            }
             else
             {
                 var menu = OptionsMenus.Get(activity);
@@ -432,7 +441,7 @@ namespace Android.App
                 popup.Dismiss();
             else if (dialog != null)
                 dialog.OnBackPressed();
-            else if (activity?.CurrentActionMode != null && !(activity.CurrentActionMode is StandaloneActionMode mode && mode.IsFinished))
+            else if (activity?.CurrentActionMode != null)
                 activity.CurrentActionMode.Finish();
             else if (activity != null)
                 activity.OnBackPressed();
@@ -481,13 +490,17 @@ namespace Android.App
             if (roots.Count == 0)
                 throw new InvalidOperationException("No activity");
             View scope = roots[roots.Count - 1];
+            // The action mode's bar (its custom view) is on the screen above the activity's window.
+            var bar = roots.Count == 1 ? ActivityStack.Top?.CurrentActionMode?.CustomView : null;
             foreach (var part in name.Split('/'))
             {
                 int id = IdOf(part);
                 if (id == 0)
                     throw new InvalidOperationException("No id named " + part);
-                scope = ScreenText.Shown(scope).FirstOrDefault(v => v.Id == id && v != scope)
-                    ?? throw new InvalidOperationException("No view " + part + " on the screen" + (part != name ? " (in " + name + ")" : ""));
+                var found = ScreenText.Shown(scope).FirstOrDefault(v => v.Id == id && v != scope);
+                if (found == null && bar != null && scope == roots[0])
+                    found = ScreenText.Shown(bar).FirstOrDefault(v => v.Id == id);
+                scope = found ?? throw new InvalidOperationException("No view " + part + " on the screen" + (part != name ? " (in " + name + ")" : ""));
             }
             return scope;
         }

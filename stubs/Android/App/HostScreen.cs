@@ -2,7 +2,7 @@
 // menu panel, for a text screen): ScreenLayout lays a window's views out (adapter views, recyclers
 // and pagers make their items and pages; every view gets bounds inside the display, stacked in
 // vertical layouts and lists; the tree's GlobalLayout and PreDraw observers run); ScreenText
-// prints what is on the screen; OptionsMenus builds the options menu (the activity's and its
+// prints what is on the screen (an action mode's bar above the activity's content); OptionsMenus builds the options menu (the activity's and its
 // fragments') and hands a chosen item to them.
 using System;
 using System.Collections.Generic;
@@ -165,6 +165,14 @@ namespace Android.App
                 catch (Exception e)
                 {
                     Host.AddError(e);
+                }
+                var mode = activity.CurrentActionMode;
+                if (mode != null)
+                {
+                    var items = Enumerable.Range(0, mode.Menu.Size()).Select(mode.Menu.GetItem).Where(i => i.IsVisible).ToList();
+                    text.AppendLine("action mode" + (items.Count > 0 ? ": " + string.Join(", ", items.Select(i => Join(IdName(i.ItemId), Quote((i as MenuItemImpl)?.Title)))) : ""));
+                    if (mode.CustomView != null)
+                        PrintTree(text, mode.CustomView, 1);
                 }
                 PrintChildren(text, Content(activity.Window.DecorView), 0);
             }
