@@ -1,0 +1,38 @@
+using System.Linq;
+using TorraVex.Core.Models;
+
+namespace TorraVex.Tests.Core
+{
+    /// <summary>
+    /// The groups the manga screen's lists are built from: the sources list (one header a
+    /// language, sources by site name, as SourceCollectionViewModel builds it) and the chapters
+    /// (in their order, no headers).
+    /// </summary>
+    public class MangaScreenGroupingTests
+    {
+        static SourceManga Source(int id, string language, string site) =>
+            new SourceManga { Id = id, Language = language, MangaSite = new MangaSite { Name = site } };
+
+        [Fact]
+        public void SourcesGetOneHeaderPerLanguageInKeyOrderAndTheirSitesInNameOrder()
+        {
+            var sources = new[] { Source(1, "VI", "Trang"), Source(2, "EN", "Paper"), Source(3, "EN", "Ink"), Source(4, "IT", "Fumetto") };
+
+            var groups = SourceMangaCollection.CreateAndGroupsByLanguage(sources).Clone<GroupedObservableCollection>(true);
+
+            var rows = groups.Select(o => o is GroupedObservableCollection.GroupMetaItem meta ? (string)meta.Key : "#" + ((SourceManga)o).Id);
+            Assert.Equal(new[] { "EN", "#3", "#2", "IT", "#4", "VI", "#1" }, rows);
+        }
+
+        [Fact]
+        public void ChapterGroupsKeepTheChaptersInTheirOrderWithoutHeaders()
+        {
+            var chapters = Enumerable.Range(1, 45).Select(i => new Chapter { Id = 46 - i }).ToList();
+
+            var groups = ChapterCollection.CreateChapterGroups(chapters);
+
+            Assert.Equal(chapters.Cast<object>(), groups);
+            Assert.Equal(new object[] { 60, 40, 20, 1 }, groups.GetGroupKeys());
+        }
+    }
+}
