@@ -293,9 +293,20 @@ namespace Android.App
             Settle();
         }
 
-        /// <summary>Taps item n (from 0) of the list, recycler, pager or tabs with that id (or of the top dialog's list).</summary>
+        /// <summary>Taps item n (from 0) of the list, recycler, pager or tabs with that id (or of the top
+        /// dialog's list; "popup": of the open popup menu, its shown items counted).</summary>
         public static void Item(string id, int n)
         {
+            var popup = TopPopup();
+            if (popup != null && id == "popup")
+            {
+                var items = Enumerable.Range(0, popup.Menu.Size()).Select(popup.Menu.GetItem).Where(i => i.IsVisible).ToList();
+                if (n < 0 || n >= items.Count)
+                    throw new InvalidOperationException("The popup menu has " + items.Count + " items; no item " + n);
+                popup.PerformItemClick(items[n]);
+                Settle();
+                return;
+            }
             var dialog = TopDialog();
             if (dialog != null && DialogItems(dialog) != null && (id == "list" || !Exists(id)))
             {
