@@ -28,6 +28,7 @@ namespace Android.Views
         ViewGroup.LayoutParams layoutParameters;
         ViewTreeObserver viewTreeObserver;
         IOnClickListener onClickListener;
+        EventHandler click;
         IOnTouchListener onTouchListener;
         IOnSystemUiVisibilityChangeListener onSystemUiVisibilityChangeListener;
 
@@ -279,7 +280,14 @@ namespace Android.Views
 
         // ---- events and listeners ----
 
-        public event EventHandler Click;
+        /// <summary>As in Xamarin.Android, the Click handlers are the view's one click listener: adding
+        /// one replaces a listener set by SetOnClickListener, and SetOnClickListener replaces them.</summary>
+        public event EventHandler Click
+        {
+            add { onClickListener = null; click += value; }
+            remove { click -= value; }
+        }
+
         public event EventHandler<LongClickEventArgs> LongClick;
         public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<LayoutChangeEventArgs> LayoutChange;
@@ -287,6 +295,7 @@ namespace Android.Views
         public void SetOnClickListener(IOnClickListener l)
         {
             onClickListener = l;
+            click = null;
             if (l != null)
                 Clickable = true;
         }
@@ -301,9 +310,9 @@ namespace Android.Views
             onSystemUiVisibilityChangeListener = l;
         }
 
-        internal bool HasOnClickListeners => onClickListener != null || Click != null;
+        internal bool HasOnClickListeners => onClickListener != null || click != null;
 
-        /// <summary>Runs the click listener and the Click handlers; true when there was one.</summary>
+        /// <summary>Runs the click listener or the Click handlers; true when there was one.</summary>
         public virtual bool PerformClick()
         {
             bool handled = false;
@@ -312,9 +321,9 @@ namespace Android.Views
                 onClickListener.OnClick(this);
                 handled = true;
             }
-            if (Click != null)
+            if (click != null)
             {
-                Click(this, EventArgs.Empty);
+                click(this, EventArgs.Empty);
                 handled = true;
             }
             return handled;

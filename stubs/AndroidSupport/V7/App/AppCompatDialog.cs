@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Android.Support.v7.AppCompat's Android.Support.V7.App.AppCompatDialog and
 // AlertDialog. The alert keeps its title, message, list items, content view and up to three
-// buttons (positive, negative, neutral); a button's click calls its handler and closes the dialog.
+// buttons (positive, negative, neutral); a button's click calls its handler and closes the dialog,
+// unless the app has set the button's click listener itself.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -65,11 +66,13 @@ namespace Android.Support.V7.App
         void AddButton(int which, string text, EventHandler<DialogClickEventArgs> handler)
         {
             var button = new Button(Context) { Id = ButtonIds[which], Text = text };
-            button.Click += (sender, e) =>
+            // The dialog's own listener: a Click handler the app adds later replaces it (the dialog
+            // then stays open, as on Android).
+            button.SetOnClickListener(new ButtonListener(() =>
             {
                 handler?.Invoke(this, new DialogClickEventArgs(which));
                 Dismiss();
-            };
+            }));
             buttons[which] = button;
         }
 
@@ -150,6 +153,18 @@ namespace Android.Support.V7.App
             Adapter = adapter;
             itemClick = handler;
             dismissOnItemClick = dismissOnClick;
+        }
+
+        sealed class ButtonListener : Java.Lang.Object, View.IOnClickListener
+        {
+            readonly Action onClick;
+
+            public ButtonListener(Action onClick)
+            {
+                this.onClick = onClick;
+            }
+
+            public void OnClick(View v) => onClick();
         }
     }
 }
