@@ -69,7 +69,7 @@ namespace Launcher
         }
 
         /// <summary>One action line: screen, tap ID, item ID N, longtap ID [N], type ID TEXT, submit ID,
-        /// menu NAME, swipe ID left|right, back, wait [S].</summary>
+        /// menu NAME, swipe ID left|right, scroll ID N, back, wait [S].</summary>
         static void Perform(string line)
         {
             var parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
@@ -85,6 +85,7 @@ namespace Launcher
                 case "submit": Host.Submit(Arg(1)); break;
                 case "menu": Host.Menu(Arg(1)); break;
                 case "swipe": Host.Swipe(Arg(1), Arg(2)); break;
+                case "scroll": Host.Scroll(Arg(1), Number(2)); break;
                 case "back": Host.Back(); break;
                 case "wait":
                     Host.RunFor(parts.Length > 1 && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds) ? seconds : 2);

@@ -4,7 +4,7 @@
 // main looper run until the app is quiet for a moment: no work posted to it, no background work
 // (thread-pool work, HTTP requests in flight); timers (delayed posts) run when due but are not
 // waited for. Screen() prints the screen; the action methods do what a user
-// does (tap, list item, long press, typing, submit, options menu, swipe, back), each followed by
+// does (tap, list item, long press, typing, submit, options menu, swipe, scroll, back), each followed by
 // Settle. Errors thrown by the app's posted work are kept and printed with the screen.
 using System;
 using System.Collections.Generic;
@@ -419,6 +419,16 @@ namespace Android.App
                 default:
                     throw new InvalidOperationException(id + " (" + view.GetType().Name + ") is not a pager");
             }
+            Settle();
+        }
+
+        /// <summary>Drags the recycler with that id until item n (from 0) is the first one in view.</summary>
+        public static void Scroll(string id, int n)
+        {
+            var view = Find(id);
+            if (!(view is Android.Support.V7.Widget.RecyclerView recycler))
+                throw new InvalidOperationException(id + " (" + view.GetType().Name + ") does not scroll");
+            recycler.DragTo(n);
             Settle();
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Android.Support.v7.RecyclerView's layout managers: LinearLayoutManager,
 // GridLayoutManager and StaggeredGridLayoutManager. They keep their orientation, direction and
-// span count; the visible positions are those the layout step has bound.
+// span count; the visible positions are those the layout step has bound, from the first one in
+// view (RecyclerView.FirstShown) on.
 using System;
 using System.Linq;
 using Android.Content;
@@ -39,7 +40,7 @@ namespace Android.Support.V7.Widget
         {
             return RecyclerView == null
                 ? Enumerable.Empty<int>()
-                : RecyclerView.BoundHolders.Select(h => h.AdapterPosition).Where(p => p != RecyclerView.NoPosition);
+                : RecyclerView.BoundHolders.Select(h => h.AdapterPosition).Where(p => p != RecyclerView.NoPosition && p >= RecyclerView.FirstShown);
         }
     }
 

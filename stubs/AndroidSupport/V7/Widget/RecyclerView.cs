@@ -90,6 +90,22 @@ namespace Android.Support.V7.Widget
 
         public virtual void ScrollToPosition(int position) => layout?.ScrollToPosition(position);
 
+        /// <summary>The first item in view: 0 until the user drags the list (DragTo).</summary>
+        internal int FirstShown { get; private set; }
+
+        /// <summary>A user's drag that brings item position to the top (clamped to the items):
+        /// dragging, the scroll (dy counted in items), then idle.</summary>
+        internal void DragTo(int position)
+        {
+            if (layout == null)
+                return;
+            int from = FirstShown;
+            FirstShown = Math.Max(0, Math.Min(position, (adapter?.ItemCount ?? 0) - 1));
+            DispatchScrollState(ScrollStateDragging);
+            DispatchScrolled(0, FirstShown - from);
+            DispatchScrollState(ScrollStateIdle);
+        }
+
         /// <summary>Scrolls by the distance at once: settling, the scroll, then idle.</summary>
         public void SmoothScrollBy(int dx, int dy)
         {
