@@ -251,7 +251,7 @@ namespace PortalServer
         /// The FilterParamBuilder keys: fil_genre (ids joined by "+", which arrives as a space),
         /// fil_genre_and (1: every genre, 0: any), fil_demo, fil_type, fil_site, fil_pubstatus,
         /// fil_nchaps ("min" or "min+span" over the largest chapter count) and idx_title (first letter,
-        /// "#" for other signs, anything starting with a digit for digits).
+        /// "#" for a digit or other sign, anything starting with a digit for digits).
         /// </summary>
         public IEnumerable<MangaRecord> Filter(Func<string, string> query)
         {
@@ -305,7 +305,7 @@ namespace PortalServer
             if (char.IsDigit(index[0]))
                 return char.IsDigit(first);
             if (index == "#")
-                return !char.IsLetterOrDigit(first);
+                return !char.IsLetter(first);
             return first == char.ToUpperInvariant(index[0]);
         }
 
