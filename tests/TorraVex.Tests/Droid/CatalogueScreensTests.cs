@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -20,12 +21,17 @@ namespace TorraVex.Tests.Droid
         /// <summary>One start of the app on the data folder: the screen printed after each action.</summary>
         string[] Run(TempFolder data, params string[] actions)
         {
-            var input = string.Join("\n", new[] { "tap nextPlusExitButton", "tap nextButton" }.Concat(actions).Concat(new[] { "quit" })) + "\n";
+            // The first start shows the tutorial; the home screen comes a moment later (the remote
+            // config first).
+            var firstStart = Directory.GetFileSystemEntries(data.Path).Length == 0;
+            var start = firstStart ? new[] { "tap nextPlusExitButton", "tap nextButton", "wait" } : new[] { "wait" };
+            var input = string.Join("\n", start.Concat(actions).Concat(new[] { "quit" })) + "\n";
             var output = LauncherRun.Run(_portal, data.Path, input);
             // The first part is the start; each other part is an action line and the screen after it.
             var parts = Regex.Split(output, "^> ", RegexOptions.Multiline);
-            Assert.True(parts.Length >= actions.Length + 3, output);
-            return parts.Skip(3).Take(actions.Length).ToArray();
+            Assert.True(parts.Length >= start.Length + actions.Length + 1, output);
+            Assert.Contains("STAFF PICKS", parts[start.Length]);
+            return parts.Skip(start.Length + 1).Take(actions.Length).ToArray();
         }
 
         static int LibraryCount(string screen)
