@@ -72,8 +72,8 @@ namespace Launcher
         }
 
         /// <summary>One action line: screen, tap ID, item ID N, longtap ID [N], type ID TEXT, submit ID,
-        /// menu NAME, swipe ID left|right, back, home, recents, wait [S]. Behind the home screen only
-        /// screen, home, recents and wait reach the app.</summary>
+        /// menu NAME, swipe ID left|right, scroll ID N, back, home, recents, wait [S]. Behind the home
+        /// screen only screen, home, recents and wait reach the app.</summary>
         static void Perform(string line)
         {
             var parts = line.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
@@ -91,6 +91,7 @@ namespace Launcher
                 case "submit": Host.Submit(Arg(1)); break;
                 case "menu": Host.Menu(Arg(1)); break;
                 case "swipe": Host.Swipe(Arg(1), Arg(2)); break;
+                case "scroll": Host.Scroll(Arg(1), Number(2)); break;
                 case "back": Host.Back(); break;
                 case "home": Host.Home(); break;
                 case "recents": Host.Recents(); break;

@@ -85,7 +85,8 @@ namespace Android.Graphics
                 opts.OutHeight = height;
                 return null;
             }
-            // The decoder samples by the largest power of two not above InSampleSize.
+            // The decoder samples by the largest power of two not above InSampleSize (any size, up
+            // to int.MaxValue).
             int sample = 1;
             if (opts != null)
                 while (sample <= opts.InSampleSize / 2)

@@ -125,7 +125,8 @@ namespace TorraVex.Tests.Droid
             Assert.Equal(6, pages.Count(p => p.Chapter == "11041"));
             Assert.All(pages, p => Assert.True(File.Exists(p.File), p.File));
 
-            output = Run("item mangaCollection1/recycler_view 0\nwait\nswipe mainView left\nlongtap grid 1\nmenu action_delete\ntap button1\n");
+            // The second start pops up the portal's announcement first: back closes it.
+            output = Run("back\nitem mangaCollection1/recycler_view 0\nwait\nswipe mainView left\nlongtap grid 1\nmenu action_delete\ntap button1\n");
 
             Assert.Single(Regex.Matches(After(output, "tap button1"), "ChapterStatus TextView \"downloaded\""));
             var left = StoredPages();
