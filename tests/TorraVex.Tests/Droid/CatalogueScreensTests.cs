@@ -22,9 +22,9 @@ namespace TorraVex.Tests.Droid
         string[] Run(TempFolder data, params string[] actions)
         {
             // The first start shows the tutorial; the home screen comes a moment later (the remote
-            // config first).
+            // config first). The second pops up the portal's announcement, which back closes.
             var firstStart = Directory.GetFileSystemEntries(data.Path).Length == 0;
-            var start = firstStart ? new[] { "tap nextPlusExitButton", "tap nextButton", "wait" } : new[] { "wait" };
+            var start = firstStart ? new[] { "tap nextPlusExitButton", "tap nextButton", "wait" } : new[] { "wait", "back" };
             var input = string.Join("\n", start.Concat(actions).Concat(new[] { "quit" })) + "\n";
             var output = LauncherRun.Run(_portal, data.Path, input);
             // The first part is the start; each other part is an action line and the screen after it.
