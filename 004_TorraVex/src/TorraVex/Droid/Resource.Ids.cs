@@ -384,6 +384,8 @@ namespace TorraVex.Droid
             public const int sourceitem_fragment_layout = 2130903246;
             public const int suggestion_manga = 2130903247;
             public const int suggestion_recent = 2130903248;
+            // The Pro screen's product item template (fragment_pro's list).
+            public const int fragment_pro_item = 2130903250;
         }
 
         public partial class Menu
