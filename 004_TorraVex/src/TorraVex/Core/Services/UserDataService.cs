@@ -628,10 +628,12 @@ namespace TorraVex.Core.Services
         }
 
         /// <summary>
-        /// Always reports that nothing was synced and never invokes the callback.
+        /// Nothing is kept in a cloud store here: the callback runs at once and false reports that
+        /// nothing was synced.
         /// </summary>
         public bool SyncFromCloud(Action complete)
         {
+            complete.SafeInvoke();
             return false;
         }
     }
