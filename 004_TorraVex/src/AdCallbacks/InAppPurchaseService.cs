@@ -101,6 +101,8 @@ namespace AdCallbacks
 					ProductIdentifier = p.ProductId,
 					Name = p.Name,
 					Description = p.Description,
+					// The store prices a product; with no billing client there is no price to show.
+					Price = string.Empty,
 					OldPrice = p.OldPrice,
 					Badge = p.Badge
 				}).ToList();
