@@ -120,9 +120,9 @@ namespace TorraVex.Core.ViewModels
 				SelectCommand = ShowProfileCommand
 			};
 
-			// Passing null shows the sign-in prompt until a UserChangedMessage supplies a real
-			// user.
-			RefreshUserSection (null);
+			// Starts from the user already signed in (a start from saved credentials may finish
+			// before this menu subscribes); a later UserChangedMessage replaces it.
+			RefreshUserSection (_userService.CurrentUser);
 			// The badge handlers write to _navAnnouncmentItem, _navFavoriteItem and
 			// _navDownloadsItem, which are only assigned here.
 			ReloadData ();
