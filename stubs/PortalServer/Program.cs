@@ -400,12 +400,9 @@ namespace PortalServer
         static void MapShop(RouteGroupBuilder api, Catalogue cat, Store store)
         {
             // StartCouponTransaction (POST) and FinishCouponTransaction (PUT) use StringTable id 19343
-            // with a {code} segment; with 19343 set to "coupon/{code}" they arrive here.
+            // with a {code} segment; stringtable.settings sets 19343 to "coupon/{code}".
             api.MapPost("/coupon/{code}", (string code) => Ok(store.StartCoupon(code)));
             api.MapPut("/coupon/{token}", (string token) => store.FinishCoupon(token) ? Ok(new { code = 0, message = "OK" }) : Results.NotFound());
-            // Id 19343 unset: the URL has no {code} segment, so the request names no coupon.
-            api.MapPost("/19343", () => Ok(new { code = 1, message = "The request names no coupon code." }));
-            api.MapPut("/19343", () => Results.NotFound());
 
             // GetShopProducts: StringTable id 19398 -> ShopProduct (the product ids).
             api.MapGet("/19398", () => Ok(new {
