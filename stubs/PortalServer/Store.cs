@@ -120,7 +120,7 @@ namespace PortalServer
                 }
                 else
                 {
-                    if (string.IsNullOrEmpty(grantType) || socialToken != _testToken)
+                    if (string.IsNullOrEmpty(grantType) || ProviderToken(socialToken) != _testToken)
                         return null;
                     account = _accounts[_testAccountId];
                     account.Provider = grantType;
@@ -139,6 +139,25 @@ namespace PortalServer
                     scope = "read write",
                     is_create_new = created
                 };
+            }
+        }
+
+        /// <summary>
+        /// The provider's token in a sign-in's "response": an OAuth 2 access token as it is, an OAuth 1
+        /// sign-in's JSON object (SocialAuthBase: oauth_token, oauth_token_secret, screen_name, user_id)
+        /// by its oauth_token.
+        /// </summary>
+        static string ProviderToken(string response)
+        {
+            if (response == null || !response.TrimStart().StartsWith("{"))
+                return response;
+            try
+            {
+                return (string)JsonNode.Parse(response)?["oauth_token"];
+            }
+            catch (Exception e) when (e is System.Text.Json.JsonException || e is InvalidOperationException)
+            {
+                return null;
             }
         }
 
