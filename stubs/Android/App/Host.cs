@@ -348,10 +348,13 @@ namespace Android.App
             Settle();
         }
 
-        /// <summary>Types the text into the text field or search view with that id (replacing its text).</summary>
+        /// <summary>Types the text into the text field or search view with that id, or into the one
+        /// text field inside the view group with that id (a dialog's "custom" frame), replacing its text.</summary>
         public static void Type(string id, string text)
         {
             var view = Find(id);
+            if (view is ViewGroup group && !(view is Android.Support.V7.Widget.SearchView))
+                view = ScreenText.Shown(group).OfType<EditText>().SingleOrDefault() ?? view;
             switch (view)
             {
                 case Android.Support.V7.Widget.SearchView search:

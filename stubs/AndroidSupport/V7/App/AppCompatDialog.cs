@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Android.Support.v7.AppCompat's Android.Support.V7.App.AppCompatDialog and
-// AlertDialog. The alert keeps its title, message, list items, content view and up to three
-// buttons (positive, negative, neutral); a button's click calls its handler and closes the dialog.
+// AlertDialog. The alert keeps its title, message, list items, content view (a view set sits in the
+// app's "custom" frame) and up to three buttons (positive, negative, neutral); a button's click calls
+// its handler and closes the dialog.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -95,7 +96,7 @@ namespace Android.Support.V7.App
 
             public Builder SetIcon(Drawable icon) => Step(d => d.Icon = icon);
 
-            public Builder SetView(Android.Views.View view) => Step(d => d.SetContentView(view));
+            public Builder SetView(Android.Views.View view) => Step(d => d.SetCustomView(view));
 
             public Builder SetView(int layoutResId) => Step(d => d.SetContentView(layoutResId));
 
@@ -142,6 +143,14 @@ namespace Android.Support.V7.App
                 steps.Add(step);
                 return this;
             }
+        }
+
+        /// <summary>A view set on the alert sits in its "custom" frame, as in AppCompat's alert layout.</summary>
+        void SetCustomView(Android.Views.View view)
+        {
+            var frame = new FrameLayout(Context) { Id = Android.Content.Res.ResourceTable.GetIdentifier("custom", "id", null) };
+            frame.AddView(view);
+            SetContentView(frame);
         }
 
         void SetList(string[] items, IListAdapter adapter, EventHandler<DialogClickEventArgs> handler, bool dismissOnClick)
