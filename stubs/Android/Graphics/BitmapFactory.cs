@@ -85,10 +85,11 @@ namespace Android.Graphics
                 opts.OutHeight = height;
                 return null;
             }
-            // The decoder samples by the largest power of two not above InSampleSize.
+            // The decoder samples by the largest power of two not above InSampleSize (up to
+            // int.MaxValue, without overflowing).
             int sample = 1;
             if (opts != null)
-                while (sample * 2 <= opts.InSampleSize)
+                while (sample <= opts.InSampleSize / 2)
                     sample *= 2;
             width = Math.Max(1, width / sample);
             height = Math.Max(1, height / sample);
