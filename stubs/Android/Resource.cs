@@ -22,9 +22,12 @@ namespace Android
             public const int Button1 = 16908313;
             public const int Button2 = 16908314;
             public const int Button3 = 16908315;
+            public const int Checkbox = 16908289;
             public const int Content = 16908290;
             public const int Home = 16908332;
             public const int List = 16908298;
+            public const int Summary = 16908304;
+            public const int Title = 16908310;
         }
     }
 }

@@ -1,12 +1,16 @@
 // Stand-in for Mono.Android's Android.Preferences.Preference: one setting row of a preference
-// screen. It keeps its key, title, summary, layout, intent and persistence flag; a click raises
-// PreferenceClick (then starts its intent unless handled); a new value goes through
-// PreferenceChange, which may refuse it, before it is stored.
+// screen. It keeps its key, title, summary, layout, intent and persistence flag (read from its XML
+// element's attributes); a click raises PreferenceClick (then starts its intent unless handled); a
+// new value goes through PreferenceChange, which may refuse it, before it is stored. Its row view
+// is its layout (android:layout) or a plain title and summary row, bound by OnBindView; a change
+// that shows tells the screen's list (as notifyChanged does).
 using System;
+using System.Runtime.CompilerServices;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
+using Android.Widget;
 
 namespace Android.Preferences
 {
@@ -26,8 +30,12 @@ namespace Android.Preferences
             {
                 const string android = "http://schemas.android.com/apk/res/android";
                 Key = attrs.GetAttributeValue(android, "key");
-                Title = attrs.GetAttributeValue(android, "title");
-                Summary = attrs.GetAttributeValue(android, "summary");
+                title = View.LayoutText(attrs.GetAttributeValue(android, "title"));
+                summary = View.LayoutText(attrs.GetAttributeValue(android, "summary"));
+                LayoutResource = Android.Content.Res.ResourceTable.ResolveReference(attrs.GetAttributeValue(android, "layout"));
+                var defaultValue = attrs.GetAttributeValue(android, "defaultValue");
+                if (defaultValue != null)
+                    DefaultValue = defaultValue;
                 var persistent = attrs.GetAttributeValue(android, "persistent");
                 if (persistent != null)
                     Persistent = !string.Equals(persistent, "false", StringComparison.OrdinalIgnoreCase);
@@ -44,15 +52,30 @@ namespace Android.Preferences
 
         public string Key { get; set; }
 
-        public string Title { get; set; }
+        string title, summary;
+        bool enabled = true;
 
-        public virtual string Summary { get; set; }
+        public string Title
+        {
+            get => title;
+            set { title = value; NotifyChanged(); }
+        }
+
+        public virtual string Summary
+        {
+            get => summary;
+            set { summary = value; NotifyChanged(); }
+        }
 
         public int LayoutResource { get; set; }
 
         public Intent Intent { get; set; }
 
-        public bool Enabled { get; set; } = true;
+        public bool Enabled
+        {
+            get => enabled;
+            set { enabled = value; NotifyChanged(); }
+        }
 
         public bool Persistent { get; set; } = true;
 
@@ -109,9 +132,65 @@ namespace Android.Preferences
             return args.Handled;
         }
 
-        /// <summary>Binds the row's view (the runtime made it from LayoutResource).</summary>
+        /// <summary>Raised on the top group when a preference under it changed what its row shows.</summary>
+        internal event EventHandler HierarchyChanged;
+
+        /// <summary>Tells the list showing this preference's screen to bind its rows again.</summary>
+        internal void NotifyChanged()
+        {
+            var top = this;
+            while (top.Parent != null)
+                top = top.Parent;
+            top.HierarchyChanged?.Invoke(top, EventArgs.Empty);
+        }
+
+        static readonly ConditionalWeakTable<View, Preference> rows = new ConditionalWeakTable<View, Preference>();
+
+        /// <summary>The preference a list row view shows, or null.</summary>
+        internal static Preference OfRow(View row) => row != null && rows.TryGetValue(row, out var preference) ? preference : null;
+
+        /// <summary>Only the framework's own preferences reuse a row view: an app's subclass may wire
+        /// its view in OnBindView, so it gets a new one each time (as on Android).</summary>
+        internal bool CanRecycleLayout => GetType().Assembly == typeof(Preference).Assembly;
+
+        /// <summary>The row view of the list: made by OnCreateView unless one is given, then bound.</summary>
+        internal View GetView(View convertView, ViewGroup parent)
+        {
+            var view = convertView ?? OnCreateView(parent);
+            OnBindView(view);
+            rows.AddOrUpdate(view, this);
+            return view;
+        }
+
+        /// <summary>The row view: the layout resource, else the title and summary (android:id/title,
+        /// android:id/summary) over the widget that subclasses add.</summary>
+        protected virtual View OnCreateView(ViewGroup parent)
+        {
+            if (LayoutResource != 0)
+                return LayoutInflater.From(Context).Inflate(LayoutResource, parent, false);
+            var row = new LinearLayout(Context) { IsVertical = true };
+            row.AddView(new TextView(Context) { Id = Android.Resource.Id.Title });
+            row.AddView(new TextView(Context) { Id = Android.Resource.Id.Summary });
+            var widget = OnCreateWidget();
+            if (widget != null)
+                row.AddView(widget);
+            return row;
+        }
+
+        /// <summary>The widget of the default row (a check box...), or null.</summary>
+        internal virtual View OnCreateWidget() => null;
+
+        /// <summary>Binds the row's view: the title and summary views, if it has them.</summary>
         protected virtual void OnBindView(View view)
         {
+            if (view.FindViewById(Android.Resource.Id.Title) is TextView titleView)
+                titleView.Text = Title;
+            if (view.FindViewById(Android.Resource.Id.Summary) is TextView summaryView)
+            {
+                summaryView.Text = Summary;
+                summaryView.Visibility = string.IsNullOrEmpty(Summary) ? ViewStates.Gone : ViewStates.Visible;
+            }
+            view.Enabled = Enabled;
         }
 
         /// <summary>What a click on the row does before the click handlers run.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Android.Preferences.PreferenceFragment: a fragment showing a
-// preference screen in a list. The runtime inflates XML screens for AddPreferencesFromResource
-// (Inflater).
+// preference screen in a list (android:id/list), bound once the activity is created or when the
+// screen is set later. AddPreferencesFromResource builds the screen from the app's XML resource
+// (Inflater: PreferenceInflater).
 using System;
 using Android.App;
 using Android.Content;
@@ -18,10 +19,32 @@ namespace Android.Preferences
 
         protected PreferenceFragment(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
-        /// <summary>Builds a preference screen from an XML resource (set by the runtime).</summary>
-        internal static Func<Context, int, PreferenceScreen> Inflater { get; set; }
+        /// <summary>Builds a preference screen from an XML resource.</summary>
+        internal static Func<Context, int, PreferenceScreen> Inflater { get; set; } = PreferenceInflater.Inflate;
 
-        public PreferenceScreen PreferenceScreen { get; set; }
+        PreferenceScreen preferenceScreen;
+
+        public PreferenceScreen PreferenceScreen
+        {
+            get => preferenceScreen;
+            set
+            {
+                preferenceScreen = value;
+                BindPreferences();
+            }
+        }
+
+        void BindPreferences()
+        {
+            if (preferenceScreen != null && View?.FindViewById(Android.Resource.Id.List) is ListView list)
+                preferenceScreen.Bind(list);
+        }
+
+        public override void OnActivityCreated(Bundle savedInstanceState)
+        {
+            base.OnActivityCreated(savedInstanceState);
+            BindPreferences();
+        }
 
         /// <summary>Adds the preferences of an XML screen to this fragment's screen.</summary>
         public void AddPreferencesFromResource(int preferencesResId)

@@ -1,12 +1,16 @@
 // Stand-in for Mono.Android's Android.Preferences.PreferenceGroup, PreferenceCategory and
 // PreferenceScreen: preferences that hold other preferences. Clicking a screen that has children
-// (and no intent) opens it as a dialog, which stays in Dialog.
+// (and no intent) opens it as a dialog, which stays in Dialog. A screen shown in a list (Bind)
+// gives it a row per preference, a category's children following the category; a tap on a row
+// clicks its preference, and the rows are bound again when a preference changes.
 using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
+using Android.Views;
+using Android.Widget;
 
 namespace Android.Preferences
 {
@@ -34,6 +38,7 @@ namespace Android.Preferences
             preference.Parent?.RemovePreference(preference);
             children.Add(preference);
             preference.Parent = this;
+            NotifyChanged();
             return true;
         }
 
@@ -42,6 +47,7 @@ namespace Android.Preferences
             if (preference == null || !children.Remove(preference))
                 return false;
             preference.Parent = null;
+            NotifyChanged();
             return true;
         }
 
@@ -50,6 +56,7 @@ namespace Android.Preferences
             foreach (var child in children)
                 child.Parent = null;
             children.Clear();
+            NotifyChanged();
         }
 
         /// <summary>The preference with that key in this group or, depth first, in its groups.</summary>
@@ -104,6 +111,72 @@ namespace Android.Preferences
             Dialog = new Dialog(Context);
             Dialog.SetTitle(Title);
             Dialog.Show();
+        }
+
+        /// <summary>Shows this screen's preferences as the list's rows; a tap on a row clicks its preference.</summary>
+        internal void Bind(ListView list)
+        {
+            if (list.Adapter is PreferenceGroupAdapter shown && shown.Screen == this)
+                return;
+            var adapter = new PreferenceGroupAdapter(this);
+            list.Adapter = adapter;
+            list.ItemClick += (sender, e) =>
+            {
+                if (list.Adapter == adapter)
+                    adapter.PreferenceAt(e.Position).PerformClick();
+            };
+        }
+    }
+
+    /// <summary>The rows of a screen: its preferences in order, each category followed by its children.</summary>
+    sealed class PreferenceGroupAdapter : BaseAdapter
+    {
+        readonly List<Preference> rows = new List<Preference>();
+
+        public PreferenceGroupAdapter(PreferenceScreen screen)
+        {
+            Screen = screen;
+            Flatten(screen);
+            screen.HierarchyChanged += (sender, e) => NotifyDataSetChanged();
+        }
+
+        internal PreferenceScreen Screen { get; }
+
+        void Flatten(PreferenceGroup group)
+        {
+            for (int i = 0; i < group.PreferenceCount; i++)
+            {
+                var preference = group.GetPreference(i);
+                rows.Add(preference);
+                if (preference is PreferenceCategory category)
+                    Flatten(category);
+            }
+        }
+
+        public override void NotifyDataSetChanged()
+        {
+            rows.Clear();
+            Flatten(Screen);
+            base.NotifyDataSetChanged();
+        }
+
+        internal Preference PreferenceAt(int position) => rows[position];
+
+        public override int Count => rows.Count;
+
+        public override Java.Lang.Object GetItem(int position) => rows[position];
+
+        public override long GetItemId(int position) => position;
+
+        public override bool IsEnabled(int position) => rows[position].Enabled && !(rows[position] is PreferenceCategory);
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var preference = rows[position];
+            var previous = Preference.OfRow(convertView);
+            bool reuse = preference.CanRecycleLayout && previous != null && previous.GetType() == preference.GetType()
+                && previous.LayoutResource == preference.LayoutResource;
+            return preference.GetView(reuse ? convertView : null, parent);
         }
     }
 }

@@ -1,11 +1,15 @@
 // Stand-in for Mono.Android's Android.Preferences.TwoStatePreference, CheckBoxPreference,
 // DialogPreference and ListPreference. Their values are persisted in the default shared
-// preferences under the key; a change goes through the change handlers first.
+// preferences under the key; a change goes through the change handlers first. A click on a
+// two-state preference flips it (its row shows a check box), one on a dialog preference shows
+// its dialog.
 using System;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
+using Android.Views;
+using Android.Widget;
 
 namespace Android.Preferences
 {
@@ -81,6 +85,7 @@ namespace Android.Preferences
                 this.value = value;
                 valueSet = true;
                 PersistString(value);
+                NotifyChanged();
             }
         }
 
@@ -127,7 +132,25 @@ namespace Android.Preferences
                 isChecked = value;
                 checkedSet = true;
                 PersistBoolean(value);
+                NotifyChanged();
             }
+        }
+
+        /// <summary>A click flips the state, if the change handlers take the new one.</summary>
+        protected override void OnClick()
+        {
+            bool newValue = !Checked;
+            if (CallChangeListener(newValue))
+                Checked = newValue;
+        }
+
+        internal override View OnCreateWidget() => new CheckBox(Context) { Id = Android.Resource.Id.Checkbox };
+
+        protected override void OnBindView(View view)
+        {
+            base.OnBindView(view);
+            if (view.FindViewById(Android.Resource.Id.Checkbox) is CheckBox box)
+                box.Checked = Checked;
         }
     }
 
