@@ -269,7 +269,8 @@ namespace Android.App
 
         // ---- the user's actions ----
 
-        /// <summary>Taps the view with that Resource.Id name (on the top dialog or popup, if one is open).</summary>
+        /// <summary>Taps the view with that Resource.Id name (on the top dialog or popup, if one is open),
+        /// or else the shown preference with that key.</summary>
         public static void Tap(string id)
         {
             var popup = TopPopup();
@@ -286,11 +287,32 @@ namespace Android.App
                 Settle();
                 return;
             }
+            if (!Exists(id) && TapPreference(id))
+            {
+                Settle();
+                return;
+            }
             var view = Find(id);
             if (!view.Enabled)
                 throw new InvalidOperationException(id + " is disabled");
             view.PerformClick();
             Settle();
+        }
+
+        /// <summary>Taps the row of the shown preference with that key (its list's item click); false if none shows.</summary>
+        static bool TapPreference(string key)
+        {
+            var roots = ScreenText.Roots();
+            if (roots.Count == 0)
+                return false;
+            foreach (var list in ScreenText.Shown(roots[roots.Count - 1]).OfType<AdapterView>().ToList())
+                for (int i = 0; i < list.ChildCount; i++)
+                    if (Android.Preferences.Preference.OfRow(list.GetChildAt(i))?.Key == key)
+                    {
+                        list.PerformItemClick(list.GetChildAt(i), list.Rows[i].Key, list.Rows[i].Key);
+                        return true;
+                    }
+            return false;
         }
 
         /// <summary>Taps item n (from 0) of the list, recycler, pager or tabs with that id (or of the top dialog's list).</summary>
@@ -314,7 +336,15 @@ namespace Android.App
                     expandable.PerformRowClick(n);
                     break;
                 case AdapterView list:
-                    list.PerformItemClick(ItemView(list, id, n), list.Rows[n].Key, list.RawAdapter?.GetItemId(list.Rows[n].Key) ?? n);
+                    // A row with its own click listener takes the tap (as on Android); else the list's item click.
+                    var row = ItemView(list, id, n);
+                    if (!row.PerformClick())
+                        list.PerformItemClick(row, list.Rows[n].Key, list.RawAdapter?.GetItemId(list.Rows[n].Key) ?? n);
+                    break;
+                case NumberPicker picker:
+                    if (n < picker.MinValue || n > picker.MaxValue)
+                        throw new InvalidOperationException(id + " takes values " + picker.MinValue + " to " + picker.MaxValue + "; no value " + n);
+                    picker.PickValue(n);
                     break;
                 case Android.Support.V4.View.ViewPager pager:
                     CheckPage(n, pager.Adapter?.Count ?? 0, id);
@@ -539,8 +569,6 @@ namespace Android.App
             switch (dialog)
             {
                 case Android.Support.V7.App.AlertDialog alert:
-                    if (alert.Adapter != null)
-                        return Enumerable.Range(0, alert.Adapter.Count).Select(i => alert.Adapter.GetItem(i)?.ToString()).ToList();
                     return alert.Items.Count > 0 ? alert.Items : null;
                 case AlertDialog alert:
                     return alert.Items;

@@ -192,7 +192,12 @@ namespace Android.App
             foreach (var toast in toasts)
                 text.AppendLine("toast " + Quote(toast.Text));
             foreach (var intent in ActivityStack.TakeOutsideStarts())
+            {
                 text.AppendLine("outside: " + intent);
+                var extras = intent.Extras;
+                foreach (var key in extras?.KeySet() ?? new string[0])
+                    text.AppendLine("  extra " + key + " " + (extras.Raw(key) is string[] many ? "[" + string.Join(", ", many.Select(Quote)) + "]" : Quote(extras.Get(key)?.ToString())));
+            }
             foreach (var error in Host.TakeErrors())
                 text.AppendLine("error: " + error);
             return text.ToString();
@@ -233,9 +238,13 @@ namespace Android.App
                     PrintTree(text, child, depth);
                     continue;
                 }
-                var line = Describe(child);
+                // A preference's row shows as the preference (key, class, title, summary, value); a
+                // default row's own views say no more, a row of its own layout shows them too.
+                var preference = Android.Preferences.Preference.OfRow(child);
+                var line = preference != null ? Describe(preference) : Describe(child);
                 text.Append(' ', depth * 2).AppendLine("[" + i + "]" + (line != null ? " " + line : string.Empty));
-                PrintChildren(text, child, depth + 1);
+                if (preference == null || preference.LayoutResource != 0)
+                    PrintChildren(text, child, depth + 1);
             }
         }
 
@@ -280,6 +289,10 @@ namespace Android.App
                 case Com.Ryanharter.Viewpager.ViewPager pager:
                     extras.Add("page " + pager.CurrentItem + " of " + (pager.Adapter?.Count ?? 0));
                     break;
+                case NumberPicker picker:
+                    extras.Add("value " + picker.Value + (picker.DisplayedValues == null ? " (" + picker.MinValue + " to " + picker.MaxValue + ")"
+                        : " of " + string.Join(" ", picker.DisplayedValues.Select((v, i) => (i + picker.MinValue == picker.Value ? "*" : "") + "[" + (i + picker.MinValue) + "] " + Quote(v)))));
+                    break;
                 case Android.Support.Design.Widget.TabLayout tabs:
                     extras.Add("tabs " + string.Join(" ", Enumerable.Range(0, tabs.TabCount).Select(i =>
                         (i == tabs.SelectedTabPosition ? "*" : "") + "[" + i + "] " + Quote(tabs.GetTabAt(i).Text))));
@@ -290,6 +303,18 @@ namespace Android.App
             if (id == null && string.IsNullOrEmpty(text) && extras.Count == 0)
                 return null;
             return Join(id, view.GetType().Name.Split('`')[0], string.IsNullOrEmpty(text) ? null : Quote(text), string.Join(" ", extras));
+        }
+
+        /// <summary>"key Class "title" "summary" value" of a preference's row.</summary>
+        static string Describe(Android.Preferences.Preference preference)
+        {
+            string value = null;
+            if (preference is Android.Preferences.TwoStatePreference twoState)
+                value = twoState.Checked ? "[x]" : "[ ]";
+            else if (preference is Android.Preferences.ListPreference list && list.Value != null)
+                value = "= " + Quote(list.Value);
+            return Join(preference.Key, preference.GetType().Name, string.IsNullOrEmpty(preference.Title) ? null : Quote(preference.Title),
+                string.IsNullOrEmpty(preference.Summary) ? null : Quote(preference.Summary), value, preference.Enabled ? null : "(disabled)");
         }
 
         static void PrintDialog(StringBuilder text, Dialog dialog)

@@ -57,7 +57,7 @@ namespace Android.OS
             }
         }
 
-        object Raw(string key) => key != null && map.TryGetValue(key, out var value) ? value : null;
+        internal object Raw(string key) => key != null && map.TryGetValue(key, out var value) ? value : null;
 
         T Typed<T>(string key, T defaultValue) => Raw(key) is T value ? value : defaultValue;
 

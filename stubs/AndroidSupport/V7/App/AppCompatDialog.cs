@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Android.Support.v7.AppCompat's Android.Support.V7.App.AppCompatDialog and
 // AlertDialog. The alert keeps its title, message, list items, content view and up to three
 // buttons (positive, negative, neutral); a button's click calls its handler and closes the dialog.
+// An adapter's rows show in a list (select_dialog_listview) as its content.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -150,6 +151,11 @@ namespace Android.Support.V7.App
             Adapter = adapter;
             itemClick = handler;
             dismissOnItemClick = dismissOnClick;
+            if (adapter == null)
+                return;
+            var list = new ListView(Context) { Id = Android.Content.Res.ResourceTable.GetOrCreateId("select_dialog_listview"), Adapter = adapter };
+            list.ItemClick += (sender, e) => ClickItem(e.Position);
+            SetContentView(list);
         }
     }
 }
