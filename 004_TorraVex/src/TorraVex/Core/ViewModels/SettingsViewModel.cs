@@ -647,9 +647,8 @@ namespace TorraVex.Core.ViewModels
             { 
 				viewTutorialCommand = viewTutorialCommand ?? new MvxCommand(() => 
 				{
-					// The tutorial opens in quick-look mode, and Closed is passed as the close
-					// callback.
-					ShowViewModelExt<TutorialViewModel>(new { isQuickLook = true }, onClose: Closed);
+					// The tutorial opens as a replay, and Closed is passed as the close callback.
+					ShowViewModelExt<TutorialViewModel>(new { isReplay = true }, onClose: Closed);
 				}); 
                 return viewTutorialCommand;
 			}
