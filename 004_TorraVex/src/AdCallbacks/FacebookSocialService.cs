@@ -286,13 +286,13 @@ namespace AdCallbacks
 			}
 		}
 
-		private ActivityFragmentBase CurrentActivity
+		private Activity CurrentActivity
 		{
 			get 
 			{ 
-				// This is null when the current context is not an ActivityFragmentBase, and then
-				// _callbackManager throws.
-				return UiService.CurrentContext as ActivityFragmentBase;
+				// Either base of the app's activities: ActivityFragmentBase, or ActivityPreferenceBase
+				// (the settings screen); each keeps its own callback manager.
+				return UiService.CurrentContext as Activity;
 			}
 		}
 
@@ -300,7 +300,7 @@ namespace AdCallbacks
         {
             get 
             {
-                return CurrentActivity.callbackManager;
+                return (CurrentActivity as ActivityFragmentBase)?.callbackManager ?? ((ActivityPreferenceBase)CurrentActivity).callbackManager;
             }
         }
 

@@ -12,6 +12,7 @@ using Cirrious.MvvmCross.Droid.Support.AppCompat;
 using Cirrious.MvvmCross.Droid.Views;
 using Cirrious.MvvmCross.ViewModels;
 using AdCallbacks;
+using Xamarin.Facebook;
 
 namespace TorraVex.Droid.Views
 {
@@ -23,6 +24,8 @@ namespace TorraVex.Droid.Views
 	{
 		public ViewSharedLogic Common { get; private set; }
         int _contentId;
+
+        public ICallbackManager callbackManager = CallbackManagerFactory.Create();
 
         public ActivityPreferenceBase(int layoutId, int contentId)
         {
@@ -187,6 +190,8 @@ namespace TorraVex.Droid.Views
         protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
+
+            callbackManager.OnActivityResult(requestCode, (int)resultCode, data);
         }
 
 		public string GetButtonText(string key)
