@@ -124,6 +124,8 @@ namespace TorraVex.Droid
 			// Preferences are loaded before the session and library services start, so those read
 			// the saved settings.
 			userPrefs.LoadLocal ();
+			// The saved theme, unless it is a pro theme the user no longer has.
+			Mvx.Resolve<IThemeService> ().ValidateProTheme ();
 
 			_localMangaService = Mvx.Resolve<ILocalMangaService> ();
 		

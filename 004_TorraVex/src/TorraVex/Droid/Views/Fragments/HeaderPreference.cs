@@ -67,6 +67,8 @@ namespace TorraVex.Droid.Views.Fragments
             };
 
             VersionHeader.Text = "Version: " + SettingsViewModel.Version;
+            // The hidden pattern: 20 taps on the version within 10 seconds switch the debug mode.
+            VersionHeader.Click += (o, e) => SettingsViewModel.PatternEnterCommand.Execute(null);
         }
 
         public void Refresh() { }

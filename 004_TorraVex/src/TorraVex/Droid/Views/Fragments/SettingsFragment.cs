@@ -64,6 +64,7 @@ namespace TorraVex.Droid.Views.Fragments
 			HandleOtherPrefs();
 			HandleDownloadPrefs();
 			HandleLanguagePref();
+			HandleThemePref();
 			HandleCacheClearing();
 		}
 
@@ -103,6 +104,7 @@ namespace TorraVex.Droid.Views.Fragments
 			Preference upgradePref = FindPreference("upgrade_preference");
 			Preference tutorialPref = FindPreference("tutorial_preference");
 			Preference supportPref = FindPreference("support_preference");
+			Preference emailUsPref = FindPreference("emailus_preference");
 
 			// Any exception from the support mail command is swallowed, so a failed send gives the
 			// user no feedback.
@@ -116,6 +118,8 @@ namespace TorraVex.Droid.Views.Fragments
 								{
 								}
 							};
+
+			emailUsPref.PreferenceClick += (sender, e) => ViewModel.EmailUsCommand.Execute(null);
 
 			upgradePref.PreferenceClick += (sender, e) =>
 			   {
@@ -237,13 +241,31 @@ namespace TorraVex.Droid.Views.Fragments
 			};
 		}
 
+		void HandleThemePref()
+		{
+			// Entries and values are the enum's names, in its declaration order.
+			var themePref = (ListPreference)FindPreference("theme_preference");
+			themePref.SetEntries(Enum.GetNames(typeof(AppTheme)));
+			themePref.SetEntryValues(Enum.GetNames(typeof(AppTheme)));
+			themePref.Value = themePref.Summary = ViewModel.AppTheme.ToString();
+			themePref.PreferenceChange += (sender, e) =>
+			{
+				ViewModel.AppTheme = (AppTheme)Enum.Parse(typeof(AppTheme), e.NewValue.ToString());
+				// A pro theme the view model refused is not kept: the picker stays on the theme in use.
+				e.Handled = ViewModel.AppTheme.ToString() == e.NewValue.ToString();
+				themePref.Summary = ViewModel.AppTheme.ToString();
+			};
+		}
+
 		void HandleCacheClearing()
 		{
 			var cachePref = FindPreference("clearcache_preference");
 			var downloadPref = FindPreference("cleardownload_preference");
+			var exportPref = FindPreference("clearexport_preference");
 
 			cachePref.Summary = ViewModel.CacheSize;
 			downloadPref.Summary = ViewModel.DownloadSize;
+			exportPref.Summary = ViewModel.ExportSize;
 
 			// The summary is read again after the command runs, so it shows the size left after
 			// clearing.
@@ -255,6 +277,11 @@ namespace TorraVex.Droid.Views.Fragments
 			downloadPref.PreferenceClick += (sender, e) => {
 				ViewModel.ClearDownloadCommand.Execute(null);
 				downloadPref.Summary = ViewModel.DownloadSize;
+			};
+
+			exportPref.PreferenceClick += (sender, e) => {
+				ViewModel.ClearExportCommand.Execute(null);
+				exportPref.Summary = ViewModel.ExportSize;
 			};
 
 		}
