@@ -88,7 +88,7 @@ namespace Android.Graphics
             // The decoder samples by the largest power of two not above InSampleSize.
             int sample = 1;
             if (opts != null)
-                while (sample * 2 <= opts.InSampleSize)
+                while (sample <= opts.InSampleSize / 2)
                     sample *= 2;
             width = Math.Max(1, width / sample);
             height = Math.Max(1, height / sample);
