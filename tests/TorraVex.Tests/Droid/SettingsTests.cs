@@ -13,6 +13,8 @@ namespace TorraVex.Tests.Droid
     {
         const string FirstStart = "tap nextPlusExitButton\ntap nextButton\nwait 3\n";
         const string OpenSettings = "menu home\nitem view_menu_left_listView 9\n";
+        /// <summary>The second start (also the app's own restart) pops up the portal's announcement first: back closes it.</summary>
+        const string SecondStart = "back\n";
 
         readonly PortalStandIn portal;
         readonly TempFolder data = new TempFolder();
@@ -42,7 +44,7 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("language_picker NumberPicker value 1 of [0] \"lang_English\" *[1] \"lang_Vietnamese\"", After(first, "item language_picker"));
             Assert.Contains("TRUYEN HAY TIENG VIET", After(first, "wait 3"));
 
-            var settings = After(Run(OpenSettings), "item view_menu_left_listView");
+            var settings = After(Run(SecondStart + OpenSettings), "item view_menu_left_listView");
             Assert.Contains("uilanguage_preference IconPickerPreference \"Language\" \"eneVietnamese\"", settings);
             Assert.Contains("contentlanguage_preference IconPickerPreference \"Content language\" \"eneVietnamese\"", settings);
         }
@@ -55,7 +57,7 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("onlydownloadwithwifi_preference CheckBoxPreference \"Download only over Wi-Fi\" [x]", After(first, "item view_menu_left_listView"));
             Assert.Contains("[0] \"Default\"", After(first, "tap theme_preference"));
 
-            var settings = After(Run(OpenSettings), "item view_menu_left_listView");
+            var settings = After(Run(SecondStart + OpenSettings), "item view_menu_left_listView");
             Assert.Contains("onlydownloadwithwifi_preference CheckBoxPreference \"Download only over Wi-Fi\" [ ]", settings);
             Assert.Contains("theme_preference AppCompatListPreference \"Theme\" \"Dark\"", settings);
         }
@@ -65,7 +67,7 @@ namespace TorraVex.Tests.Droid
         {
             var output = Run(FirstStart + OpenSettings
                 + "tap contentlanguage_preference\nitem select_dialog_listview 1\n"
-                + "tap uilanguage_preference\nitem select_dialog_listview 2\ntap button1\nwait 1\ntap button1\nwait 3\n" + OpenSettings);
+                + "tap uilanguage_preference\nitem select_dialog_listview 2\ntap button1\nwait 1\ntap button1\nwait 3\n" + SecondStart + OpenSettings);
             var before = output.Substring(0, output.IndexOf("> tap contentlanguage_preference", StringComparison.Ordinal));
             Assert.Contains("STAFF PICKS", before);
             Assert.DoesNotContain("TRUYEN HAY TIENG VIET", before);
@@ -84,7 +86,7 @@ namespace TorraVex.Tests.Droid
             Run(FirstStart);
             Assert.NotEmpty(Directory.GetFiles(cache, "*", SearchOption.AllDirectories));
 
-            var output = Run(OpenSettings + "tap clearcache_preference\ntap button1\n");
+            var output = Run(SecondStart + OpenSettings + "tap clearcache_preference\ntap button1\n");
             Assert.Contains("message \"@(Common)__33902\"", After(output, "tap clearcache_preference"));
             Assert.Empty(Directory.GetFiles(cache, "*", SearchOption.AllDirectories));
         }
@@ -96,7 +98,7 @@ namespace TorraVex.Tests.Droid
             var on = Run(FirstStart + OpenSettings + taps);
             Assert.Contains("message \"33468\"", After(on, "tap Version"));
 
-            var off = Run(OpenSettings + taps);
+            var off = Run(SecondStart + OpenSettings + taps);
             Assert.Contains("message \"33566\"", After(off, "tap Version"));
         }
 
