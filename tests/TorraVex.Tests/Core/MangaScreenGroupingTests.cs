@@ -1,12 +1,14 @@
+using System;
 using System.Linq;
 using TorraVex.Core.Models;
+using TorraVex.Core.Services;
 
 namespace TorraVex.Tests.Core
 {
     /// <summary>
     /// The groups the manga screen's lists are built from: the sources list (one header a
     /// language, sources by site name, as SourceCollectionViewModel builds it) and the chapters
-    /// (in their order, no headers).
+    /// (in their order, no headers); a header names its language through LanguageUtil.
     /// </summary>
     public class MangaScreenGroupingTests
     {
@@ -33,6 +35,15 @@ namespace TorraVex.Tests.Core
 
             Assert.Equal(chapters.Cast<object>(), groups);
             Assert.Equal(new object[] { 60, 40, 20, 1 }, groups.GetGroupKeys());
+        }
+
+        [Fact]
+        public void ALanguagesIdAndCultureStandAtItsLanguageCode()
+        {
+            Assert.Equal(LanguageCode.Italian, LanguageUtil.GetLanguageCode("IT"));
+            Assert.Equal("it-IT", LanguageCode.Italian.GetCultureInfo().Name);
+            foreach (LanguageCode code in Enum.GetValues(typeof(LanguageCode)))
+                Assert.Equal(code, LanguageUtil.GetLanguageCode(code.GetId()));
         }
     }
 }

@@ -124,9 +124,12 @@ namespace TorraVex.Tests.Droid
         [Fact]
         public void TheTutorialReplaysFromSettings()
         {
-            var output = Run(FirstStart + OpenSettings + "tap tutorial_preference\n" + FirstStart);
-            Assert.Contains("(FullScreenContainerActivity)", After(output, "tap tutorial_preference"));
-            Assert.Contains("(PreferenceActivity)", After(output, "tap nextButton"));
+            var output = Run(FirstStart + OpenSettings + "tap tutorial_preference\nback\n");
+            var replay = After(output, "tap tutorial_preference");
+            Assert.Contains("(FullScreenContainerActivity)", replay);
+            // The language page belongs to the first run; a replay can be left with back.
+            Assert.DoesNotContain("language_picker", replay);
+            Assert.Contains("(PreferenceActivity)", After(output, "back"));
         }
 
         [Fact]

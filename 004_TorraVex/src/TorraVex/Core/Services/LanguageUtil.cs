@@ -13,25 +13,25 @@ namespace TorraVex.Core.Services
 		static readonly string[] _Ids = new string[]{
 			"EN",	//English
 			"VI",	//Vietnamese
+			"ID",	//Indonesian
+			"IT",	//Italian
+			"RU",	//Russian
 			"DE",	//Deutsch
 			"ES",	//Spanish
 			"FR",	//French
-			"IT",	//Italian
-			"JA",	//Japanese
 			"PT",	//Portuguese
-			"RU",	//Russian
 		};
 
 		static readonly CultureInfo[] _Cultures = new CultureInfo[]{
 			new CultureInfo("en-US"), 	//English
 			new CultureInfo("vi-VN"), 	//Vietnamese
+			new CultureInfo("id-ID"), 	//Indonesian
+			new CultureInfo("it-IT"),	//Italian
+			new CultureInfo("ru-RU"),	//Russian
 			new CultureInfo("de-DE"), 	//Deutsch
 			new CultureInfo("es-ES"), 	//Spanish
 			new CultureInfo("fr-FR"), 	//French
-			new CultureInfo("it-IT"),	//Italian
-			new CultureInfo("ja-JP"),	//Japanese
 			new CultureInfo("pt-PT"),	//Portuguese
-			new CultureInfo("ru-RU"),	//Russian
 		};
 
 		/// <summary>

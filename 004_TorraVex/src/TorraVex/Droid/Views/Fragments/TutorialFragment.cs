@@ -47,7 +47,7 @@ namespace TorraVex.Droid.Views.Fragments
 		public bool IsFirstTimePresent
 		{
 			// The tutorial counts as new while the stored value is missing or 0.
-			get { return settings.GetValueOrDefault<int>("HasBeenPresentedTutorial", 0) == 0; }
+			get { return settings.GetValueOrDefault<int>(String.Format("tutorial:{0}", TorraVex.Core.Constants.AppVersion), 0) == 0; }
 		}
 
 		public override void OnViewCreated()
