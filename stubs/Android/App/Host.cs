@@ -326,8 +326,19 @@ namespace Android.App
             var view = Find(id);
             if (!view.Enabled)
                 throw new InvalidOperationException(id + " is disabled");
-            view.PerformClick();
+            if (!view.PerformClick())
+                TouchCenter(view);
             Settle();
+        }
+
+        /// <summary>A finger's tap at the middle of a view that has no click handler (a page that
+        /// watches its touches): down, then up, dispatched to the view.</summary>
+        static void TouchCenter(View view)
+        {
+            long now = SystemClock.UptimeMillis();
+            float x = view.Width / 2f, y = view.Height / 2f;
+            view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, x, y, MetaKeyStates.None));
+            view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Up, x, y, MetaKeyStates.None));
         }
 
         /// <summary>Taps item n (from 0) of the list, recycler, pager or tabs with that id (or of the top
@@ -570,6 +581,10 @@ namespace Android.App
                 if (id == 0)
                     throw new InvalidOperationException("No id named " + part);
                 var found = ScreenText.Shown(scope).FirstOrDefault(v => v.Id == id && v != scope);
+                // A name that both the app and the framework have (list): the framework's view.
+                int androidId = ResourceTable.GetIdentifier("android:id/" + part, null, null);
+                if (found == null && androidId != 0 && androidId != id)
+                    found = ScreenText.Shown(scope).FirstOrDefault(v => v.Id == androidId && v != scope);
                 if (found == null && bar != null && scope == roots[0])
                     found = ScreenText.Shown(bar).FirstOrDefault(v => v.Id == id);
                 scope = found ?? throw new InvalidOperationException("No view " + part + " on the screen" + (part != name ? " (in " + name + ")" : ""));

@@ -1,6 +1,6 @@
 // Stand-in for the Xamarin.GooglePlayServices.Ads binding (Android.Gms.Ads, Google Mobile Ads):
 // banner and interstitial ads. An ad loads (reported to its AdListener on the main thread); a
-// shown interstitial opens and then closes.
+// loaded banner shows a line naming its ad unit; a shown interstitial opens and then closes.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -62,12 +62,16 @@ namespace Android.Gms.Ads
 
         public string AdUnitId { get; set; }
 
+        /// <summary>Loads an ad: its content, a line naming the ad unit, then the listener hears it.</summary>
         public void LoadAd(AdRequest adRequest)
         {
             Vendors.MainThread.Post(() =>
             {
-                if (!destroyed)
-                    AdListener?.OnAdLoaded();
+                if (destroyed)
+                    return;
+                if (ChildCount == 0)
+                    AddView(new Android.Widget.TextView(Context) { Text = "ad " + AdUnitId });
+                AdListener?.OnAdLoaded();
             });
         }
 

@@ -1,9 +1,11 @@
 // Stand-in for Mono.Android's Android.Views.Animations (Animation, TranslateAnimation, AnimationUtils,
 // IInterpolator and the accelerate/decelerate interpolators): nothing moves on screen, so a started
-// animation reports its start and its end at once.
+// animation reports its start and its end at once (one that repeats forever never ends).
 using System;
+using System.Xml.Linq;
 using Android.Animation;
 using Android.Content;
+using Android.Content.Res;
 using Android.Runtime;
 
 namespace Android.Views.Animations
@@ -39,11 +41,15 @@ namespace Android.Views.Animations
         public event EventHandler<AnimationStartEventArgs> AnimationStart;
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
+        /// <summary>True for an animation that repeats forever: it starts and never ends.</summary>
+        internal bool RepeatsForever { get; set; }
+
         /// <summary>Runs the animation on a view (View.StartAnimation): start, then end, at once.</summary>
         internal void Run()
         {
             AnimationStart?.Invoke(this, new AnimationStartEventArgs(this));
-            AnimationEnd?.Invoke(this, new AnimationEndEventArgs(this));
+            if (!RepeatsForever)
+                AnimationEnd?.Invoke(this, new AnimationEndEventArgs(this));
         }
 
         public class AnimationStartEventArgs : EventArgs
@@ -84,12 +90,19 @@ namespace Android.Views.Animations
         internal float ToYDelta { get; }
     }
 
-    /// <summary>An animation loaded from an anim resource; it keeps the resource id.</summary>
+    /// <summary>An animation loaded from an anim resource; it keeps the resource id, and whether the
+    /// app's anim file has it repeat forever (android:repeatCount="infinite").</summary>
     internal sealed class ResourceAnimation : Animation
     {
         public ResourceAnimation(int resourceId)
         {
             ResourceId = resourceId;
+            var entry = ResourceTable.GetEntry(resourceId);
+            var path = entry == null || entry.IsAndroid ? null : AppFiles.FindResourceFile("anim", entry.Name);
+            if (path == null)
+                return;
+            var repeat = (string)XDocument.Load(path).Root.Attribute(XName.Get("repeatCount", ResourceTable.AndroidNamespace));
+            RepeatsForever = repeat == "infinite" || repeat == "-1";
         }
 
         public int ResourceId { get; }
