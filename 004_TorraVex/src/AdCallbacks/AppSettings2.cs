@@ -535,11 +535,12 @@ namespace AdCallbacks
 
 			/// <summary>
 			/// The free ride (a rewarded video that unlocks reading for a while) is the reading
-			/// rewarded video placement.
+			/// rewarded video placement. This build offers the free ride: the setting that turns it
+			/// on (the placement's Enable) is not in this source.
 			/// </summary>
 			public static RewardedAdItem FreeRide
 			{
-				get { return ReadingRewardedVideoAd; }
+				get { ReadingRewardedVideoAd.Enable = true; return ReadingRewardedVideoAd; }
 			}
 		}
 	}

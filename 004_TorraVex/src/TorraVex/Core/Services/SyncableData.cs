@@ -32,6 +32,7 @@ namespace TorraVex.Core.Services
 	[ProtoInclude(110, typeof(PendingPurchasedProducts))]
 	[ProtoInclude(111, typeof(AdknowledgementData))]
 	[ProtoInclude(112, typeof(DownloadMangaData))]
+	[ProtoInclude(113, typeof(RewardedData))]
     public abstract class SyncableData
     {
 		/// <summary>
