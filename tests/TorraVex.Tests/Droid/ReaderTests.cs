@@ -1,92 +1,131 @@
-using System;
-using System.Collections.Generic;
-using Android.App;
-using Android.Content;
-using Android.Support.V4.App;
-using Android.Views;
-using Android.Widget;
-using Cirrious.CrossCore;
-using Cirrious.MvvmCross.ViewModels;
-using Com.Vallenex.Droppy;
-using TorraVex.Core.Services;
-using TorraVex.Droid.Views.Fragments;
-using TorraVex.Droid.Views.Presenter;
-using TorraVex.Tests.Core;
-using Resource = TorraVex.Droid.Resource;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace TorraVex.Tests.Droid
 {
     /// <summary>
-    /// The reader's pop-up menus and the free ride through the app's own classes as the app joins
-    /// them, as far as they go without the reader's layouts, with the Java libraries that the JNI
-    /// stand-in hosts (Droppy, the AldeRa video SDK).
+    /// The reader as a user drives it from a manga's chapter list (issue 14): reading a chapter,
+    /// its direction and layout pop-ups, "continue", the ads while reading, sharing a page and the
+    /// free ride. The reader's menus hide 4 s after it opens; a tap on the page shows them again.
     /// </summary>
-    [Collection("Mvx")]
-    public class ReaderTests : IDisposable
+    public class ReaderTests : IClassFixture<PortalStandIn>, System.IDisposable
     {
-        /// <summary>A click callback, as the reader hands one to Droppy.</summary>
-        class Callback : Java.Lang.Object, IDroppyClickCallbackInterface
-        {
-            public readonly List<int> Ids = new List<int>();
+        const string FirstStart = "tap nextPlusExitButton\ntap nextButton\nwait\n";
+        const string Pager = "ViewGroupChapterReadingViewViewPager";
+        const string ShowMenus = "wait 5\ntap ViewGroupChapterReadingView\n";
 
-            public void Call(View view, int id) => Ids.Add(id);
-        }
+        readonly PortalStandIn _portal;
+        readonly TempFolder _data = new TempFolder();
 
-        readonly TempFolder dataFolder = new TempFolder();
+        public ReaderTests(PortalStandIn portal) => _portal = portal;
 
-        /// <summary>The app's registrations and its presenter (the UI service's current context).</summary>
-        public ReaderTests()
-        {
-            CoreHost.Start(dataFolder.Path);
-            Mvx.RegisterSingleton<IBasePresenter>(new TorraVexPresenter(new MvxViewModelLoader()));
-        }
+        public void Dispose() => _data.Dispose();
 
-        public void Dispose()
-        {
-            HostStorage.DataFolder = null;
-            dataFolder.Dispose();
-        }
+        /// <summary>Opens manga n of STAFF PICKS, its chapters page and its chapter item i (42 chapters
+        /// of The Lantern Keeper's Apprentice: item 41 is chapter 1).</summary>
+        static string OpenChapter(int manga, int item) =>
+            $"item mangaCollection1/recycler_view {manga}\nwait\nswipe mainView left\nwait\nitem grid {item}\n";
 
-        /// <summary>The fragment's own menu builder (SetOverflowMenu) with an anchor view.</summary>
+        string Run(string actions) => LauncherRun.Run(_portal, _data.Path, FirstStart + actions + "quit\n");
+
+        /// <summary>What the launcher printed after the action's nth occurrence (from 0).</summary>
+        static string After(string output, string action, int occurrence = 0) =>
+            output.Split("\n> ").Where(step => step.StartsWith(action + "\n")).ElementAt(occurrence);
+
         [Fact]
-        public void TheAnchorShowsTheMenusItemsAndATapCallsBackWithTheItemsIdAndCloses()
+        public void ChaptersOfTwoMangaShowTheirPagesAndSwipingPastTheEndMovesToTheNextChapterAndBack()
         {
-            var activity = new FragmentActivity();
-            activity.SetContentView(new FrameLayout(activity));
-            var fragment = new ChapterReadingV2Fragment();
-            activity.SupportFragmentManager.BeginTransaction().Add(0, fragment, "reader").Commit();
-            var anchor = new ImageButton(activity);
-            var callback = new Callback();
-            fragment.SetOverflowMenu(anchor, Resource.Menu.HistoryViewMenu, callback);
+            var output = Run(OpenChapter(0, 41) + string.Concat(Enumerable.Repeat($"swipe {Pager} left\n", 6))
+                + $"swipe {Pager} right\nback\nback\n" + OpenChapter(1, 0) + ShowMenus);
 
-            anchor.PerformClick();
-            var list = activity.FindViewById<ListView>(Android.Resource.Id.List);
-            Assert.Equal(2, list.Count);
-            list.Adapter.GetView(1, null, list).PerformClick();
-
-            Assert.Equal(new[] { Resource.Id.info }, callback.Ids);
-            Assert.Null(activity.FindViewById(Android.Resource.Id.List));
+            var opened = After(output, "item grid 41");
+            Assert.Contains("ChapterPageReadingViewPager page 0 of 12", opened);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtChapterName TextView \"Chapter 1 The First Flame\"", opened);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuPageCountText TextView \"1 / 6\"", opened);
+            Assert.Contains("toast \"Moving to the next chapter: Chapter 2 River Voices\"", output);
+            var back = After(output, $"swipe {Pager} right");
+            Assert.Contains("toast \"Moving to the previous chapter: Chapter 1 The First Flame\"", back);
+            Assert.Contains("chapterPageIndexTextView TextView \"6\"", back);
+            var second = After(output, "tap ViewGroupChapterReadingView");
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtMangaName TextView \"The Ninth Library\"", second);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtChapterName TextView \"Chapter 64\"", second);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuPageCountText TextView \"1 / 6\"", second);
         }
 
-        /// <summary>The side menu sets up the rewarded ad (FreeRideService through AdService and the
-        /// placement's network) and its free ride command plays it (HichHiking). The side menu's
-        /// entry shows only when the placement is enabled, so the launcher does not reach it.</summary>
         [Fact]
-        public void TheFreeRidesVideoPlaysToCompletionAndGivesAdFreeTime()
+        public void TheDirectionPopUpTurnsThePagerRightToLeftAndTheLayoutPopUpMakesThePagesOneScrollingList()
         {
-            var freeRide = Mvx.Resolve<IFreeRideService>();
-            freeRide.SetupRewardedAd();
-            bool completed = false;
-            freeRide.OnViewCompleteVideo += (sender, e) => completed = true;
-            Host.Settle(2);
-            Assert.True(freeRide.Expired);
+            var output = Run(OpenChapter(0, 41) + ShowMenus + "tap ViewGroupChapterReadingViewBottomMenuButtonDirection\nitem list 1\n"
+                + $"swipe {Pager} right\ntap ViewGroupChapterReadingView\ntap ViewGroupChapterReadingViewBottomMenuButtonContiguous\nitem list 1\n");
 
-            freeRide.HichHiking(null);
-            Host.Settle(2);
+            Assert.Matches("list ListView 3 items(.|\\n)*\"Swipe right to left\"(.|\\n)*\"Swipe left to right\"(.|\\n)*\"Top to bottom\"",
+                After(output, "tap ViewGroupChapterReadingViewBottomMenuButtonDirection"));
+            // Right to left: the pages run backwards, so the first page is the pager's last.
+            var reversed = After(output, "item list 1");
+            Assert.Contains("ChapterPageReadingViewPager page 11 of 12", reversed);
+            Assert.Contains("chapterPageIndexTextView TextView \"1\"", reversed);
+            Assert.Contains("chapterPageIndexTextView TextView \"2\"", After(output, $"swipe {Pager} right"));
+            Assert.Matches("list ListView 2 items(.|\\n)*\"Paging\"(.|\\n)*\"Contiguous\"",
+                After(output, "tap ViewGroupChapterReadingViewBottomMenuButtonContiguous"));
+            var list = After(output, "item list 1", 1);
+            Assert.Contains("ViewGroupChapterReadingViewRecyclerView ChapterPageReadingRecyclerView 12 items", list);
+            Assert.DoesNotContain("ChapterPageReadingViewPager", list);
+        }
 
-            Assert.True(completed);
-            Assert.False(freeRide.Expired);
-            Assert.InRange(freeRide.RemainingTime, TimeSpan.FromMinutes(4.9), TimeSpan.FromMinutes(5));
+        [Fact]
+        public void ContinueOpensTheReaderAtTheChapterAndPageReadLast()
+        {
+            var output = Run(OpenChapter(0, 41) + string.Concat(Enumerable.Repeat($"swipe {Pager} left\n", 7))
+                + "back\nback\nitem mangaCollection1/recycler_view 0\nwait\ntap idContinue\n");
+
+            var continued = After(output, "tap idContinue");
+            Assert.Contains("(FullScreenContainerActivity)", continued);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtChapterName TextView \"Chapter 2 River Voices\"", continued);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuPageCountText TextView \"2 / 6\"", continued);
+        }
+
+        [Fact]
+        public void TheReaderShowsTheBannerAndTurningAPageShowsTheInterstitial()
+        {
+            var output = Run(OpenChapter(0, 41) + $"swipe {Pager} left\n");
+
+            Assert.Matches("ViewGroupChapterReadingViewDismissableViewGroup RelativeLayout\\n +TextView \"ad local-admob-reading-banner\"",
+                After(output, "item grid 41"));
+            Assert.Contains("Ad Opened\nAd Closed", After(output, $"swipe {Pager} left"));
+        }
+
+        [Fact]
+        public void SharingAPageToTwitterStartsTheShareIntent()
+        {
+            var output = Run(OpenChapter(0, 41) + ShowMenus + "tap ViewGroupChapterReadingViewBottomMenuButtonSetting\nitem list 1\nwait\n");
+
+            Assert.Matches("\"Share on Facebook\"(.|\\n)*\"Share on Twitter\"(.|\\n)*\"Share on Messenger\"",
+                After(output, "tap ViewGroupChapterReadingViewBottomMenuButtonSetting"));
+            Assert.Contains("outside: Intent { act=android.intent.action.SEND typ=text/plain", output.Substring(output.IndexOf("> item list 1")));
+        }
+
+        /// <summary>The reminder (the rocket over the page) is on, as Settings' free ride reminder sets it.</summary>
+        [Fact]
+        public void TheRocketPromptsTheFreeRideWhoseVideoGivesAdFreeTimeThatCountsDownWithNoAds()
+        {
+            var preferences = Path.Combine(_data.Path, "external", "PelneVel", "preferences");
+            Directory.CreateDirectory(preferences);
+            File.WriteAllText(Path.Combine(preferences, "Reward"), "{\"enable_remind\":true}");
+
+            var output = Run(OpenChapter(0, 41) + "wait 6\ntap ViewGroupChapterReadingViewZoomableRootView\ntap button1\n"
+                + $"swipe {Pager} left\nback\nback\nmenu home\nwait 2\nscreen\n");
+
+            Assert.Contains("ViewGroupChapterReadingViewZoomableRootView ImageView", After(output, "wait 6"));
+            Assert.Contains("dialog AlertDialog", After(output, "tap ViewGroupChapterReadingViewZoomableRootView"));
+            var riding = After(output, "tap button1");
+            Assert.DoesNotContain("ad local-admob-reading-banner", riding);
+            Assert.DoesNotContain("ZoomableRootView", riding);
+            Assert.DoesNotContain("Ad Opened", After(output, $"swipe {Pager} left"));
+            var first = Regex.Match(After(output, "menu home"), "remaining_time TextView \"0:04:(\\d\\d)\"");
+            var later = Regex.Match(After(output, "screen"), "remaining_time TextView \"0:04:(\\d\\d)\"");
+            Assert.True(first.Success && later.Success, output);
+            Assert.True(int.Parse(later.Groups[1].Value) < int.Parse(first.Groups[1].Value));
         }
     }
 }
