@@ -1,8 +1,9 @@
 // Part of the Android.Content.Res stand-in (no Android counterpart): reads the app's resource
 // values as aapt would compile them: Resources/values/*.xml (string, color, dimen, bool, integer,
-// string-array, integer-array, array, item) under the ids of the app's Resource class, and the
-// files of drawable*/mipmap*/raw* folders (kept as ResourceFile). Dimensions are stored in pixels
-// of this host's display; colors as ARGB ints; references (@string/x, @color/x) are followed.
+// string-array, integer-array, array, item; a values drawable is a color drawable) under the ids
+// of the app's Resource class, and the files of drawable*/mipmap*/raw* folders (kept as
+// ResourceFile). Dimensions are stored in pixels of this host's display; colors as ARGB ints;
+// references (@string/x, @color/x) are followed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -113,6 +114,7 @@ namespace Android.Content.Res
                         return raw.StartsWith("@", StringComparison.Ordinal) ? Reference(raw, known, v => v as string) : StringValue(element);
                     }
                 case "color":
+                case "drawable":
                     {
                         var raw = element.Value.Trim();
                         if (raw.StartsWith("@", StringComparison.Ordinal))
