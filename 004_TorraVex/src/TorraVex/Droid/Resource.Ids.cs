@@ -308,6 +308,7 @@ namespace TorraVex.Droid
             public const int txtStatus = 2131493468;
             public const int txtSubtitleSearchListItem = 2131493469;
             public const int txtTitleSearchListItem = 2131493470;
+            public const int unlock_slot = 2131493492;
             public const int vContainer = 2131493471;
             public const int vItemBusy = 2131493472;
             public const int vItemEmpty = 2131493473;
@@ -369,6 +370,7 @@ namespace TorraVex.Droid
             public const int chapter_collection_view_fragment = 2130903231;
             public const int choosenameandicon = 2130903232;
             public const int cover_fragment_layout = 2130903233;
+            public const int favorite_manga_item = 2130903250;
             public const int favorite_manga_view = 2130903234;
             public const int frag_choose_language = 2130903235;
             public const int frag_tutorial_page = 2130903236;
