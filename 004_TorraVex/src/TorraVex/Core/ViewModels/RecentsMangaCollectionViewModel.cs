@@ -130,11 +130,13 @@ namespace TorraVex.Core.ViewModels
 					if (CurrentType == RecentsMangaType.View) {
 						ShowConfirmMessage (GetText ("RECENT_MANGA_CLEAR_HISTORY"), () => {
 							_userPreferenceService.RecentViewData.RecentMangas.Clear();
+							_userPreferenceService.RecentViewData.MarkAsChanged();
 							ProcessingRecentMangas(_userPreferenceService.RecentViewData.RecentMangas, null);
 						});
 					} else if (CurrentType == RecentsMangaType.Read) {
 						ShowConfirmMessage (GetText ("RECENT_MANGA_CLEAR_HISTORY"), () => {
 							_userPreferenceService.RecentReadData.RecentMangas.Clear();
+							_userPreferenceService.RecentReadData.MarkAsChanged();
 							ProcessingRecentMangas(_userPreferenceService.RecentReadData.RecentMangas, null);
 						});
 					}
