@@ -155,9 +155,10 @@ namespace TorraVex.Droid.Views.Activities
 
         protected override void OnCreate (Bundle savedInstanceState)
         {
+            // Resolved first: base.OnCreate binds Manga, whose setter toasts for a local manga.
+            ActivityContext = Mvx.Resolve<IUIService> ();
             base.OnCreate (savedInstanceState);
             
-            ActivityContext = Mvx.Resolve<IUIService> ();
             if (DeviceUtils.IsAtLeastApi21 ()) {
                 // On API 21+ the shared-element enter transition waits; something else must start
                 // it, or the screen stays blank.
