@@ -63,6 +63,7 @@ namespace TorraVex.Droid.Views.Fragments
 			base.OnViewCreated();
 
 			_mangadiscussionitems = FindViewById<MvxRecyclerView>(Resource.Id.MangaDiscussionRecyclerView);
+			_mangadiscussionitems.AddOnScrollListener(new MorePostsScrollListener(this));
 
 			FloatingActionButton fab = FindViewById<FloatingActionButton>(Resource.Id.fab);
 			fab.Click += (o, e) =>
@@ -74,6 +75,27 @@ namespace TorraVex.Droid.Views.Fragments
 		public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
 		{
 			menu.Clear();
+		}
+
+		/// <summary>
+		/// Scrolling down to the last post loaded asks for the thread's next page; GetPosts does
+		/// nothing when the cursor has no next page or a page is loading.
+		/// </summary>
+		class MorePostsScrollListener : Android.Support.V7.Widget.RecyclerView.OnScrollListener
+		{
+			readonly MangaDiscussionFragment _fragment;
+
+			public MorePostsScrollListener(MangaDiscussionFragment fragment)
+			{
+				_fragment = fragment;
+			}
+
+			public override void OnScrolled(Android.Support.V7.Widget.RecyclerView recyclerView, int dx, int dy)
+			{
+				var layout = recyclerView.GetLayoutManager() as Android.Support.V7.Widget.LinearLayoutManager;
+				if (dy > 0 && layout != null && layout.FindLastVisibleItemPosition() >= recyclerView.GetAdapter().ItemCount - 1)
+					_fragment.ViewModel.GetPosts(false, null);
+			}
 		}
 
 		private void ShowDialog()
