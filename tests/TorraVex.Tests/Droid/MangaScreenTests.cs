@@ -120,7 +120,7 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("textViewTitle TextView \"2 selected\"", After(output, "item grid 1"));
             Assert.Contains("action mode: action_download \"Download\", action_delete \"Delete\"", After(output, "item grid 1"));
             Assert.Equal(2, Regex.Matches(After(output, "wait", 3), "ChapterStatus TextView \"downloaded\"").Count);
-            var pages = StoredPages();
+            var pages = StoredPages(_data.Path);
             Assert.Equal(6, pages.Count(p => p.Chapter == "11042"));
             Assert.Equal(6, pages.Count(p => p.Chapter == "11041"));
             Assert.All(pages, p => Assert.True(File.Exists(p.File), p.File));
@@ -129,7 +129,7 @@ namespace TorraVex.Tests.Droid
             output = Run("back\nitem mangaCollection1/recycler_view 0\nwait\nswipe mainView left\nlongtap grid 1\nmenu action_delete\ntap button1\n");
 
             Assert.Single(Regex.Matches(After(output, "tap button1"), "ChapterStatus TextView \"downloaded\""));
-            var left = StoredPages();
+            var left = StoredPages(_data.Path);
             Assert.Equal(6, left.Count(p => p.Chapter == "11042"));
             Assert.DoesNotContain(left, p => p.Chapter == "11041");
             Assert.All(pages.Where(p => p.Chapter == "11041"), p => Assert.False(File.Exists(p.File), p.File));
@@ -137,9 +137,9 @@ namespace TorraVex.Tests.Droid
 
         /// <summary>The page images the download storage holds: its index (entries.db) names each
         /// page's URL and the file that keeps it.</summary>
-        (string Chapter, string File)[] StoredPages()
+        internal static (string Chapter, string File)[] StoredPages(string data)
         {
-            var folder = Path.Combine(_data.Path, "external", "Android", "data", "torravex.droid", "files", "Documents");
+            var folder = Path.Combine(data, "external", "Android", "data", "torravex.droid", "files", "Documents");
             var index = Encoding.Latin1.GetString(File.ReadAllBytes(Path.Combine(folder, "entries.db")));
             return Regex.Matches(index, @"img/page/(\d+)/\d+\.png.*?(x/[0-9a-f]{2}/[0-9a-f]{32})", RegexOptions.Singleline)
                 .Select(m => (m.Groups[1].Value, Path.Combine(folder, m.Groups[2].Value))).ToArray();
