@@ -11,7 +11,6 @@ using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Localization;
 using TorraVex.Core.Models;
 using TorraVex.Core.Services;
-using TorraVex.Core.Utilities;
 using TorraVex.Core.ViewModels;
 using TorraVex.Droid.Services;
 
@@ -19,8 +18,7 @@ namespace TorraVex.Tests.Core
 {
     /// <summary>
     /// The rules under the user's own manga (issue 15), through the app's classes as it resolves
-    /// them: a chapter read long enough goes to the recently read history; the offline library's
-    /// cancel and cancel all; export behind the Pro check. Chapter pages come from a local listener.
+    /// them: the offline library's cancel and cancel all; export behind the Pro check. Chapter pages come from a local listener.
     /// </summary>
     [Collection("Mvx")]
     public class MyMangaRulesTests : IDisposable
@@ -67,29 +65,6 @@ namespace TorraVex.Tests.Core
             while (!done() && clock.Elapsed < TimeSpan.FromSeconds(15))
                 Thread.Sleep(100);
             Assert.True(done(), "timed out");
-        }
-
-        [Fact]
-        public void AChapterReadLongEnoughShowsInRecentlyRead()
-        {
-            var (manga, chapter) = Downloadable(3, "Salt and Thunder");
-            var tracker = Mvx.Resolve<IReadingTrackerService>();
-            tracker.SetReadingManga(manga);
-            tracker.SetReadingSource(chapter.ChapterCollection.SourceManga);
-            tracker.SetChapters(chapter.ChapterCollection);
-
-            tracker.StartReadingChapter(chapter, chapter);
-            Scheduler.UpdateAllSchedulers();
-            Assert.Empty(Mvx.Resolve<IUserPreferenceService>().RecentReadData.RecentMangas);
-            // Two pages are read in 2.4 s; the app's scheduler ticks as the presenter would tick it.
-            WaitFor(() =>
-            {
-                Scheduler.UpdateAllSchedulers();
-                return Mvx.Resolve<IUserPreferenceService>().RecentReadData.RecentMangas.Count > 0;
-            });
-
-            var recents = Mvx.IocConstruct<RecentsMangaCollectionContainerViewModel>();
-            Assert.Equal("Salt and Thunder", Assert.Single(recents.ReadMangasViewModel.Items).Title);
         }
 
         [Fact]

@@ -1,17 +1,6 @@
-using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
-using AdCallbacks;
-using Android.Content;
-using Cirrious.CrossCore;
-using Pelnevel.Persistence;
-using TorraVex.Core.Models;
-using TorraVex.Core.Services;
-using TorraVex.Core.Services.Social;
-using TorraVex.Tests.Core;
 
 namespace TorraVex.Tests.Droid
 {
@@ -112,76 +101,44 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("dialog AlertDialog \"@(Common)__lbl_signInToPost\"", s[17]);
             Assert.Contains("11 items", s[17]);
         }
-    }
 
-    /// <summary>
-    /// The jobs that also run the app's own classes in this process (the static IoC): a signed-in
-    /// user's post (signed in through the app's user service, as the sign-in screen would) and the
-    /// offline library's downloaded pages as the reader's service hands them out.
-    /// </summary>
-    [Collection("Mvx")]
-    public class MyMangaSignedInAndOfflineTests : IClassFixture<PortalStandIn>
-    {
-        readonly PortalStandIn _portal;
-
-        public MyMangaSignedInAndOfflineTests(PortalStandIn portal) => _portal = portal;
-
-        /// <summary>The local test account as its sign-in provider answers for it (the token that
-        /// the sign-in stand-ins and the portal stand-in share, stubs/Vendors/LocalTestAccount.cs).</summary>
-        sealed class TestAccountProvider : ISocialService, ISocialUser
+        /// <summary>Salt and Thunder's last chapter (6 pages) counts as read after 7.2 s in the
+        /// reader; The Lantern Keeper's Apprentice is only viewed.</summary>
+        [Fact]
+        public void AChapterReadLongEnoughShowsInRecentlyRead()
         {
-            public string Id { get; set; } = "1000001";
-            public ISocialUser User => this;
-            public bool IsSignIn => true;
-            public string OAuthToken => "local-test-token";
-            public string ProviderName => "facebook";
-            public void SignIn(bool reauthorize, Action<bool, string> complete) => complete(true, null);
-            public void SignOut(Action complete) => complete?.Invoke();
-            public void GetUserInfo(Action<ISocialUser> complete) => complete(this);
+            using var data = new TempFolder();
+            var s = Run(_portal, data, FirstStart
+                + "item mangaCollection1/recycler_view 2\nwait\nswipe mainView left\nwait\nitem grid 0\nwait 8\nback\nback\n"
+                + "item mangaCollection1/recycler_view 0\nback\nmenu home\nitem view_menu_left_listView 5\nswipe pager left\n");
+
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtChapterName TextView \"Chapter 120\"", s[7]);
+            Assert.Equal(new[] { "The Lantern Keeper's Apprentice", "Salt and Thunder" }, Favourites(s[14]));
+            Assert.Contains("tabs TabLayout tabs [0] \"● Viewed\" *[1] \"● Read\"", s[15]);
+            Assert.Equal(new[] { "Salt and Thunder" }, Favourites(s[15]));
         }
 
-        /// <summary>Signs the test account in through the app's user service against the portal
-        /// stand-in; the app keeps its credentials in the data folder for its next start.</summary>
-        void SignIn(TempFolder data)
-        {
-            var rootUrl = AppSettings2.ApiConfig.RootUrl;
-            CoreHost.Start(data.Path);
-            AppSettings2.ApiConfig.RootUrl = _portal.Root;
-            try
-            {
-                var done = new TaskCompletionSource<User360>();
-                Mvx.Resolve<IUserService>().SignIn(new TestAccountProvider(), user => done.SetResult(user));
-                Assert.True(done.Task.Wait(TimeSpan.FromSeconds(10)), "no answer");
-                Assert.Equal("Local Tester", done.Task.Result.DisplayName);
-            }
-            finally
-            {
-                AppSettings2.ApiConfig.RootUrl = rootUrl;
-                HostStorage.DataFolder = null;
-            }
-        }
-
+        /// <summary>Signed in from the side menu's header (the sign-in stand-in signs in the local
+        /// test account); the post is listed at once, and again when the manga is opened anew.</summary>
         [Fact]
         public void ASignedInUsersPostIsListedInTheMangasComments()
         {
             using var data = new TempFolder();
-            SignIn(data);
-
-            var s = MyMangaTests.Run(_portal, data, MyMangaTests.FirstStart
+            var s = Run(_portal, data, FirstStart + "menu home\ntap user_block\ntap login_with_facebook\nwait\nmenu home\nitem view_menu_left_listView 1\nwait\n"
                 + "item mangaCollection1/recycler_view 2\nwait\nswipe mainView left\nswipe mainView left\nwait\n"
-                + "tap fab\ntype title Ahoy from the test deck\ntap button1\nwait\nback\n"
+                + "tap fab\ntype title Ahoy from the test deck\ntap button1\nback\n"
                 + "item mangaCollection1/recycler_view 2\nwait\nswipe mainView left\nswipe mainView left\nwait\n");
 
-            Assert.Contains("MangaDiscussionRecyclerView MangaDiscussionRecyclerView 1 items", s[7]);
-            Assert.DoesNotContain("dialog", s[11]);
-            Assert.Matches("2 items\\s+\\[0\\]\\s+author_name TextView \"Local Tester\"\\s+message_content TextView \"Ahoy from the test deck\"", s[11]);
-            Assert.Matches("2 items\\s+\\[0\\]\\s+author_name TextView \"Local Tester\"(.|\\n)*deckhand", s[17]);
+            Assert.Contains("MangaDiscussionRecyclerView MangaDiscussionRecyclerView 1 items", s[14]);
+            Assert.DoesNotContain("dialog", s[17]);
+            Assert.Matches("2 items\\s+\\[0\\]\\s+author_name TextView \"Local Tester\"\\s+message_content TextView \"Ahoy from the test deck\"", s[17]);
+            Assert.Matches("2 items\\s+\\[0\\]\\s+author_name TextView \"Local Tester\"(.|\\n)*deckhand", s[23]);
         }
 
         /// <summary>
-        /// The downloaded manga from the Downloads screen: export asks for Pro, and with the portal
-        /// stand-in stopped it opens with its downloaded chapters, the reader's service hands out
-        /// the page files on disk, and deleting it removes them.
+        /// The downloaded manga from the Downloads screen: export asks for Pro; with the portal
+        /// stand-in stopped it opens with its downloaded chapters and the reader pages through
+        /// the first one; deleting it removes its page files.
         /// </summary>
         [Fact]
         public void ADownloadedMangaOpensOfflineFromDownloadsExportAsksForProAndDeletingRemovesItsFiles()
@@ -191,7 +148,7 @@ namespace TorraVex.Tests.Droid
             string[] s;
             try
             {
-                s = MyMangaTests.Run(portal, data, MyMangaTests.FirstStart
+                s = Run(portal, data, FirstStart
                     + "item mangaCollection1/recycler_view 0\nwait\nswipe mainView left\nlongtap grid 0\nitem grid 1\nmenu action_download\ntap button1\nwait 3\nback\n"
                     + "menu home\nitem view_menu_left_listView 7\nlongtap MyMangaRV 0\nitem popup 2\nitem list 1\n");
             }
@@ -209,46 +166,21 @@ namespace TorraVex.Tests.Droid
             Assert.Equal(12, pages.Length);
 
             // The portal stand-in is stopped: the second start has no announcement.
-            s = MyMangaTests.Run(portal, data, "wait\nmenu home\nitem view_menu_left_listView 7\nitem MyMangaRV 0\nswipe mainView left\n");
+            s = Run(portal, data, "wait\nmenu home\nitem view_menu_left_listView 7\nitem MyMangaRV 0\nswipe mainView left\nitem grid 0\nswipe ViewGroupChapterReadingViewViewPager left\n");
 
             Assert.Contains("toast \"Offline: the chapter list may not be up to date\"", s[3]);
             Assert.Contains("grid ChapterRecyclerView 2 items", s[4]);
             Assert.Equal(2, Regex.Matches(s[4], "ChapterStatus TextView \"downloaded\"").Count);
-            AssertTheReaderGetsThePagesFromDisk(data, pages);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtChapterName TextView \"Chapter 42\"", s[5]);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuPageCountText TextView \"1 / 6\"", s[5]);
+            Assert.Contains("chapterPageIndexTextView TextView \"1\"", s[5]);
+            Assert.Contains("chapterPageIndexTextView TextView \"2\"", s[6]);
 
-            s = MyMangaTests.Run(portal, data, "wait\nmenu home\nitem view_menu_left_listView 7\nlongtap MyMangaRV 0\nitem popup 3\ntap button1\nwait\n");
+            s = Run(portal, data, "wait\nmenu home\nitem view_menu_left_listView 7\nlongtap MyMangaRV 0\nitem popup 3\ntap button1\nwait\n");
 
             Assert.Contains("message \"@(Common)__messages_DeleteMangaConfirm\"", s[4]);
             Assert.Contains("MyMangaRV MangaCollectionRecyclerView 0 items", s[6]);
             Assert.All(pages, p => Assert.False(File.Exists(p.File), p.File));
-        }
-
-        /// <summary>The offline chapter as the reader asks the app's manga service for it (preferring
-        /// the local library, as a manga opened from Downloads does): its pages are the files on disk.</summary>
-        static void AssertTheReaderGetsThePagesFromDisk(TempFolder data, (string Chapter, string File)[] stored)
-        {
-            CoreHost.Start(data.Path);
-            try
-            {
-                Mvx.Resolve<IUserPreferenceService>().LoadLocal();
-                var router = Mvx.Resolve<IMangaService>();
-                router.PreferLocal = true;
-                var done = new TaskCompletionSource<Chapter>();
-                router.GetChapterDetail("chapter/11042", false, chapter => done.SetResult(chapter));
-                Assert.True(done.Task.Wait(TimeSpan.FromSeconds(10)), "no answer");
-                var pages = done.Task.Result.Pages;
-                Assert.Equal(6, pages.Count);
-                var files = stored.Where(p => p.Chapter == "11042").Select(p => File.ReadAllBytes(p.File)).ToList();
-                foreach (var page in pages)
-                {
-                    Assert.True(Mvx.Resolve<IDownloadStorage>().Get<byte[]>(page, null, out var bytes), page);
-                    Assert.Contains(files, f => f.SequenceEqual(bytes));
-                }
-            }
-            finally
-            {
-                HostStorage.DataFolder = null;
-            }
         }
     }
 }
