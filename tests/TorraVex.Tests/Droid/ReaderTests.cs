@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -105,15 +104,13 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("outside: Intent { act=android.intent.action.SEND typ=text/plain", output.Substring(output.IndexOf("> item list 1")));
         }
 
-        /// <summary>The reminder (the rocket over the page) is on, as Settings' free ride reminder sets it.</summary>
+        /// <summary>The reminder (the rocket over the page) is turned on in Settings first (back from
+        /// Settings finds the side menu still open: back closes it).</summary>
         [Fact]
         public void TheRocketPromptsTheFreeRideWhoseVideoGivesAdFreeTimeThatCountsDownWithNoAds()
         {
-            var preferences = Path.Combine(_data.Path, "external", "PelneVel", "preferences");
-            Directory.CreateDirectory(preferences);
-            File.WriteAllText(Path.Combine(preferences, "Reward"), "{\"enable_remind\":true}");
-
-            var output = Run(OpenChapter(0, 41) + "wait 6\ntap ViewGroupChapterReadingViewZoomableRootView\ntap button1\n"
+            var output = Run("menu home\nitem view_menu_left_listView 9\ntap showfreeride_preference\nback\nback\n"
+                + OpenChapter(0, 41) + "wait 6\ntap ViewGroupChapterReadingViewZoomableRootView\ntap button1\n"
                 + $"swipe {Pager} left\nback\nback\nmenu home\nwait 2\nscreen\n");
 
             Assert.Contains("ViewGroupChapterReadingViewZoomableRootView ImageView", After(output, "wait 6"));
@@ -122,7 +119,7 @@ namespace TorraVex.Tests.Droid
             Assert.DoesNotContain("ad local-admob-reading-banner", riding);
             Assert.DoesNotContain("ZoomableRootView", riding);
             Assert.DoesNotContain("Ad Opened", After(output, $"swipe {Pager} left"));
-            var first = Regex.Match(After(output, "menu home"), "remaining_time TextView \"0:04:(\\d\\d)\"");
+            var first = Regex.Match(After(output, "menu home", 1), "remaining_time TextView \"0:04:(\\d\\d)\"");
             var later = Regex.Match(After(output, "screen"), "remaining_time TextView \"0:04:(\\d\\d)\"");
             Assert.True(first.Success && later.Success, output);
             Assert.True(int.Parse(later.Groups[1].Value) < int.Parse(first.Groups[1].Value));
