@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Linq;
 using System.Threading;
 using AdCallbacks;
 using Android.Content;
@@ -18,8 +17,8 @@ namespace TorraVex.Tests.Core
     /// <summary>
     /// The Pro screen's view model and the side menu's account header as the app starts them,
     /// against the portal stand-in: on a data folder where the launcher signed the local test
-    /// account in (or nobody), the start signs in from the saved credentials as Setup does. The Pro
-    /// screen has no entry here but Settings and Downloads, so its view model is started directly.
+    /// account in (or nobody), the start signs in from the saved credentials as Setup does. Buying
+    /// is started directly, as nothing on the Pro screen calls it (AccountTests drives the rest).
     /// </summary>
     [Collection("Mvx")]
     public class AccountProTests : IClassFixture<PortalStandIn>, IDisposable
@@ -73,60 +72,17 @@ namespace TorraVex.Tests.Core
             return vm;
         }
 
+        /// <summary>Nothing on the Pro screen buys (its products list has no click): the purchase
+        /// is asked of the view model, and refused as the billing stand-in answers.</summary>
         [Fact]
-        public void TheProScreenListsThePortalsProductsAndShowsNoPro()
-        {
-            Start(false);
-            var vm = ProScreen();
-
-            Assert.Null(vm.BusyIndicator);
-            Assert.Equal(new[] { "Pro, 1 month", "Pro, 1 year", "Pro, forever" }, vm.Products.Select(p => p.Name));
-            Assert.Equal(vm.GetText("FREE"), vm.DueDate);
-            Assert.Equal(ProStatus.Free, vm.ProVersionStatus);
-        }
-
-        [Fact]
-        public void BuyingIsRefusedAsTheBillingAnswersAndRestoreRestoresNone()
+        public void BuyingIsRefusedAsTheBillingAnswers()
         {
             Start(false);
             var vm = ProScreen();
 
             vm.PurchaseSubscription(vm.Products[0], null);
+
             Assert.Equal(vm.Services.Localizer.GetText("PRO_BP_RE_DUEDATE"), vm.MessageToUser.Message);
-            vm.RestoreCommand.Execute(null);
-            Assert.Equal(vm.GetText("PRO_BP_RESTORE_TEXT2"), vm.MessageToUser.Message);
-            Assert.Equal(ProStatus.Free, vm.ProVersionStatus);
-        }
-
-        [Fact]
-        public void AWrongCouponIsRefusedAndTheKnownCouponExtendsTheProDueDate()
-        {
-            Start(true);
-            var vm = ProScreen();
-
-            vm.SendCoupon("NOT-A-COUPON", null);
-            WaitFor(() => vm.MessageToUser != null);
-            Assert.Equal(vm.GetText("TRANSACTION_CPN_TEXT4"), vm.MessageToUser.Message);
-            Assert.Equal(ProStatus.Free, vm.ProVersionStatus);
-
-            vm.SendCoupon("LOCAL-PRO-30", null);
-            WaitFor(() => vm.ProVersionStatus != ProStatus.Free);
-            Assert.Equal(ProStatus.ValidSubscribed, vm.ProVersionStatus);
-            Assert.StartsWith("29 ", vm.DueDate);
-            var due = Mvx.Resolve<IUserPreferenceService>().PurchasedContent.ProDueDateUtc;
-            Assert.InRange(due, DateTime.UtcNow.AddDays(29.9), DateTime.UtcNow.AddDays(30));
-        }
-
-        [Fact]
-        public void WithNoUserSignedInTheCouponIsNotSent()
-        {
-            Start(false);
-            var vm = ProScreen();
-
-            vm.SendCoupon("LOCAL-PRO-30", null);
-
-            Assert.Null(vm.BusyIndicator);
-            Assert.Null(vm.MessageToUser);
             Assert.Equal(ProStatus.Free, vm.ProVersionStatus);
         }
 

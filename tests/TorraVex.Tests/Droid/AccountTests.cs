@@ -76,6 +76,41 @@ namespace TorraVex.Tests.Droid
             }
         }
 
+        /// <summary>The Pro screen from Downloads' "unlock slots", nobody signed in.</summary>
+        [Fact]
+        public void TheProScreenListsThePortalsProductsRestoresNoneAndSendsNoCouponWithNoUserSignedIn()
+        {
+            using (var data = new TempFolder())
+            {
+                var s = MyMangaTests.Run(portal, data, FirstRun + "menu home\nitem view_menu_left_listView 7\ntap unlock_slot\n"
+                    + "menu restore_button\ntap button2\ntap ProVersionBuyButton\ntype custom LOCAL-PRO-30\ntap button1\n");
+
+                Assert.Contains("== \"Pro\" (MainActivity)", s[4]);
+                Assert.Matches("ProVersionTV TextView \"Free\"(.|\\n)*list MvxListView 3 items(.|\\n)*\"Pro, 1 month\"(.|\\n)*\"Pro, 1 year\"(.|\\n)*\"Pro, forever\"", s[4]);
+                Assert.Contains("message \"@(Common)__PRO_BP_RESTORE_TEXT2\"", s[5]);
+                Assert.Contains("ProVersionTV TextView \"Free\"", s[6]);
+                Assert.Contains("dialog AlertDialog \"Redeem a coupon\"", s[7]);
+                Assert.DoesNotContain("dialog", s[9]);
+                Assert.Contains("ProVersionTV TextView \"Free\"", s[9]);
+            }
+        }
+
+        [Fact]
+        public void AWrongCouponIsRefusedAndTheKnownCouponExtendsTheProDueDateShown()
+        {
+            using (var data = new TempFolder())
+            {
+                var s = MyMangaTests.Run(portal, data, SignIn("facebook") + "menu home\nitem view_menu_left_listView 7\ntap unlock_slot\n"
+                    + "tap ProVersionBuyButton\ntype custom NOT-A-COUPON\ntap button1\ntap button2\n"
+                    + "tap ProVersionBuyButton\ntype custom LOCAL-PRO-30\ntap button1\n");
+
+                Assert.Contains("message \"@(Common)__TRANSACTION_CPN_TEXT4\"", s[11]);
+                Assert.Contains("ProVersionTV TextView \"Free\"", s[11]);
+                Assert.Contains("ProVersionTV TextView \"ValidSubscribed\"", s[15]);
+                Assert.Contains("TextView \"29 PRO_DAYS, 23 PRO_HOURS\"", s[15]);
+            }
+        }
+
         /// <summary>The favourites kept in a data folder, read as the app reads them.</summary>
         static int[] Favourites(string dataFolder)
         {
