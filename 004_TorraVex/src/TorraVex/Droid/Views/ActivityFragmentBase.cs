@@ -149,7 +149,8 @@ namespace TorraVex.Droid.Views
         /// <summary>
         /// Places a new fragment of the type registered under the tag in the container, with the
         /// view model Show loaded for it (or one loaded from the request the bundle carries). A
-        /// fragment already in the container goes on the back stack.
+        /// fragment already in the container goes on the back stack; the compact search panel, an
+        /// overlay, is added over it instead of replacing it.
         /// </summary>
         public void ShowFragment(string tag, int contentId, Bundle bundle)
         {
@@ -171,7 +172,10 @@ namespace TorraVex.Droid.Views
             var transaction = SupportFragmentManager.BeginTransaction();
             if (SupportFragmentManager.FindFragmentById(contentId) != null)
                 transaction.AddToBackStack(tag);
-            transaction.Replace(contentId, fragment, tag);
+            if (fragment is Fragments.SearchCompactFragment)
+                transaction.Add(contentId, fragment, tag);
+            else
+                transaction.Replace(contentId, fragment, tag);
             transaction.Commit();
         }
 
