@@ -115,23 +115,42 @@ namespace TorraVex.Tests.Droid
             using (var data = new TempFolder())
             {
                 var screens = Run(data, "menu miSearch", "type edit_text_search lantern", "wait",
-                    "submit edit_text_search", "back", "back", "menu miSearch", "type edit_text_search zzzz", "submit edit_text_search");
+                    "submit edit_text_search", "back", "menu miSearch", "tap image_search_back", "menu miSearch",
+                    "type edit_text_search zzzz", "submit edit_text_search");
 
                 Assert.Contains("listSearch MvxRecyclerViewEx 1 items", screens[2]);
                 Assert.Contains("\"The Lantern Keeper's Apprentice\"", screens[2]);
                 Assert.Contains("== \"Search\" (ContainerActivity)", screens[3]);
                 Assert.Contains("contentRecyclerView MangaCollectionRecyclerView 1 items", screens[3]);
                 Assert.Contains("\"The Lantern Keeper's Apprentice\"", screens[3]);
-                Assert.Contains("contentRecyclerView MangaCollectionRecyclerView 0 items", screens[8]);
-                Assert.Contains("MANGA_LIST_NO_DATA_TITLE", screens[8]);
+                // Back from the results, and the panel's back arrow, leave the home rows under it.
+                foreach (var home in new[] { screens[4], screens[6] })
+                {
+                    Assert.Contains("STAFF PICKS", home);
+                    Assert.DoesNotContain("view_search", home);
+                }
+                Assert.Contains("view_search RelativeLayout", screens[7]);
+                Assert.Contains("contentRecyclerView MangaCollectionRecyclerView 0 items", screens[9]);
+                Assert.Contains("MANGA_LIST_NO_DATA_TITLE", screens[9]);
 
-                // The next start: the keywords are recent ones, and an empty search stays where it is.
-                var next = Run(data, "menu miSearch", "submit edit_text_search");
+                // The next start: the keywords are recent ones, and an empty search stays where it is;
+                // Back closes the panel, and the library's search goes back to the library.
+                var next = Run(data, "menu miSearch", "submit edit_text_search", "back",
+                    "menu home", "item view_menu_left_listView 2", "menu action_search", "type edit_text_search the",
+                    "submit edit_text_search", "back", "back");
                 Assert.Contains("materialListKeyword ListView 2 items", next[0]);
                 Assert.Contains("lv_item_recent_keyword_textview TextView \"zzzz\"", next[0]);
                 Assert.Contains("lv_item_recent_keyword_textview TextView \"lantern\"", next[0]);
                 Assert.StartsWith("submit edit_text_search\n== \"common__8634\" (MainActivity)", next[1]);
                 Assert.Contains("materialListKeyword ListView 2 items", next[1]);
+                Assert.Contains("STAFF PICKS", next[2]);
+                Assert.DoesNotContain("view_search", next[2]);
+                foreach (var library in new[] { next[8], next[9] })
+                {
+                    Assert.StartsWith("back\n== \"Online library\" (MainActivity)", library);
+                    Assert.Contains("recyclerView PagingMangaCollectionRecyclerView", library);
+                    Assert.DoesNotContain("view_search", library);
+                }
             }
         }
     }
