@@ -1,12 +1,14 @@
 using System.IO;
 using TorraVex.Core.Models;
+using TorraVex.Core.Services;
 using TorraVex.Core.Utilities;
 
 namespace TorraVex.Tests.Core
 {
     /// <summary>
     /// The rules under the app's state jobs: which links open a manga (AppLinkUtils with this
-    /// machine's link form), and an announcement's use-up count surviving a save.
+    /// machine's link form), and an announcement's use-up count and the choices that start true or
+    /// above 0 surviving a save at 0 or false.
     /// </summary>
     public class AppStateRulesTests
     {
@@ -33,6 +35,26 @@ namespace TorraVex.Tests.Core
             stream.Position = 0;
 
             Assert.Equal(0, ProtoBuf.Serializer.Deserialize<Announcement>(stream).AppearTimes);
+        }
+
+        static T Reload<T>(T data) where T : SyncableData
+        {
+            var stream = new MemoryStream();
+            ProtoBuf.Serializer.Serialize<SyncableData>(stream, data);
+            stream.Position = 0;
+            return ProtoBuf.Serializer.Deserialize<T>(stream);
+        }
+
+        [Fact]
+        public void SettingsAndReaderChoicesSavedAtFalseOrZeroLoadSo()
+        {
+            var settings = Reload(new AppSettingsData { DownloadImageQuality = 0, OnlyDownloadWithWifi = false, ShowMangaPreview = false });
+            Assert.Equal(0, settings.DownloadImageQuality);
+            Assert.False(settings.OnlyDownloadWithWifi);
+            Assert.False(settings.ShowMangaPreview);
+            var reading = Reload(new ReadingPrefData { ReadBrightness = 0, IsPaging = false });
+            Assert.Equal(0, reading.ReadBrightness);
+            Assert.False(reading.IsPaging);
         }
     }
 }

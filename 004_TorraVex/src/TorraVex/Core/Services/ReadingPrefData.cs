@@ -18,7 +18,8 @@ namespace TorraVex.Core.Services
     	OrientationLockMode orientationLockMode;
     	bool brightnessOverride;
     	/// <summary>
-    	/// Default applies on first run and whenever the stored payload lacks the value.
+    	/// Default applies on first run and whenever the stored payload lacks the value. This and
+    	/// isPaging are written even at 0 and false, which protobuf-net leaves out by default.
     	/// </summary>
     	int readBrightness = 50;
     	bool isPaging = true;
@@ -171,7 +172,7 @@ namespace TorraVex.Core.Services
         	}
         }
         
-        [ProtoMember(14), JsonProperty("read_brightness")]
+        [ProtoMember(14, IsRequired = true), JsonProperty("read_brightness")]
         public int ReadBrightness {
         	get { return readBrightness; }
         	set {
@@ -183,7 +184,7 @@ namespace TorraVex.Core.Services
         	}
         }
         
-        [ProtoMember(15), JsonProperty("is_paging")]
+        [ProtoMember(15, IsRequired = true), JsonProperty("is_paging")]
         public bool IsPaging {
         	get { return isPaging; }
         	set {

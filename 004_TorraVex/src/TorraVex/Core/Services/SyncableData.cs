@@ -319,7 +319,8 @@ namespace TorraVex.Core.Services
     	FilterParam filterParam;
     	/// <summary>
     	/// Field initializers set the defaults used when nothing has been saved and when a stored
-    	/// value is absent from the binary payload.
+    	/// value is absent from the binary payload. These three are written even at 0 and false,
+    	/// which protobuf-net leaves out by default.
     	/// </summary>
     	int downloadImageQuality = 1;
     	bool onlyDownloadWithWifi = true;
@@ -402,7 +403,7 @@ namespace TorraVex.Core.Services
         	return false;
         }
         
-        [ProtoMember(5), JsonProperty("download_image_quality")]
+        [ProtoMember(5, IsRequired = true), JsonProperty("download_image_quality")]
         public int DownloadImageQuality {
         	get { return downloadImageQuality; }
         	set {
@@ -417,7 +418,7 @@ namespace TorraVex.Core.Services
         /// <summary>
         /// No JsonProperty, so it keeps its default JSON name, unlike its neighbours.
         /// </summary>
-        [ProtoMember(6)]
+        [ProtoMember(6, IsRequired = true)]
         public bool OnlyDownloadWithWifi {
         	get { return onlyDownloadWithWifi; }
         	set {
@@ -429,7 +430,7 @@ namespace TorraVex.Core.Services
         	}
         }
 
-        [ProtoMember(7), JsonProperty("show_manga_preview")]
+        [ProtoMember(7, IsRequired = true), JsonProperty("show_manga_preview")]
         public bool ShowMangaPreview {
         	get { return showMangaPreview; }
         	set {
