@@ -1,10 +1,15 @@
 // Stand-in for the Xamarin.Facebook SDK binding's sharing API (Xamarin.Facebook.Share,
 // .Share.Model, .Share.Widget): share contents built with their builders, and the share and
-// Messenger dialogs. There is no Facebook here, so a dialog can always show and a shown share
-// is reported to the registered callback as done (with no post id).
+// Messenger dialogs. There is no Facebook here, so a dialog can always show: a shown share is
+// started as an intent outside the app, named after the dialog, with what it shares as extras
+// (the link and title, or each photo's size), and is reported to the registered callback as done
+// (with no post id).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Android.App;
+using Android.Content;
 using Android.Graphics;
 using Android.Runtime;
 using Xamarin.Facebook.Share.Model;
@@ -137,8 +142,23 @@ namespace Xamarin.Facebook.Share.Widget
                 if (content == null)
                     callback?.OnError(new FacebookException("Must provide non-null content to share"));
                 else
+                {
+                    Activity.StartActivity(Shared(content));
                     callback?.OnSuccess(new SharerResult(null));
+                }
             });
+        }
+
+        /// <summary>The intent that shows the share outside the app: the dialog's Java name as its
+        /// action, the link and title of a link, or the photos' sizes.</summary>
+        Intent Shared(Java.Lang.Object content)
+        {
+            var intent = new Intent(GetType().GetCustomAttribute<RegisterAttribute>().Name.Replace('/', '.'));
+            if (content is ShareLinkContent link)
+                intent.PutExtra("link", link.ContentUrl.ToString()).PutExtra("title", link.ContentTitle);
+            if (content is SharePhotoContent photos)
+                intent.PutExtra("photo", string.Join(", ", photos.Photos.Select(p => p.Bitmap.Width + "x" + p.Bitmap.Height)));
+            return intent;
         }
     }
 
