@@ -107,8 +107,12 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("outside: Intent { act=android.intent.action.SEND typ=text/plain", After(output, "wait", 3));
             // The share dialogs' success message (its text is behind the hidden string table).
             Assert.Contains("message \"37945\"", After(output, "menu shareFacebookMangaAction"));
+            Assert.Matches("outside: Intent \\{ act=com.facebook.share.widget.ShareDialog \\(has extras\\) }\n  extra link \"http://127.0.0.1:\\d+/share/manga/1\"\n  extra title \"The Lantern Keeper's Apprentice\"",
+                After(output, "menu shareFacebookMangaAction"));
             Assert.DoesNotContain("dialog", After(output, "tap button2"));
             Assert.Contains("message \"37945\"", After(output, "menu shareFacebookMessengerMangaAction"));
+            Assert.Matches("outside: Intent \\{ act=com.facebook.share.widget.MessageDialog \\(has extras\\) }\n  extra link \"http://127.0.0.1:\\d+/share/manga/1\"",
+                After(output, "menu shareFacebookMessengerMangaAction"));
         }
 
         [Fact]

@@ -95,13 +95,18 @@ namespace TorraVex.Tests.Droid
         }
 
         [Fact]
-        public void SharingAPageToTwitterStartsTheShareIntent()
+        public void SharingAPageOfTwoChaptersToTwitterFacebookAndMessengerSendsItsLinkOrPhoto()
         {
-            var output = Run(OpenChapter(0, 41) + ShowMenus + "tap ViewGroupChapterReadingViewBottomMenuButtonSetting\nitem list 1\nwait\n");
+            const string Share = "tap ViewGroupChapterReadingViewBottomMenuButtonSetting\nitem list ";
+            var output = Run(OpenChapter(0, 41) + ShowMenus + Share + "1\nwait\n" + Share + "0\n" + Share + "2\nwait 3\n"
+                + "back\nitem grid 40\n" + ShowMenus + Share + "0\n" + Share + "2\nwait 3\n");
 
             Assert.Matches("\"Share on Facebook\"(.|\\n)*\"Share on Twitter\"(.|\\n)*\"Share on Messenger\"",
                 After(output, "tap ViewGroupChapterReadingViewBottomMenuButtonSetting"));
             Assert.Contains("outside: Intent { act=android.intent.action.SEND typ=text/plain", output.Substring(output.IndexOf("> item list 1")));
+            string Shared(int chapter) => "outside: Intent \\{ act=com.facebook.share.widget.ShareDialog \\(has extras\\) }\n  extra link \"http://127.0.0.1:\\d+/share/chapter/"
+                + chapter + "/1\".*outside: Intent \\{ act=com.facebook.share.widget.MessageDialog \\(has extras\\) }\n  extra photo \"80x120\"";
+            Assert.Matches("(?s)" + Shared(11001) + ".*> back\n.*" + Shared(11002), output);
         }
 
         /// <summary>The reminder (the rocket over the page) is turned on in Settings first (back from

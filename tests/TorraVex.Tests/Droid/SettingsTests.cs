@@ -119,6 +119,7 @@ namespace TorraVex.Tests.Droid
             Assert.Contains("outside: Intent { act=android.intent.action.VIEW", After(output, "tap TwitterButton"));
             Assert.Contains("extra android.intent.extra.TEXT", After(output, "wait 1"));
             Assert.Contains("dialog AlertDialog", After(output, "menu action_share_facebook"));
+            Assert.Contains("outside: Intent { act=com.facebook.share.widget.ShareDialog (has extras) }\n  extra link \"35644\"", After(output, "menu action_share_facebook"));
         }
 
         [Fact]
