@@ -2,7 +2,9 @@
 // that the app's PortalClient, OnlineMangaService, DisqusService2, AnnouncementService, UserService
 // and AnalyticsTrackingService build, from the made-up catalogue in data/ (Catalogue) and what it
 // keeps in memory (Store). It listens on http://127.0.0.1:5360 unless --urls or ASPNETCORE_URLS
-// says otherwise; --data=DIR reads another data folder; --quiet=true stops the request log.
+// says otherwise; --data=DIR reads another data folder; --quiet=true stops the request log;
+// --coupon CODE=DAYS adds a coupon to those of data/config.json (the tests' own: the data has none
+// that redeems).
 //
 // The app's settings (stubs/StringTable/stringtable.settings) point at it: the root URL (id 34905)
 // at http://127.0.0.1:5360, the api path (34588) at /api/, the log URL (34954) at
@@ -49,6 +51,9 @@ namespace PortalServer
             var dataDir = builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data");
             var quiet = string.Equals(builder.Configuration["quiet"], "true", StringComparison.OrdinalIgnoreCase);
             var catalogue = Catalogue.Load(dataDir);
+            var coupon = builder.Configuration["coupon"]?.Split('=');
+            if (coupon != null)
+                catalogue.Config["coupons"].AsArray().Add(new JsonObject { ["code"] = coupon[0], ["days"] = int.Parse(coupon[1]) });
             var store = new Store(catalogue);
 
             var app = builder.Build();

@@ -83,7 +83,7 @@ namespace TorraVex.Tests.Droid
             using (var data = new TempFolder())
             {
                 var s = MyMangaTests.Run(portal, data, FirstRun + "menu home\nitem view_menu_left_listView 7\ntap unlock_slot\n"
-                    + "menu restore_button\ntap button2\ntap ProVersionBuyButton\ntype custom LOCAL-PRO-30\ntap button1\n");
+                    + "menu restore_button\ntap button2\ntap ProVersionBuyButton\ntype custom " + PortalStandIn.Coupon + "\ntap button1\n");
 
                 Assert.Contains("== \"Pro\" (MainActivity)", s[4]);
                 Assert.Matches("ProVersionTV TextView \"Free\"(.|\\n)*list MvxListView 3 items(.|\\n)*\"Pro, 1 month\"(.|\\n)*\"Pro, 1 year\"(.|\\n)*\"Pro, forever\"", s[4]);
@@ -102,7 +102,7 @@ namespace TorraVex.Tests.Droid
             {
                 var s = MyMangaTests.Run(portal, data, SignIn("facebook") + "menu home\nitem view_menu_left_listView 7\ntap unlock_slot\n"
                     + "tap ProVersionBuyButton\ntype custom NOT-A-COUPON\ntap button1\ntap button2\n"
-                    + "tap ProVersionBuyButton\ntype custom LOCAL-PRO-30\ntap button1\n");
+                    + "tap ProVersionBuyButton\ntype custom " + PortalStandIn.Coupon + "\ntap button1\n");
 
                 Assert.Contains("message \"@(Common)__TRANSACTION_CPN_TEXT4\"", s[11]);
                 Assert.Contains("ProVersionTV TextView \"Free\"", s[11]);

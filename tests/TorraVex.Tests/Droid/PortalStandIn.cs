@@ -16,6 +16,9 @@ namespace TorraVex.Tests.Droid
     {
         readonly Process _process;
 
+        /// <summary>The tests' own coupon (30 Pro days), added at the stand-in's start: its data redeems none.</summary>
+        public const string Coupon = "TEST-PRO-30";
+
         /// <summary>The stand-in's root address, e.g. http://127.0.0.1:40123.</summary>
         public string Root { get; }
 
@@ -27,7 +30,7 @@ namespace TorraVex.Tests.Droid
             Root = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
 
-            _process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Root} --quiet=true")
+            _process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls {Root} --quiet=true --coupon {Coupon}=30")
             {
                 WorkingDirectory = Path.GetDirectoryName(dll),
                 RedirectStandardOutput = true,
