@@ -135,8 +135,8 @@ namespace PortalServer
         /// the api base, so absolute http URLs arrive inside the path: the log URL + "/report" as
         /// /api/http://127.0.0.1:5360/log/report, and AppLinkService.OpenManga's
         /// "http://m.mangafox.me/manga/213/{id}" as /api/http://m.mangafox.me/manga/213/{id}. Such a
-        /// path is cut to the embedded URL's own path. Repeated slashes count as one (the purchase
-        /// paths start with "/", so they arrive as /api//purchase/…).
+        /// path is cut to the embedded URL's own path. Repeated slashes count as one (the pro
+        /// subscription path starts with "/", so it arrives as /api//prosubscription/…).
         /// </summary>
         static void NormalizePath(HttpRequest r)
         {
@@ -401,7 +401,7 @@ namespace PortalServer
             });
         }
 
-        /// <summary>Coupons, shop products and purchases (PortalClient; only coupons have a caller).</summary>
+        /// <summary>Coupons, shop products and pro subscriptions (PortalClient).</summary>
         static void MapShop(RouteGroupBuilder api, Catalogue cat, Store store)
         {
             // StartCouponTransaction (POST) and FinishCouponTransaction (PUT) use StringTable id 19343
@@ -418,15 +418,9 @@ namespace PortalServer
             // GetShopProductsByVersion: StringTable id 19429 -> ShopProductMoreList.
             api.MapGet("/19429", () => Ok(cat.Config["shop_products"]));
 
-            // InAppPurchaseService paths /purchase/{device_id}/, /prosubscription/{device_id}/,
-            // /purchasetransfer/{device_id}/ (form payload = the store receipt, or token).
-            api.MapGet("/purchase/{device}", (string device) => Ok(store.Purchases(device)));
-            api.MapPost("/purchase/{device}", async (string device, HttpRequest r) => Ok(store.SubmitPurchase(device, F(await Form(r), "payload"))));
-            api.MapGet("/prosubscription/{device}", (string device) => Ok(store.ProSubscription(device)));
-            api.MapPost("/prosubscription/{device}", async (string device, HttpRequest r) => Ok(store.SubmitProSubscription(device, F(await Form(r), "payload"))));
-            api.MapGet("/purchasetransfer/{device}", (string device) => Ok(store.NewTransferToken(device)));
-            api.MapPost("/purchasetransfer/{device}", async (string device, HttpRequest r) =>
-                store.Transfer(device, F(await Form(r), "token")) ? Ok(new { result = true }) : Results.NotFound());
+            // InAppPurchaseService.ResubmitPendingReceipts posts each receipt to /prosubscription/{device_id}/.
+            // No store exists here to check a receipt, so every device stays one that paid nothing.
+            api.MapPost("/prosubscription/{device}", () => Ok(new { due_timestamp = 0 }));
         }
 
         /// <summary>

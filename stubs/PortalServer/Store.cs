@@ -1,6 +1,6 @@
 // Stand-in for the app's portal back end: what the server keeps in memory while it runs — accounts
 // and their tokens (the one local test account, and guests), synced user data, Disqus threads and
-// posts, the logs the app sends, coupons and purchases. Everything is lost when the server stops.
+// posts, the logs the app sends, and coupons. Everything is lost when the server stops.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,9 +63,6 @@ namespace PortalServer
         readonly List<JsonObject> _logs = new List<JsonObject>();
         readonly HashSet<string> _usedCoupons = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, string> _couponTokens = new Dictionary<string, string>();
-        readonly Dictionary<string, List<string>> _purchases = new Dictionary<string, List<string>>();
-        readonly Dictionary<string, long> _proDue = new Dictionary<string, long>();
-        readonly Dictionary<string, string> _transferTokens = new Dictionary<string, string>();
 
         public Store(Catalogue catalogue)
         {
@@ -452,7 +449,7 @@ namespace PortalServer
 
         #endregion
 
-        #region Coupons and purchases
+        #region Coupons
 
         /// <summary>Coupon: code 0 with a token to finish with, 1 unknown or already used, 2 expired.</summary>
         public object StartCoupon(string code)
@@ -483,108 +480,6 @@ namespace PortalServer
                     return false;
                 _couponTokens.Remove(token);
                 _usedCoupons.Add(code);
-                return true;
-            }
-        }
-
-        /// <summary>The product of a receipt: its productId / product_id when it is JSON, else the text itself.</summary>
-        static string ProductOf(string payload)
-        {
-            try
-            {
-                var node = JsonNode.Parse(payload ?? "");
-                var id = node["productId"] ?? node["product_id"];
-                if (id != null)
-                    return (string)id;
-            }
-            catch (Exception) { }
-            return (payload ?? "").Trim();
-        }
-
-        public object SubmitPurchase(string device, string payload)
-        {
-            var product = ProductOf(payload);
-            if (product.Length == 0)
-                return new { result = false, message = "The receipt names no product." };
-            lock (_gate)
-            {
-                if (!_purchases.ContainsKey(device))
-                    _purchases[device] = new List<string>();
-                _purchases[device].Add(product);
-            }
-            return new { result = true, message = "Purchase recorded." };
-        }
-
-        /// <summary>PurchaseCollection: product_id and amount per product the device bought.</summary>
-        public object Purchases(string device)
-        {
-            lock (_gate)
-            {
-                List<string> list;
-                if (!_purchases.TryGetValue(device, out list))
-                    list = new List<string>();
-                return list.GroupBy(p => p).Select(g => new { product_id = g.Key, amount = g.Count() }).ToList();
-            }
-        }
-
-        /// <summary>A subscription receipt adds its months ("…12month") to the device's due date.</summary>
-        public object SubmitProSubscription(string device, string payload)
-        {
-            var months = Regex.Match(ProductOf(payload), @"(\d+)month");
-            lock (_gate)
-            {
-                long due;
-                _proDue.TryGetValue(device, out due);
-                if (months.Success)
-                {
-                    var now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-                    _proDue[device] = due = Math.Max(due, now) + int.Parse(months.Groups[1].Value) * 30 * Catalogue.Day;
-                }
-                return new { due_timestamp = due };
-            }
-        }
-
-        public object ProSubscription(string device)
-        {
-            lock (_gate)
-            {
-                long due;
-                _proDue.TryGetValue(device, out due);
-                return new { due_timestamp = due };
-            }
-        }
-
-        public object NewTransferToken(string device)
-        {
-            var token = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-            lock (_gate)
-                _transferTokens[token] = device;
-            return new { token = token, expire_in_minutes = 30 };
-        }
-
-        /// <summary>Moves the purchases and subscription of the token's device to this device.</summary>
-        public bool Transfer(string device, string token)
-        {
-            lock (_gate)
-            {
-                string from;
-                if (token == null || !_transferTokens.TryGetValue(token.Trim().ToUpperInvariant(), out from))
-                    return false;
-                _transferTokens.Remove(token.Trim().ToUpperInvariant());
-                List<string> bought;
-                if (_purchases.TryGetValue(from, out bought))
-                {
-                    _purchases.Remove(from);
-                    if (!_purchases.ContainsKey(device))
-                        _purchases[device] = new List<string>();
-                    _purchases[device].AddRange(bought);
-                }
-                long due;
-                if (_proDue.TryGetValue(from, out due))
-                {
-                    _proDue.Remove(from);
-                    _proDue[device] = due;
-                }
                 return true;
             }
         }
