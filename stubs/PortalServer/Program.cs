@@ -2,7 +2,9 @@
 // that the app's PortalClient, OnlineMangaService, DisqusService2, AnnouncementService, UserService
 // and AnalyticsTrackingService build, from the made-up catalogue in data/ (Catalogue) and what it
 // keeps in memory (Store). It listens on http://127.0.0.1:5360 unless --urls or ASPNETCORE_URLS
-// says otherwise; --data=DIR reads another data folder; --quiet=true stops the request log.
+// says otherwise; --data=DIR reads another data folder; --quiet=true stops the request log;
+// --coupon CODE=DAYS adds a coupon to those of data/config.json (the tests' own: the data has none
+// that redeems).
 //
 // The app's settings (stubs/StringTable/stringtable.settings) point at it: the root URL (id 34905)
 // at http://127.0.0.1:5360, the api path (34588) at /api/, the log URL (34954) at
@@ -49,6 +51,9 @@ namespace PortalServer
             var dataDir = builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "data");
             var quiet = string.Equals(builder.Configuration["quiet"], "true", StringComparison.OrdinalIgnoreCase);
             var catalogue = Catalogue.Load(dataDir);
+            var coupon = builder.Configuration["coupon"]?.Split('=');
+            if (coupon != null)
+                catalogue.Config["coupons"].AsArray().Add(new JsonObject { ["code"] = coupon[0], ["days"] = int.Parse(coupon[1]) });
             var store = new Store(catalogue);
 
             var app = builder.Build();
@@ -130,8 +135,8 @@ namespace PortalServer
         /// the api base, so absolute http URLs arrive inside the path: the log URL + "/report" as
         /// /api/http://127.0.0.1:5360/log/report, and AppLinkService.OpenManga's
         /// "http://m.mangafox.me/manga/213/{id}" as /api/http://m.mangafox.me/manga/213/{id}. Such a
-        /// path is cut to the embedded URL's own path. Repeated slashes count as one (the purchase
-        /// paths start with "/", so they arrive as /api//purchase/…).
+        /// path is cut to the embedded URL's own path. Repeated slashes count as one (the pro
+        /// subscription path starts with "/", so it arrives as /api//prosubscription/…).
         /// </summary>
         static void NormalizePath(HttpRequest r)
         {
@@ -396,7 +401,7 @@ namespace PortalServer
             });
         }
 
-        /// <summary>Coupons, shop products and purchases (PortalClient; only coupons have a caller).</summary>
+        /// <summary>Coupons, shop products and pro subscriptions (PortalClient).</summary>
         static void MapShop(RouteGroupBuilder api, Catalogue cat, Store store)
         {
             // StartCouponTransaction (POST) and FinishCouponTransaction (PUT) use StringTable id 19343
@@ -413,15 +418,9 @@ namespace PortalServer
             // GetShopProductsByVersion: StringTable id 19429 -> ShopProductMoreList.
             api.MapGet("/19429", () => Ok(cat.Config["shop_products"]));
 
-            // InAppPurchaseService paths /purchase/{device_id}/, /prosubscription/{device_id}/,
-            // /purchasetransfer/{device_id}/ (form payload = the store receipt, or token).
-            api.MapGet("/purchase/{device}", (string device) => Ok(store.Purchases(device)));
-            api.MapPost("/purchase/{device}", async (string device, HttpRequest r) => Ok(store.SubmitPurchase(device, F(await Form(r), "payload"))));
-            api.MapGet("/prosubscription/{device}", (string device) => Ok(store.ProSubscription(device)));
-            api.MapPost("/prosubscription/{device}", async (string device, HttpRequest r) => Ok(store.SubmitProSubscription(device, F(await Form(r), "payload"))));
-            api.MapGet("/purchasetransfer/{device}", (string device) => Ok(store.NewTransferToken(device)));
-            api.MapPost("/purchasetransfer/{device}", async (string device, HttpRequest r) =>
-                store.Transfer(device, F(await Form(r), "token")) ? Ok(new { result = true }) : Results.NotFound());
+            // InAppPurchaseService.ResubmitPendingReceipts posts each receipt to /prosubscription/{device_id}/.
+            // No store exists here to check a receipt, so every device stays one that paid nothing.
+            api.MapPost("/prosubscription/{device}", () => Ok(new { due_timestamp = 0 }));
         }
 
         /// <summary>
