@@ -49,7 +49,7 @@ namespace TorraVex.Tests.Droid
             Assert.DoesNotContain("dialog", LauncherRun.Run(_portal, data.Path, FirstStart));
 
             var screen = LauncherRun.Run(_portal, data.Path, "wait 4\ntap button2\nmenu home\nitem view_menu_left_listView 3\n"
-                + "item recycler_view 2\nmenu x_delete\nback\nmenu home\nitem view_menu_left_listView 3\nquit\n");
+                + "item recycler_view 2\nmenu x_delete\nback\nquit\n");
             var steps = screen.Split("\n> ");
 
             Assert.Contains("dialog AlertDialog \"Salt and Thunder reaches chapter 120\"", steps[1]);
@@ -57,8 +57,10 @@ namespace TorraVex.Tests.Droid
             Assert.Equal("4", Badge(steps[3], "ITEM_ANNOUNCEMENT"));
             Assert.Contains("AnnouncementRecyclerView 4 items", steps[4]);
             Assert.Contains("== \"Salt and Thunder reaches chapter 120\" (ContainerActivity)", steps[5]);
-            Assert.Contains("AnnouncementRecyclerView 3 items", steps[9]);
-            Assert.DoesNotContain("Salt and Thunder reaches", steps[9]);
+            Assert.Contains("TitleText TextView \"@(Common)__AnnoucementMessageEmptyIndTitle\"", steps[6]);
+            Assert.DoesNotContain("The storm chasers", steps[6]);
+            Assert.Contains("AnnouncementRecyclerView 3 items", steps[7]);
+            Assert.DoesNotContain("Salt and Thunder reaches", steps[7]);
         }
 
         [Fact]

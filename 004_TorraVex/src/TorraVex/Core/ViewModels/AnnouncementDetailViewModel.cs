@@ -39,7 +39,8 @@ namespace TorraVex.Core.ViewModels
 			get
 			{
 				// Built once on first read and cached, so every binding gets the same command
-				// instance.
+				// instance. It empties Item, so the page shows its empty state and a second
+				// delete does nothing.
 				return _selfDeleteCommand = _selfDeleteCommand ?? new Cirrious.MvvmCross.ViewModels.MvxCommand(() =>
 					{
 						var preferenceService = Cirrious.CrossCore.Mvx.Resolve<IViewModelServiceLocator>().UserPreference;
@@ -51,7 +52,7 @@ namespace TorraVex.Core.ViewModels
 						preferenceService.MessageData.SaveLocal();
 
 						announcementService.PublishMessage(false);
-
+						Item = null;
 
 						if (Item == null)
 						{
@@ -61,7 +62,7 @@ namespace TorraVex.Core.ViewModels
 								Subtitle = ""
 							};
 						}
-					});
+					}, () => Item != null);
 			}
 		}
 	}

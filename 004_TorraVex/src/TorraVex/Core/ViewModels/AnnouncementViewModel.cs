@@ -51,12 +51,11 @@ namespace TorraVex.Core.ViewModels
 
 		protected override void OnStart (bool reactivated)
 		{
-			// Registration and the first fetch happen only on a fresh start, not on reactivation.
-			if (reactivated) {
-				return;
+			// Registration happens only on a fresh start; the fetch runs on every start, so a
+			// return from an announcement deleted on its page lists only those left.
+			if (!reactivated) {
+				msgService.StatusUpdate = this;
 			}
-
-			msgService.StatusUpdate = this;
 			FetchMessage (null);
 		}
 
