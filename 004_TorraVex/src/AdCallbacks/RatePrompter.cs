@@ -218,7 +218,7 @@ namespace AdCallbacks
                     _isShowing = false;
                     return true;
                 },
-                MessageToUser.OptionStatus.Neutral
+                MessageToUser.OptionStatus.Negative
             );
             message.AddOption(_localeService.GetText("Later"), () =>
                 {

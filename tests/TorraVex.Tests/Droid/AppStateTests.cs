@@ -69,15 +69,21 @@ namespace TorraVex.Tests.Droid
             using var data = new TempFolder();
             LauncherRun.Run(_portal, data.Path, FirstStart);
             Assert.DoesNotContain("I_like_your_manga", LauncherRun.Run(_portal, data.Path, "quit\n"));
-            // A day passes since the first use.
+            // A day passes since the first use, then since Later.
             var preferences = Path.Combine(data.Path, "shared_prefs", "torravex.droid_preferences.xml");
             var dayAgo = DateTimeOffset.UtcNow.AddDays(-1.5).ToUnixTimeSeconds();
-            File.WriteAllText(preferences, Regex.Replace(File.ReadAllText(preferences), "(first-used\" value=\")\\d+", "${1}" + dayAgo));
+            void ADayPasses(string key) => File.WriteAllText(preferences, Regex.Replace(File.ReadAllText(preferences), "(" + key + "\" value=\")\\d+", "${1}" + dayAgo));
+            ADayPasses("first-used");
 
             var third = LauncherRun.Run(_portal, data.Path, "tap neutral\nquit\n");
 
-            Assert.Contains("dialog AlertDialog \"I_like_your_manga\"", third);
+            Assert.Matches("dialog AlertDialog \"I_like_your_manga\"\\n.*\\n +button1 Button \"Rate\"\\n +button2 Button \"No_thanks\"\\n +button3 Button \"Later\"", third);
             Assert.Contains("<int name=\"rateservice.rate-status\" value=\"2\" />", File.ReadAllText(preferences));
+
+            ADayPasses("later-decision");
+            Assert.Contains("dialog AlertDialog \"I_like_your_manga\"", LauncherRun.Run(_portal, data.Path, "tap negative\nquit\n"));
+            Assert.Contains("<int name=\"rateservice.rate-status\" value=\"3\" />", File.ReadAllText(preferences));
+            Assert.DoesNotContain("I_like_your_manga", LauncherRun.Run(_portal, data.Path, "quit\n"));
         }
 
         [Fact]
