@@ -146,6 +146,8 @@ namespace TorraVex.Tests.Core
             Mvx.Resolve<IUserPreferenceService>().PurchasedContent.ActivateProVersion();
             Choose("ZIP");
             WaitFor(() => library.MessageToUser != offer);
+            // The success message names the folder that holds the archive.
+            Assert.Equal(Path.GetDirectoryName(Assert.Single(Archives())), library.MessageToUser.Message);
             using (var zip = ZipFile.OpenRead(Assert.Single(Archives())))
             {
                 Assert.Equal(new[] { "001 Chapter 1/001.png", "001 Chapter 1/002.png" }, zip.Entries.Select(e => e.FullName));

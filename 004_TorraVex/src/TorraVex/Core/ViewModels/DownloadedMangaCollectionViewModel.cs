@@ -298,7 +298,7 @@ namespace TorraVex.Core.ViewModels
 					{
 						ProgressToUser = null;
 						string info = GetText("messages.ExportSuccess");
-						string path =  SpecialFolder.GetPath(SpecialFolderType.DownloadedContent);
+						string path =  SpecialFolder.GetPath(SpecialFolderType.Documents);
 
 						MessageToUser = new MessageToUser(info, path, GetButtonText("button.Close"), () => true);
 					}, TaskScheduler.FromCurrentSynchronizationContext());
