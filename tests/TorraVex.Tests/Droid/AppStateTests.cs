@@ -87,16 +87,19 @@ namespace TorraVex.Tests.Droid
         }
 
         [Fact]
-        public void TheReadmesLinkOpensItsMangaAndALinkToAnotherHostOpensHome()
+        public void TheReadmesLinkAndTheBannersAppLinkOpenTheirMangaAndALinkToAnotherHostOpensHome()
         {
             using var data = new TempFolder();
             LauncherRun.Run(_portal, data.Path, FirstStart);
 
             var link = LauncherRun.Run(_portal, data.Path, "wait 5\nquit\n", "manga360://manga?id=D1111");
-            var otherHost = LauncherRun.Run(_portal, data.Path, "wait 5\nquit\n", "manga360://other?id=D1111");
+            // Then the home banner with the app link (page 3): coming back from the background
+            // restarts the banners' 4 s turn, so page 3 stays in view for the tap.
+            var otherHost = LauncherRun.Run(_portal, data.Path, "wait 5\nhome\nrecents\nitem viewpager 3\ntap banner_image\nquit\n", "manga360://other?id=D1111");
 
             Assert.Contains("(MangaActivity)", link.Split("\n> ")[1]);
             Assert.Contains("== \"common__8634\" (MainActivity)", otherHost.Split("\n> ")[1]);
+            Assert.Contains("== \"Ember Relay\" (MangaActivity)", otherHost.Split("\n> ")[5]);
         }
     }
 }
