@@ -39,8 +39,7 @@ namespace TorraVex.Core.ViewModels
 			get
 			{
 				// Built once on first read and cached, so every binding gets the same command
-				// instance. It empties Item, so the page shows its empty state and a second
-				// delete does nothing.
+				// instance. It empties Item, so the page shows its empty state.
 				return _selfDeleteCommand = _selfDeleteCommand ?? new Cirrious.MvvmCross.ViewModels.MvxCommand(() =>
 					{
 						var preferenceService = Cirrious.CrossCore.Mvx.Resolve<IViewModelServiceLocator>().UserPreference;
@@ -62,7 +61,7 @@ namespace TorraVex.Core.ViewModels
 								Subtitle = ""
 							};
 						}
-					}, () => Item != null);
+					});
 			}
 		}
 	}
