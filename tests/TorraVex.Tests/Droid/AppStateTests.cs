@@ -49,7 +49,7 @@ namespace TorraVex.Tests.Droid
             Assert.DoesNotContain("dialog", LauncherRun.Run(_portal, data.Path, FirstStart));
 
             var screen = LauncherRun.Run(_portal, data.Path, "wait 4\ntap button2\nmenu home\nitem view_menu_left_listView 3\n"
-                + "item recycler_view 2\nmenu x_delete\nback\nmenu home\nitem view_menu_left_listView 3\nquit\n");
+                + "item recycler_view 2\nmenu x_delete\nback\nquit\n");
             var steps = screen.Split("\n> ");
 
             Assert.Contains("dialog AlertDialog \"Salt and Thunder reaches chapter 120\"", steps[1]);
@@ -57,8 +57,10 @@ namespace TorraVex.Tests.Droid
             Assert.Equal("4", Badge(steps[3], "ITEM_ANNOUNCEMENT"));
             Assert.Contains("AnnouncementRecyclerView 4 items", steps[4]);
             Assert.Contains("== \"Salt and Thunder reaches chapter 120\" (ContainerActivity)", steps[5]);
-            Assert.Contains("AnnouncementRecyclerView 3 items", steps[9]);
-            Assert.DoesNotContain("Salt and Thunder reaches", steps[9]);
+            Assert.Contains("TitleText TextView \"@(Common)__AnnoucementMessageEmptyIndTitle\"", steps[6]);
+            Assert.DoesNotContain("The storm chasers", steps[6]);
+            Assert.Contains("AnnouncementRecyclerView 3 items", steps[7]);
+            Assert.DoesNotContain("Salt and Thunder reaches", steps[7]);
         }
 
         [Fact]
@@ -67,28 +69,37 @@ namespace TorraVex.Tests.Droid
             using var data = new TempFolder();
             LauncherRun.Run(_portal, data.Path, FirstStart);
             Assert.DoesNotContain("I_like_your_manga", LauncherRun.Run(_portal, data.Path, "quit\n"));
-            // A day passes since the first use.
+            // A day passes since the first use, then since Later.
             var preferences = Path.Combine(data.Path, "shared_prefs", "torravex.droid_preferences.xml");
             var dayAgo = DateTimeOffset.UtcNow.AddDays(-1.5).ToUnixTimeSeconds();
-            File.WriteAllText(preferences, Regex.Replace(File.ReadAllText(preferences), "(first-used\" value=\")\\d+", "${1}" + dayAgo));
+            void ADayPasses(string key) => File.WriteAllText(preferences, Regex.Replace(File.ReadAllText(preferences), "(" + key + "\" value=\")\\d+", "${1}" + dayAgo));
+            ADayPasses("first-used");
 
             var third = LauncherRun.Run(_portal, data.Path, "tap neutral\nquit\n");
 
-            Assert.Contains("dialog AlertDialog \"I_like_your_manga\"", third);
+            Assert.Matches("dialog AlertDialog \"I_like_your_manga\"\\n.*\\n +button1 Button \"Rate\"\\n +button2 Button \"No_thanks\"\\n +button3 Button \"Later\"", third);
             Assert.Contains("<int name=\"rateservice.rate-status\" value=\"2\" />", File.ReadAllText(preferences));
+
+            ADayPasses("later-decision");
+            Assert.Contains("dialog AlertDialog \"I_like_your_manga\"", LauncherRun.Run(_portal, data.Path, "tap negative\nquit\n"));
+            Assert.Contains("<int name=\"rateservice.rate-status\" value=\"3\" />", File.ReadAllText(preferences));
+            Assert.DoesNotContain("I_like_your_manga", LauncherRun.Run(_portal, data.Path, "quit\n"));
         }
 
         [Fact]
-        public void TheReadmesLinkOpensItsMangaAndALinkToAnotherHostOpensHome()
+        public void TheReadmesLinkAndTheBannersAppLinkOpenTheirMangaAndALinkToAnotherHostOpensHome()
         {
             using var data = new TempFolder();
             LauncherRun.Run(_portal, data.Path, FirstStart);
 
             var link = LauncherRun.Run(_portal, data.Path, "wait 5\nquit\n", "manga360://manga?id=D1111");
-            var otherHost = LauncherRun.Run(_portal, data.Path, "wait 5\nquit\n", "manga360://other?id=D1111");
+            // Then the home banner with the app link (page 3): coming back from the background
+            // restarts the banners' 4 s turn, so page 3 stays in view for the tap.
+            var otherHost = LauncherRun.Run(_portal, data.Path, "wait 5\nhome\nrecents\nitem viewpager 3\ntap banner_image\nquit\n", "manga360://other?id=D1111");
 
             Assert.Contains("(MangaActivity)", link.Split("\n> ")[1]);
             Assert.Contains("== \"common__8634\" (MainActivity)", otherHost.Split("\n> ")[1]);
+            Assert.Contains("== \"Ember Relay\" (MangaActivity)", otherHost.Split("\n> ")[5]);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace TorraVex.Core.ViewModels
 			get
 			{
 				// Built once on first read and cached, so every binding gets the same command
-				// instance.
+				// instance. It empties Item, so the page shows its empty state.
 				return _selfDeleteCommand = _selfDeleteCommand ?? new Cirrious.MvvmCross.ViewModels.MvxCommand(() =>
 					{
 						var preferenceService = Cirrious.CrossCore.Mvx.Resolve<IViewModelServiceLocator>().UserPreference;
@@ -51,7 +51,7 @@ namespace TorraVex.Core.ViewModels
 						preferenceService.MessageData.SaveLocal();
 
 						announcementService.PublishMessage(false);
-
+						Item = null;
 
 						if (Item == null)
 						{
