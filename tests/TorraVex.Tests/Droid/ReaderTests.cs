@@ -76,12 +76,21 @@ namespace TorraVex.Tests.Droid
         public void ContinueOpensTheReaderAtTheChapterAndPageReadLast()
         {
             var output = Run(OpenChapter(0, 41) + string.Concat(Enumerable.Repeat($"swipe {Pager} left\n", 7))
-                + "back\nback\nitem mangaCollection1/recycler_view 0\nwait\ntap idContinue\n");
+                + "back\nback\n" + OpenChapter(1, 0) + $"swipe {Pager} left\nswipe {Pager} left\nback\nback\n"
+                + "item mangaCollection1/recycler_view 0\nwait\ntap idContinue\nback\nback\n"
+                + "item mangaCollection1/recycler_view 1\nwait\ntap idContinue\n");
 
             var continued = After(output, "tap idContinue");
             Assert.Contains("(FullScreenContainerActivity)", continued);
             Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtChapterName TextView \"Chapter 2 River Voices\"", continued);
             Assert.Contains("ViewGroupChapterReadingViewBottomMenuPageCountText TextView \"2 / 6\"", continued);
+            // The pager shows the page that the counter shows (the pages of chapters 2 and 3).
+            Assert.Contains("ChapterPageReadingViewPager page 1 of 12", continued);
+            Assert.Contains("chapterPageIndexTextView TextView \"2\"", continued);
+            var second = After(output, "tap idContinue", 1);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuTxtChapterName TextView \"Chapter 64\"", second);
+            Assert.Contains("ViewGroupChapterReadingViewBottomMenuPageCountText TextView \"3 / 6\"", second);
+            Assert.Contains("chapterPageIndexTextView TextView \"3\"", second);
         }
 
         [Fact]

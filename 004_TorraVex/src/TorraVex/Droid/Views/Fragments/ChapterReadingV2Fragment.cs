@@ -108,12 +108,12 @@ namespace TorraVex.Droid.Views.Fragments
                 if (this.currentPagePointer == value)
                     return;
 
-                // A negative pointer freezes this property, because no later value is ever
-                // accepted.
-                if (this.currentPagePointer < 0)
+                if (value < 0)
                     return;
                 
                 this.currentPagePointer = value;
+                if (this.pageViewPager.Visibility == ViewStates.Visible)
+                    this.pageViewPager.UpdateCurrentPage ();
             }
         }
 
@@ -765,6 +765,7 @@ namespace TorraVex.Droid.Views.Fragments
             set.Bind (this).For (v => v.Manga).To (vm => vm.CurrentChapterReadingItemViewModel.Manga);
             set.Bind (this).For (v => v.CurrentPageIndex).To (vm => vm.CurrentChapterReadingItemViewModel.CurrentPageIndex);
             set.Bind (this).For (v => v.Pages).To (vm => vm.CurrentChapterReadingItemViewModel.Pages);
+            set.Bind (this).For (v => v.CurrentPagePointer).To (vm => vm.CurrentChapterReadingItemViewModel.CurrentPagePointer);
 
             set.Apply ();
         }
