@@ -91,12 +91,18 @@ namespace TorraVex.Tests.Droid
         [Fact]
         public void ContinueWithNothingReadGoesToTheChapterList()
         {
-            var output = Run(OpenFirstManga + "tap idContinue\n");
+            var output = Run(OpenFirstManga + "tap idContinue\nmenu action_source\nitem recyclerView 5\nwait\nback\n"
+                + "item mangaCollection1/recycler_view 0\nwait\ntap idContinue\n");
 
             var screen = After(output, "tap idContinue");
             Assert.Contains("(MangaActivity)", screen);
             Assert.Contains("mainView ViewPagerEx page 1 of 4", screen);
             Assert.Contains("grid ChapterRecyclerView 42 items", screen);
+            // A source chosen but never read: the chapter list again, of that source.
+            var chosen = After(output, "tap idContinue", 2);
+            Assert.Contains("(MangaActivity)", chosen);
+            Assert.Contains("mainView ViewPagerEx page 1 of 4", chosen);
+            Assert.Contains("grid ChapterRecyclerView 30 items", chosen);
         }
 
         [Fact]

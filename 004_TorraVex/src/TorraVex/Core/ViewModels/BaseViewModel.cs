@@ -402,8 +402,9 @@ namespace TorraVex.Core.ViewModels
 				var readPoint=this.Services.UserPreference.ReadChapters.GetLastReadChapter (manga.Id);
 				// The read point is indexed as source manga id, chapter id and page index, so it
 				// must hold at least three entries; a shorter one throws and is caught below,
-				// falling back to the caller's default screen.
-				if (readPoint!=null) {
+				// falling back to the caller's default screen. Chapter 0 only remembers a source
+				// chosen before any chapter was read.
+				if (readPoint!=null && readPoint [1] > 0) {
 					this.ShowViewModelExt<ChapterReadingV2ViewModel>(this.Services.Parameter.Store (new ChapterReadingParametersExt () {
 						Manga = manga,
 						SourceMangaId = readPoint [0],
