@@ -7,7 +7,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -153,7 +152,7 @@ namespace Xamarin.Facebook.Share.Widget
         /// action, the link and title of a link, or the photos' sizes.</summary>
         Intent Shared(Java.Lang.Object content)
         {
-            var intent = new Intent(GetType().GetCustomAttribute<RegisterAttribute>().Name.Replace('/', '.'));
+            var intent = new Intent(Java.Lang.Class.FromType(GetType()).Name);
             if (content is ShareLinkContent link)
                 intent.PutExtra("link", link.ContentUrl.ToString()).PutExtra("title", link.ContentTitle);
             if (content is SharePhotoContent photos)
