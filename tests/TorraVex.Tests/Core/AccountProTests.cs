@@ -50,7 +50,7 @@ namespace TorraVex.Tests.Core
         IUserService Start(bool signedIn)
         {
             if (signedIn)
-                LauncherRun.Run(portal, data.Path, "tap nextPlusExitButton\ntap nextButton\nmenu home\ntap user_block\ntap login_with_facebook\nwait\nquit\n");
+                LauncherRun.Run(portal, data.Path, "tap nextPlusExitButton\ntap nextButton\nwait 3\nmenu home\ntap user_block\ntap login_with_facebook\nwait\nquit\n");
             CoreHost.Start(data.Path);
             // As Setup's last chance: the app's texts, and the UI service over the app's presenter.
             Mvx.LazyConstructAndRegisterSingleton<ILocaleService, AndroidLocaleService>();

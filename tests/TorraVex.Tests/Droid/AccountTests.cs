@@ -15,7 +15,7 @@ namespace TorraVex.Tests.Droid
     [Collection("Mvx")]
     public class AccountTests : IClassFixture<PortalStandIn>
     {
-        const string FirstRun = "tap nextPlusExitButton\ntap nextButton\n";
+        const string FirstRun = "tap nextPlusExitButton\ntap nextButton\nwait 3\n";
         const string Header = "username TextView \"Local Tester\"";
         readonly PortalStandIn portal;
 
@@ -85,13 +85,13 @@ namespace TorraVex.Tests.Droid
                 var s = MyMangaTests.Run(portal, data, FirstRun + "menu home\nitem view_menu_left_listView 7\ntap unlock_slot\n"
                     + "menu restore_button\ntap button2\ntap ProVersionBuyButton\ntype custom " + PortalStandIn.Coupon + "\ntap button1\n");
 
-                Assert.Contains("== \"Pro\" (MainActivity)", s[4]);
-                Assert.Matches("ProVersionTV TextView \"Free\"(.|\\n)*list MvxListView 3 items(.|\\n)*\"Pro, 1 month\"(.|\\n)*\"Pro, 1 year\"(.|\\n)*\"Pro, forever\"", s[4]);
-                Assert.Contains("message \"@(Common)__PRO_BP_RESTORE_TEXT2\"", s[5]);
-                Assert.Contains("ProVersionTV TextView \"Free\"", s[6]);
-                Assert.Contains("dialog AlertDialog \"Redeem a coupon\"", s[7]);
-                Assert.DoesNotContain("dialog", s[9]);
-                Assert.Contains("ProVersionTV TextView \"Free\"", s[9]);
+                Assert.Contains("== \"Pro\" (MainActivity)", s[5]);
+                Assert.Matches("ProVersionTV TextView \"Free\"(.|\\n)*list MvxListView 3 items(.|\\n)*\"Pro, 1 month\"(.|\\n)*\"Pro, 1 year\"(.|\\n)*\"Pro, forever\"", s[5]);
+                Assert.Contains("message \"@(Common)__PRO_BP_RESTORE_TEXT2\"", s[6]);
+                Assert.Contains("ProVersionTV TextView \"Free\"", s[7]);
+                Assert.Contains("dialog AlertDialog \"Redeem a coupon\"", s[8]);
+                Assert.DoesNotContain("dialog", s[10]);
+                Assert.Contains("ProVersionTV TextView \"Free\"", s[10]);
             }
         }
 
@@ -104,10 +104,10 @@ namespace TorraVex.Tests.Droid
                     + "tap ProVersionBuyButton\ntype custom NOT-A-COUPON\ntap button1\ntap button2\n"
                     + "tap ProVersionBuyButton\ntype custom " + PortalStandIn.Coupon + "\ntap button1\n");
 
-                Assert.Contains("message \"@(Common)__TRANSACTION_CPN_TEXT4\"", s[11]);
-                Assert.Contains("ProVersionTV TextView \"Free\"", s[11]);
-                Assert.Contains("ProVersionTV TextView \"ValidSubscribed\"", s[15]);
-                Assert.Contains("TextView \"29 PRO_DAYS, 23 PRO_HOURS\"", s[15]);
+                Assert.Contains("message \"@(Common)__TRANSACTION_CPN_TEXT4\"", s[12]);
+                Assert.Contains("ProVersionTV TextView \"Free\"", s[12]);
+                Assert.Contains("ProVersionTV TextView \"ValidSubscribed\"", s[16]);
+                Assert.Contains("TextView \"29 PRO_DAYS, 23 PRO_HOURS\"", s[16]);
             }
         }
 
