@@ -48,8 +48,8 @@ namespace TorraVex.Tests.Droid
             using (var data = new TempFolder())
             {
                 LauncherRun.Run(portal, data.Path, SignIn("facebook") + "quit\n");
-                // The second start pops up the portal's announcement first: back closes it.
-                var output = LauncherRun.Run(portal, data.Path, "back\nmenu home\ntap user_block\nmenu action_signout\nwait\nmenu home\nquit\n");
+                // The second start pops up the portal's announcement once home is there: back closes it.
+                var output = LauncherRun.Run(portal, data.Path, "wait\nback\nmenu home\ntap user_block\nmenu action_signout\nwait\nmenu home\nquit\n");
 
                 Assert.Contains(Header, output.Split("> tap user_block")[0]);
                 var signedOut = After(output, "menu home");

@@ -75,13 +75,13 @@ namespace TorraVex.Tests.Droid
             void ADayPasses(string key) => File.WriteAllText(preferences, Regex.Replace(File.ReadAllText(preferences), "(" + key + "\" value=\")\\d+", "${1}" + dayAgo));
             ADayPasses("first-used");
 
-            var third = LauncherRun.Run(_portal, data.Path, "tap neutral\nquit\n");
+            var third = LauncherRun.Run(_portal, data.Path, "wait\ntap neutral\nquit\n");
 
             Assert.Matches("dialog AlertDialog \"I_like_your_manga\"\\n.*\\n +button1 Button \"Rate\"\\n +button2 Button \"No_thanks\"\\n +button3 Button \"Later\"", third);
             Assert.Contains("<int name=\"rateservice.rate-status\" value=\"2\" />", File.ReadAllText(preferences));
 
             ADayPasses("later-decision");
-            Assert.Contains("dialog AlertDialog \"I_like_your_manga\"", LauncherRun.Run(_portal, data.Path, "tap negative\nquit\n"));
+            Assert.Contains("dialog AlertDialog \"I_like_your_manga\"", LauncherRun.Run(_portal, data.Path, "wait\ntap negative\nquit\n"));
             Assert.Contains("<int name=\"rateservice.rate-status\" value=\"3\" />", File.ReadAllText(preferences));
             Assert.DoesNotContain("I_like_your_manga", LauncherRun.Run(_portal, data.Path, "quit\n"));
         }
