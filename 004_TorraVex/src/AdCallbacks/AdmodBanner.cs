@@ -73,6 +73,7 @@ namespace TorraVex.Droid.Services
             {
                 // The old view is destroyed and a new one built, because each load below goes
                 // through a freshly created AdView.
+                Parent?.RemoveView(AdView);
                 AdView.Destroy();
             }
 
