@@ -116,12 +116,11 @@ namespace AdCallbacks
                 var heightEquals = metrics.HeightPixels == realSize.Y;
                 var widthEquals = metrics.WidthPixels == realSize.X;
 
-                // A soft navigation bar is inferred only from a height gap between the app's
-                // usable area and the real display; equal heights mean no bar.
-                if (heightEquals) return false;
+                // A soft navigation bar is inferred from a height or width gap between the app's
+                // usable area and the real display; equal heights and widths mean no bar.
+                if (heightEquals && widthEquals) return false;
 
-                // Once the height check has passed, this always returns true, so the width
-                // comparison never changes the result.
+                // Once the size check has passed, this always returns true.
                 return !widthEquals || true;
             }
         }
