@@ -122,8 +122,8 @@ namespace AdCallbacks
         #region Perform API Request Method
         /// <summary>
         /// Started is reported before sending and Ended before any result handling, so progress
-        /// always closes even on failure. On a transport error the completion callback is never
-        /// invoked; only HandleError hears about it.
+        /// always closes even on failure. On a transport error HandleError is told and the
+        /// completion callback gets an error response on the main thread.
         /// </summary>
         private void PerformApiRequest<TK>(RestRequest request, Action<DisqusApiResponse> complete) where TK : class
         {
@@ -140,6 +140,11 @@ namespace AdCallbacks
                     Console.WriteLine(error.Message);
                     if(StatusUpdate != null)
                         StatusUpdate.HandleError(error);
+                    _dispatcher.RequestMainThreadAction(() =>
+                    {
+                        if (complete != null)
+                            complete(new DisqusApiResponseError { Response = error.Message });
+                    });
                 }
                 else
                 {
