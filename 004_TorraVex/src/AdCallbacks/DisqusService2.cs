@@ -136,6 +136,14 @@ namespace AdCallbacks
                             StatusUpdate.HandleError(error);
                         }
 
+                        _mainThreadDispatcher.RequestMainThreadAction(delegate {
+
+                            if (complete != null)
+                            {
+                                complete(new DisqusApiResponseError { Response = error.Message });
+                            }
+                        });
+
                         return;
                     }
 
