@@ -246,6 +246,7 @@ namespace AdCallbacks
 
 							_queue.Add(payloadKey);
 							dp.RequestTime = DateTime.Now;
+							dp.RequestCancel = false;
 							dp.Status = DownloadStatus.Queuing;
 							NotifyPayloadStatusChanged(dp);
 
@@ -382,6 +383,7 @@ namespace AdCallbacks
 									catch (Exception ex)
 									{
 										Console.WriteLine("--SAVE OPTIMIZE DATA--" + ex);
+										NotifyPayloadComplete(payload, urls, urlIndex + 1, complete);
 									}
 			                    }
 			                });
@@ -398,6 +400,7 @@ namespace AdCallbacks
 				catch (Exception ex)
 				{
 					Console.WriteLine("Error images url: " + du.Url + " / Emssage error: " + ex);
+					NotifyPayloadComplete(payload, urls, urlIndex + 1, complete);
 				}
 			}
 		}
