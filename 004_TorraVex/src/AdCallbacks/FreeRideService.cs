@@ -98,6 +98,7 @@ namespace AdCallbacks
 
         public void StartTimer()
         {
+            StopTimer();
             mCheckToNonExpiredNode = Scheduler.SharedScheduler.Start(CheckToNonExpiredProc());
         }
         public void StopTimer()
