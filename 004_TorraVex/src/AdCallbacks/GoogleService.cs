@@ -79,7 +79,7 @@ namespace AdCallbacks {
             var scope = StringTable.GetString (38318);
             Uri redirectUri = new Uri (StringTable.GetString (38345));
 
-            return new OAuth2Authenticator (clientId, clientSecret, scope, new Uri (StringTable.GetString (38430)), new Uri (StringTable.GetString (38513)), redirectUri, null);
+            return new OAuth2Authenticator (clientId, clientSecret, scope, new Uri (StringTable.GetString (38430)), redirectUri, new Uri (StringTable.GetString (38513)), null);
         }
 
         /// <summary>
