@@ -16,6 +16,7 @@ namespace AdCallbacks
         /// </summary>
         private static Dictionary<string,string> UILanguages = new Dictionary<string,string> { 
             {"Viá»‡t Nam","vi_VN"},
+            {"Vietnamese","vi_VN"},
             {"English","en_US"},
             {"Indonesian","in_ID"},
         };
