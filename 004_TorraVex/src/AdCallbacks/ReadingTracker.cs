@@ -181,7 +181,7 @@ namespace AdCallbacks
 			}
 
 			// Calculate readed chapter
-			if (this.ReadingManga != null)
+			if (this.ReadingManga != null && this.ReadingSource != null)
 			{
                 // -1 stands for no previous or next chapter at the ends of the list.
                 userPreferenceService.ReadChapters.AddReadChapter(ReadingSource.Id, CurrentChapter.Id, nextChapter == null ? -1 : nextChapter.Id, preChapter == null ? -1 : preChapter.Id);
