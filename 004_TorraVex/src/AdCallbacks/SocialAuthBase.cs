@@ -76,10 +76,15 @@ namespace AdCallbacks
             var requet = new OAuth1Request("GET", new Uri(fullUrl), null, account);
             await requet.GetResponseAsync().ContinueWith(t =>
             {
+                if (t.IsFaulted || t.IsCanceled)
+                {
+                    Console.WriteLine(t.Exception);
+                    return;
+                }
+
                 var response = t.Result;
 
-                // Reads t.Result directly, so a failed or cancelled request rethrows inside this
-                // continuation; nothing here catches it and complete is not called.
+                // A failed or cancelled request is logged above and complete is not called.
                 var standardUserresult = response.GetResponseText();
                 MainThreadDispatcher.RequestMainThreadAction(delegate
                 {
