@@ -95,6 +95,7 @@ namespace AdCallbacks
         {
             AccountData.ProviderAccessToken = null;
             OAuthToken = null;
+            User = null;
             ResetProviderState();
             if (complete != null)
                 complete();
@@ -184,10 +185,12 @@ namespace AdCallbacks
                                         PendingCompletion = null;
                                         doAction();
                                     }
+                                    else
+                                        complete(null, new Exception("Error " + error.Message));
                                 });
                             });
-                            // On this path complete is not called now; the caller is served only
-                            // if PendingCompletion reruns the task.
+                            // On this path complete is not called now; the caller is served when
+                            // PendingCompletion reruns the task, or else gets an error.
                             return;
                         }
                         else
