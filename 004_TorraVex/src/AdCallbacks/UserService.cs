@@ -131,11 +131,17 @@ namespace AdCallbacks
             // HandleLoginErrorFor401Response has stored new credentials.
             _pendingAction = delegate {
                 action(delegate (T res, Exception e) {
-                    // When the transport fails, the request is dropped with only a log line. The
-                    // success callback never runs, so any sync chain waiting on it stops here.
+                    // When the transport fails, the error is logged and the success callback runs
+                    // with a null response, so any sync chain waiting on it can go on.
                     if (e != null)
                     {
                         Console.WriteLine("" + tag + " exception: " + e);
+                        if (success != null)
+                        {
+                            _dispatcher.RequestMainThreadAction(delegate {
+                                success(null);
+                            });
+                        }
                         return;
                     }
 
@@ -286,7 +292,7 @@ namespace AdCallbacks
                                           a);
             }, (response) =>
             {
-                if (response.HttpResponseMessage.StatusCode == System.Net.HttpStatusCode.NotFound || response.Content == null || response.Content.DataVersion <= d.Version)
+                if (response == null || response.HttpResponseMessage.StatusCode == System.Net.HttpStatusCode.NotFound || response.Content == null || response.Content.DataVersion <= d.Version)
                 {
                     if (complete != null)
                     {
@@ -360,7 +366,7 @@ namespace AdCallbacks
                                           d.RemoteName, d.Export(), d.Version + 1, a);
             }, (response) =>
             {
-                if (response.HttpResponseMessage.StatusCode == System.Net.HttpStatusCode.OK)
+                if (response != null && response.HttpResponseMessage.StatusCode == System.Net.HttpStatusCode.OK)
                 {
                     if (response.Content != null)
                     {
@@ -469,6 +475,10 @@ namespace AdCallbacks
                     if (ex != null)
                     {
                         System.Console.WriteLine(ex.Message);
+                        if (complete != null)
+                        {
+                            complete(null);
+                        }
                         return;
                     }
 
@@ -510,14 +520,14 @@ namespace AdCallbacks
                 _portalClient.GetUserInfo(RemotePaths.UserInfoResource, _userAccount.LoginCredentials.AuthorizationToken, a);
             }, (response) =>
             {
-                if (response.Content != null)
+                if (response != null && response.Content != null)
                 {
                     // The provider is copied from the stored account because the user-info reply
                     // is not relied on to carry it.
                     response.Content.Provider = _userAccount.Provider;
                 }
 
-                CurrentUser = response.Content;
+                CurrentUser = response == null ? null : response.Content;
                 
                 if (CurrentUser != null)
                 {
