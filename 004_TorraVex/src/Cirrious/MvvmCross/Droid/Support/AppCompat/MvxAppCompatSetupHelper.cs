@@ -20,11 +20,11 @@ namespace Cirrious.MvvmCross.Droid.Support.AppCompat
 		public static void FillTargetFactories(
 			IMvxTargetBindingFactoryRegistry registry)
 		{
-			// Binding the name "MvxAppCompatSpinner" on an MvxAppCompatSpinner creates a
+			// Binding the name "SelectedItem" on an MvxAppCompatSpinner creates a
 			// selected-item binding. The string must match the name used in binding expressions
 			// exactly.
 			registry.RegisterCustomBindingFactory<MvxAppCompatSpinner>(
-				"MvxAppCompatSpinner", spinner => new MvxAppCompatSpinnerSelectedItemBinding(spinner));
+				"SelectedItem", spinner => new MvxAppCompatSpinnerSelectedItemBinding(spinner));
 		}
 	}
 }
