@@ -22,7 +22,7 @@ namespace MvvmCross.Plugins.Email.Droid
 				.PutExtra(Android.Content.Intent.ExtraCc, ccArr)
 				.PutExtra(Android.Content.Intent.ExtraSubject, subject)
 				.PutExtra(Android.Content.Intent.ExtraText, body)
-				.SetType("text/plain");
+				.SetType(isHtml ? "text/html" : "text/plain");
 
 			StartActivity(intent);
 		}
