@@ -34,7 +34,7 @@ namespace TorraVex.Tests.Core
             var groups = ChapterCollection.CreateChapterGroups(chapters);
 
             Assert.Equal(chapters.Cast<object>(), groups);
-            Assert.Equal(new object[] { 60, 40, 20, 1 }, groups.GetGroupKeys());
+            Assert.Equal(new object[] { 41, 21, 1 }, groups.GetGroupKeys());
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace TorraVex.Core.Models
 			}
 			return GroupedObservableCollection.CreateAndGroupBy (
 				chapters, 
-				(chapter, i) => i == count - 1 ? 1 : (count - 1 - i) / groupSize * groupSize + 1 * groupSize,
+				(chapter, i) => i == count - 1 ? 1 : (count - 1 - i) / groupSize * groupSize + 1,
 				false);
 		}
 
