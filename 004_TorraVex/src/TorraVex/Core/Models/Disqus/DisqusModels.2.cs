@@ -41,7 +41,7 @@ namespace TorraVex.Core.Models.Disqus
         public string AvatarUrl {
             get {
                 var url = Avatar.Large.Cache;
-                if (url.StartsWith("//")) url = "http://" + url;
+                if (url.StartsWith("//")) url = "http:" + url;
                 return url;
             }
         }
