@@ -60,7 +60,7 @@ namespace TorraVex.Core.Models
                 .ChapterRange(ChapterRangeIds)
                 .Sites(SiteIds)
                 .TitleIndex(TitleIndex)
-                .SortCriteria(SortType.Name.GetCode())
+                .SortCriteria(this.SortType.GetCode())
                 .OrderAscending(IsAscending)
                 .PageSize(pageSize)
                 .PageIndex(pageIndex)
