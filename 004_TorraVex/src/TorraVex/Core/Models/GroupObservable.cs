@@ -120,7 +120,7 @@ namespace TorraVex.Core.Models
         {
             var item = Activator.CreateInstance(typeof(T));
             var NewList = (T)item;
-            for (int groupPos = 0; groupPos < _groups.Count; groupPos++)
+            for (int groupPos = 0; groupPos < GetGroupCount(); groupPos++)
             {
                 var info = _groups[groupPos];
                 var groupPosition = NewList.AddGroup(info.Key);
@@ -459,6 +459,18 @@ namespace TorraVex.Core.Models
                 return;
             }
 
+            // An item inserted before the first group belongs to no group; every group moves right.
+            if (_groups.Count > 0 && index < _groups[0].StartPos)
+            {
+                for (int i = 0; i < _groups.Count; i++)
+                {
+                    _groups[i].StartPos++;
+                    _groups[i].EndPos++;
+                }
+                OnItemAdded(item);
+                return;
+            }
+
             // Defaults to the last group because an append lands at index == EndPos, which
             // Contains excludes.
             int groupPosition = _groups.Count - 1;
@@ -499,8 +511,14 @@ namespace TorraVex.Core.Models
             var oldGroupPosition = GetGroupPositionFromItemPosition(oldIndex);
             var newGroupPosition = GetGroupPositionFromItemPosition(newIndex);
 
+            // Moves among ungrouped items need no range change.
+            if (oldGroupPosition == -1 && newGroupPosition == -1)
+            {
+                return;
+            }
+
             // Moves within one group need no range change.
-            if (_groups[oldGroupPosition].Contains(newIndex))
+            if (oldGroupPosition != -1 && _groups[oldGroupPosition].Contains(newIndex))
             {
                 return;
             }
@@ -509,7 +527,10 @@ namespace TorraVex.Core.Models
             // and the target group starts one earlier to take the item.
             if (newIndex > oldIndex)
             {
-                _groups[oldGroupPosition].EndPos--;
+                if (oldGroupPosition != -1)
+                {
+                    _groups[oldGroupPosition].EndPos--;
+                }
                 for (int i = oldGroupPosition + 1; i < newGroupPosition; i++)
                 {
                     _groups[i].StartPos--;
@@ -519,7 +540,10 @@ namespace TorraVex.Core.Models
             }
             else
             {
-                _groups[newGroupPosition].EndPos++;
+                if (newGroupPosition != -1)
+                {
+                    _groups[newGroupPosition].EndPos++;
+                }
                 for (int i = newGroupPosition + 1; i < oldGroupPosition; i++)
                 {
                     _groups[i].StartPos++;
@@ -529,7 +553,7 @@ namespace TorraVex.Core.Models
             }
 
             // Remove if empty
-            if (_groups[oldGroupPosition].IsEmpty)
+            if (oldGroupPosition != -1 && _groups[oldGroupPosition].IsEmpty)
             {
                 _groups.RemoveAt(oldGroupPosition);
             }
@@ -549,6 +573,20 @@ namespace TorraVex.Core.Models
             // Looked up after removal, at the index the removed item occupied, which now holds its
             // successor.
             var groupPosition = GetGroupPositionFromItemPosition(index);
+            if (groupPosition == -1)
+            {
+                // The item belonged to no group; only groups after it move left.
+                for (int i = 0; i < _groups.Count; i++)
+                {
+                    if (_groups[i].StartPos > index)
+                    {
+                        _groups[i].StartPos--;
+                        _groups[i].EndPos--;
+                    }
+                }
+                OnItemRemoved(item);
+                return;
+            }
             _groups[groupPosition].EndPos--;
 
             for (int i = groupPosition + 1; i < _groups.Count; i++)
