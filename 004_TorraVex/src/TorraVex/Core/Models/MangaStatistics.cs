@@ -19,11 +19,11 @@ namespace TorraVex.Core.Models
         public string Language { get; set; }
 
         /// <summary>
-        /// Computed from Language on every read and has no setter; tagging it as field 4 adds
-        /// nothing a cache could restore.
+        /// Computed from Language on every read; the empty private setter lets protobuf map
+        /// field 4, whose stored value is ignored on load.
         /// </summary>
         [ProtoMember (4)]
-        public LanguageCode LanguageCode { get { return LanguageUtil.GetLanguageCode(this.Language); } }
+        public LanguageCode LanguageCode { get { return LanguageUtil.GetLanguageCode(this.Language); } private set { } }
 
         [ProtoMember (5)]
         public MangaCollection Recommendations { get; set; }
