@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace TorraVex.Core.Models
 {
-    [ProtoContract]
+    [ProtoContract(SkipConstructor = true)]
     public class Page
     {
         /// <summary>
