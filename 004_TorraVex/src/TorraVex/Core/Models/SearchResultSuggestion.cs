@@ -14,7 +14,7 @@ namespace TorraVex.Core.Models
         public Manga Manga { get; set; }
 
         /// <summary>
-        /// Derived, get-only members marked ProtoMember: they mirror Manga and never hold a value
+        /// Derived members marked ProtoMember, with empty private setters: they mirror Manga and never hold a value
         /// of their own, with empty strings when Manga is null.
         /// </summary>
         [ProtoMember(2)]
@@ -27,6 +27,7 @@ namespace TorraVex.Core.Models
 
                 return "";
             }
+            private set { }
         }
 
         [ProtoMember(3)]
@@ -39,6 +40,7 @@ namespace TorraVex.Core.Models
 
                 return "";
             }
+            private set { }
         }
 
         [ProtoMember(4)]
@@ -51,6 +53,7 @@ namespace TorraVex.Core.Models
 
                 return "";
             }
+            private set { }
         }
     }
 }
