@@ -11,7 +11,7 @@ namespace TorraVex.Core.Services
 	public static class CommentSSO
 	{
 		/// <summary>
-		/// Builds the sign-in token: the user fields as JSON, Base64 encoded without a signature.
+		/// Builds the sign-in token: the user fields as JSON, Base64 encoded with an HMAC-SHA1 signature and timestamp.
 		/// </summary>
 		public static string GetPayload (string userId, string userName, string userEmail, string avatarUrl = "", string websiteUrl = "")
 		{
@@ -23,7 +23,7 @@ namespace TorraVex.Core.Services
 				url = websiteUrl
 			};
 			var json = JsonConvert.SerializeObject (data);
-			var message = GenerateSimplePayload (json);
+			var message = GenerateLogoutPayload (json);
 			return message;
 		}
 
