@@ -69,7 +69,7 @@ namespace TorraVex.Core.Services
                 if (Urls == null || Urls.Count == 0)
                     return 0f;
 
-                return (1 - Exceptions.Count) / Urls.Count;
+                return (float)(Urls.Count - Exceptions.Count) / Urls.Count;
             }
         }
 
@@ -77,7 +77,7 @@ namespace TorraVex.Core.Services
         {
             get
             {
-                return SuccessRatio > 0.5f;
+                return Urls != null && SuccessRatio < 0.5f;
             }
         }
 
