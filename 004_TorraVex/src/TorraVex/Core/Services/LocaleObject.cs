@@ -71,9 +71,9 @@ namespace TorraVex.Core.Services
 			{
 				return LocaleService.GetText(key);
 			}
-			key = LocaleService.BuildKey(Namespace, TypeKey, key);
+			string fullKey = LocaleService.BuildKey(Namespace, TypeKey, key);
 			string value;
-			if(LocaleService.TryGetText(key, out value))
+			if(LocaleService.TryGetText(fullKey, out value))
 			{
 				return value;
 			}
