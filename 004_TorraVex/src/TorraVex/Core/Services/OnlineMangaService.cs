@@ -387,7 +387,7 @@ namespace TorraVex.Core.Services
                     // every cache hit as well as on a fresh fetch.
                     var contentLanguage = _userPref.AppSettings.ContentLanguage;
 
-                    if (result != null)
+                    if (result != null && result.Results != null)
                     {
                         foreach (var manga in result.Results)
                         {
