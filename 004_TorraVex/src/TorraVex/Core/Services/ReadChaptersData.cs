@@ -227,6 +227,9 @@ namespace TorraVex.Core.Services
                 // New entries get room for all three LastReadElement slots.
                 info = new int[3];
                 _lastReadChapterInfos.Add (mangaId, info);
+            } else if (info != null && info.Length < 3) {
+                System.Array.Resize (ref info, 3);
+                _lastReadChapterInfos [mangaId] = info;
             }
                 
             info [LastReadElement.Source] = sourceMangaId;
