@@ -36,6 +36,8 @@ namespace TorraVex.Core.Services.Social {
                     Completed.SafeInvoke (true, token);
                 } catch (UserRecoverableAuthException ex) {
                     ctx.StartActivityForResult (ex.Intent, REQUEST_TOKEN);
+                } catch (Exception) {
+                    Completed.SafeInvoke (false, null);
                 }
             };
         }
