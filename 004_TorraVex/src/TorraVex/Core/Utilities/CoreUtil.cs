@@ -41,10 +41,10 @@ namespace TorraVex.Core.Utilities
 			if (wildCardVersionName.Length != versionName.Length || wildCardVersionName.Length != 3)
 				return false;
 
-			// A part matches if the app's part is "*", or if any comma-separated tester in the
+			// A part matches if the wildcard part is "*", or if any comma-separated tester in the
 			// wildcard part matches. For example, "1,3-5" matches "4".
 			Func<string, string, bool> matchAnyPart = ((testers, value) => {
-				if (value == "*") return true;
+				if (testers == "*") return true;
 
 				foreach (var tester in testers.Split(','))
 				{
@@ -55,14 +55,14 @@ namespace TorraVex.Core.Utilities
 				return false;
 			});
 
-			// Returns true as soon as any one of the three parts matches.
+			// Returns false as soon as any one of the three parts does not match.
 			for (int i = 0; i < wildCardVersionName.Length; i++)
 			{
-				if (matchAnyPart (wildCardVersionName [i], versionName [i]))
-					return true;
+				if (!matchAnyPart (wildCardVersionName [i], versionName [i]))
+					return false;
 			}
 
-			return false;
+			return true;
 		}
 
 		private static bool Matching(string s1, string s2)
