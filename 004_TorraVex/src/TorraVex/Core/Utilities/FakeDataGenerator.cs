@@ -56,6 +56,7 @@ namespace TorraVex.Core.Utilities
             Action<Dictionary<string,string>,Dictionary<string,string>,string,Models.AnnouncementType,int> addMessage = (Dictionary<string, string> titles, Dictionary<string, string> description, string url, Models.AnnouncementType type, int version) =>
             {
                 var cur = new Models.Announcement() { Titles = titles, Descriptions = description, Url = url, Type = type, Version = version };
+                systemMessages.Add(cur);
             };
 
             addMessage(new Dictionary<string, string> { { "en", "Normal Title"} ,{"zh-CN","正常标题" } },
