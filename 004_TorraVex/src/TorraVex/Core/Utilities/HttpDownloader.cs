@@ -36,6 +36,7 @@ namespace TorraVex.Core.Utilities
 			webClient.Headers.Add("user-agent", "MangaReader/0.1 (reader@mail.example)");
 			var autoResetEvent = new AutoResetEvent(false);
 			byte[] result = null;
+			Exception error = null;
 
 			webClient.DownloadProgressChanged += (sender, e) =>
 			{
@@ -51,15 +52,21 @@ namespace TorraVex.Core.Utilities
 
 			webClient.DownloadDataCompleted += (sender, e) =>
 			{
-				// On error or cancel, reading e.Result throws inside the handler and the event is
-				// not set, so the wait ends in the timeout.
-				result = e.Result;
+				// On error or cancel, e.Result would throw, so the error is kept and passed to the caller.
+				if (e.Error != null)
+					error = e.Error;
+				else if (e.Cancelled)
+					error = new OperationCanceledException(@"Download was cancelled.");
+				else
+					result = e.Result;
 				autoResetEvent.Set();
 			};
 			webClient.DownloadDataAsync(new Uri(url));
 
 			if (!autoResetEvent.WaitOne(60000))
 				throw new TimeoutException(@"Download timed out.");
+			if (error != null)
+				throw error;
 
 			return result;
 		}
