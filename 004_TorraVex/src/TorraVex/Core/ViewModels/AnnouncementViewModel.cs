@@ -31,12 +31,14 @@ namespace TorraVex.Core.ViewModels
 			set {
 				items = value;
 
-				// This only sets the indicator; it never clears it when items arrive.
+				// This sets the indicator when empty and clears it when items arrive.
 				if (items == null || items.Count == 0) {
 					EmptyIndicator = new EmptyIndicator {
 						Title = GetText("message_empty_text"),
 						Subtitle = ""
 					};
+				} else {
+					EmptyIndicator = null;
 				}
 
 				RaisePropertyChanged(() => Items);
