@@ -214,6 +214,8 @@ namespace TorraVex.Core.ViewModels
 			EmptyIndicator = null;
 			Items = null;
 			if (SelectedSource == null) {
+				if (complete != null)
+					complete.Invoke ();
 				return;
 			}
 
@@ -223,8 +225,11 @@ namespace TorraVex.Core.ViewModels
 				_mangaService.GetChapterCollection (source, refresh, (chs) => {
 					// Both the source and the manga are compared, so a reply for an outdated pick
 					// is dropped whether the user changed source or title.
-					if (source != SelectedSource || manga != Manga)
+					if (source != SelectedSource || manga != Manga) {
+						if (complete != null)
+							complete.Invoke ();
 						return;
+					}
 
 					// Update the status first before set it
 					if (chs != null)
