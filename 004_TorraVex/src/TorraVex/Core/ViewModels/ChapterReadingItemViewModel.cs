@@ -341,9 +341,11 @@ namespace TorraVex.Core.ViewModels
 
 		public override void Close ()
 		{
-			// Uses the field directly rather than the lazy property, so this needs ReadingTracker
-			// to have been resolved earlier.
-			_readingTracker.StopReadingChapter ();
+			// Uses the field directly rather than the lazy property, so the tracker is only
+			// stopped when ReadingTracker was resolved earlier.
+			if (_readingTracker != null) {
+				_readingTracker.StopReadingChapter ();
+			}
 			if (_predownloadCoroutine != null) {
 				Scheduler.SharedScheduler.Stop (_predownloadCoroutine);
 				_predownloadCoroutine = null;
@@ -405,7 +407,7 @@ namespace TorraVex.Core.ViewModels
 
 					CurrentChapterIndex = ChapterUrls.IndexOf (_currentChapterUrl);
 					CurrentChapter = c;
-					CurrentPagePointer = Pages.GetChapterDimension (c).StartPos;
+					// A missing chapter has no pages in the list, so the pointer stays where it was.
 					Console.WriteLine ("GoToChapter: NULL");
 					return;
 				}
@@ -479,7 +481,9 @@ namespace TorraVex.Core.ViewModels
 			if (!Chapters.TryGetValue (chapterUrl, out chapter)) {
 				bool isCurrentChapter = _currentChapterUrl == chapterUrl;
 				service.GetChapterDetail (chapterUrl, refresh, (c) => {
-					c.ChapterCollection = ChapterCollection;
+					if (c != null) {
+						c.ChapterCollection = ChapterCollection;
+					}
 					AddChapterToChapters(c);
 
 					if (complete != null) {
