@@ -109,9 +109,9 @@ namespace TorraVex.Core.ViewModels
                 return;
             }
 
-            // Assumes Pages is non-null whenever a chapter is set, unlike
+            // A missing page list counts as zero pages, as in
             // GetNumPagesOfCurrentChapter.
-            var total = _chapter.Pages.Count;
+            var total = GetNumPagesOfCurrentChapter();
             if (ReadingPref.ChapterReadingPageMode == ChapterReadingPageMode.SinglePage)
             {
                 PageTitle = String.Format(AppStrings.ChpReadingPaging1File, (page + 1), total);
