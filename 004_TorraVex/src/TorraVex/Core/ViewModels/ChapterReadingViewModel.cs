@@ -816,7 +816,9 @@ namespace TorraVex.Core.ViewModels
 				}
 				service.GetChapterDetail(chapterUrl, refresh, chapterDetail => {
 					// Fetched details are linked to this screen's collection before caching.
-					chapterDetail.ChapterCollection = this.ChapterCollection;
+					if (chapterDetail != null) {
+						chapterDetail.ChapterCollection = this.ChapterCollection;
+					}
 	
 					AddChapterDetail(chapterDetail);
 	
