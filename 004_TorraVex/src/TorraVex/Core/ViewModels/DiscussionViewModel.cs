@@ -139,9 +139,9 @@ namespace TorraVex.Core.ViewModels
 		public void GetThreadDetail(Action<DisqusThread> complete){
 			_disqusService.GetThreadDetailsByIdentifier (ThreadIdentifier, (response)=>{
 				var thread = response != null ? response.GetData () as DisqusThread : null;
-				// When no thread comes back, ThreadId falls back to a fixed id, so GetPosts still
-				// has a non-empty id to query.
-				this.ThreadId = thread != null ? thread.Id : "26237133";
+				// When no thread comes back, ThreadId is cleared, so GetPosts does not query
+				// another thread's posts.
+				this.ThreadId = thread != null ? thread.Id : null;
 				if (complete != null)
 					complete.Invoke (thread);
 			}
@@ -151,11 +151,14 @@ namespace TorraVex.Core.ViewModels
 			
 		/// <summary>
 		/// Pages through the thread ten posts at a time; a call made while a page is loading
-		/// returns without running complete.
+		/// runs complete and returns without fetching.
 		/// </summary>
 		public void GetPosts(bool refresh, Action complete){
-			if (_isLoadingPosts)
+			if (_isLoadingPosts) {
+				if (complete != null)
+					complete.Invoke ();
 				return;
+			}
 			
 			// Refresh drops the cursor so the next request starts from the first page.
 			if (refresh){
