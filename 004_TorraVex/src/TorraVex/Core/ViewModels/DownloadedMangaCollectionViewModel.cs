@@ -297,6 +297,13 @@ namespace TorraVex.Core.ViewModels
 				.ContinueWith(c =>
 					{
 						ProgressToUser = null;
+						if (c.IsCanceled)
+							return;
+						if (c.IsFaulted)
+						{
+							MessageToUser = new MessageToUser(GetCommonText("@(ERR_GENERIC_TITLE)"), GetCommonText("@(ERR_GENERIC_MSG)"), GetButtonText("button.Close"), () => true);
+							return;
+						}
 						string info = GetText("messages.ExportSuccess");
 						string path =  SpecialFolder.GetPath(SpecialFolderType.Documents);
 
