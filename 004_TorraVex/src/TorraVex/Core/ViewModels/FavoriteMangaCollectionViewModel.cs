@@ -53,6 +53,10 @@ namespace TorraVex.Core.ViewModels
                 emptyIndicator.Subtitle = GetText("FavoritesEmptyIndicatorDescription");
                 emptyIndicator.ImageName = "empty-favorite.png";
                 EmptyIndicator = emptyIndicator;
+                if (complete != null)
+                {
+                    complete();
+                }
             }
         }
 
