@@ -376,6 +376,7 @@ namespace TorraVex.Core.ViewModels
                            Id = getId(element),
                            Type = type,
                            IsCheck = check,
+                           CheckCommand = checkedCommand,
                        };
 
                 // The caller fills in display fields after Id, Type and IsCheck are set, so update
@@ -650,14 +651,24 @@ namespace TorraVex.Core.ViewModels
                         // A checked "All" is stored as null, meaning no restriction for that
                         // group. Otherwise the checked ids are stored. Example: [-1] becomes null,
                         // and [3, 7] stays [3, 7]. The same pattern repeats for each group below.
-                        filterParam.GenreIds = GenreItems.Where(item => item.IsCheck).Select(item => item.Id).ToList();
-                        filterParam.GenreIds = filterParam.GenreIds.Contains(AllFilter) ? null : filterParam.GenreIds;
+                        // A group whose list did not load keeps its saved selection.
+                        if (GenreItems != null)
+                        {
+                            filterParam.GenreIds = GenreItems.Where(item => item.IsCheck).Select(item => item.Id).ToList();
+                            filterParam.GenreIds = filterParam.GenreIds.Contains(AllFilter) ? null : filterParam.GenreIds;
+                        }
 
-                        filterParam.MangaTypeIds = MangaTypeItems.Where(item => item.IsCheck).Select(item => item.Id).ToList();
-                        filterParam.MangaTypeIds = filterParam.MangaTypeIds.Contains(AllFilter) ? null : filterParam.MangaTypeIds;
+                        if (MangaTypeItems != null)
+                        {
+                            filterParam.MangaTypeIds = MangaTypeItems.Where(item => item.IsCheck).Select(item => item.Id).ToList();
+                            filterParam.MangaTypeIds = filterParam.MangaTypeIds.Contains(AllFilter) ? null : filterParam.MangaTypeIds;
+                        }
 
-                        filterParam.SiteIds = SiteItems.Where(item => item.IsCheck).Select(item => item.Id).ToList();
-                        filterParam.SiteIds = filterParam.SiteIds.Contains(AllFilter) ? null : filterParam.SiteIds;
+                        if (SiteItems != null)
+                        {
+                            filterParam.SiteIds = SiteItems.Where(item => item.IsCheck).Select(item => item.Id).ToList();
+                            filterParam.SiteIds = filterParam.SiteIds.Contains(AllFilter) ? null : filterParam.SiteIds;
+                        }
 
                         filterParam.ChapterRangeIds = ChapterRangeItems.Where(item => item.IsCheck).Select(item => item.Id).ToList();
                         filterParam.ChapterRangeIds = filterParam.ChapterRangeIds.Contains(AllFilter) ? null : filterParam.ChapterRangeIds;
