@@ -203,7 +203,11 @@ namespace TorraVex.Core.ViewModels
             var pageIndex = CurrentPageIndex / PagesPerRequest;
 
             if (_pageRequested.Contains(pageIndex))
+            {
+                if (complete != null)
+                    complete();
                 return;
+            }
                 
             // The batch is marked before the request goes out. Index changes within the same batch
             // then don't send duplicate requests while one is in flight.
