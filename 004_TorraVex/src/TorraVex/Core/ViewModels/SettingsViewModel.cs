@@ -279,7 +279,7 @@ namespace TorraVex.Core.ViewModels
                 // not offered.
                 if (currentFolderSize > leftDiskSize)
                 {
-                    new MessageToUser(StringTable.GetString(32864),
+                    MessageToUser = new MessageToUser(StringTable.GetString(32864),
                             StringTable.GetString(32887))
                             .AddOption(StringTable.GetString(33081), () =>
                             {
@@ -303,7 +303,7 @@ namespace TorraVex.Core.ViewModels
                 }
                 else
                 {
-                    new MessageToUser(StringTable.GetString(33122),
+                    MessageToUser = new MessageToUser(StringTable.GetString(33122),
                             StringTable.GetString(33137))
                             .AddOption(GetButtonText(StringTable.GetString(14156)), () =>
                             {
@@ -362,6 +362,7 @@ namespace TorraVex.Core.ViewModels
                         });
                 // This shows the two actions as a list of choices rather than as dialog buttons.
                 message.DisplayAsChoices = true;
+                MessageToUser = message;
             }
         }
         /// <summary>
@@ -372,12 +373,20 @@ namespace TorraVex.Core.ViewModels
         async void moveFolderToFolder(IFolder current, string newPath, Action complete)
         {
             ProgressToUser = new ProgressToUser() { Title = GetCommonText(StringTable.GetString(47900)) };
+            try
+            {
             await Task.Factory.StartNew(()=>
             {
                 // Both flags passed to MoveTo are true; what they select is defined by
                 // IFolder.MoveTo.
                 current.MoveTo(newPath, true, true);
             });
+            }
+            catch (Exception)
+            {
+                ProgressToUser = null;
+                return;
+            }
             ProgressToUser = null;
 
             if (complete != null)
