@@ -21,7 +21,9 @@ namespace TorraVex.Droid
 			_activity = context;
 			_aldeRaListener = new AldeRaListener (this);
 			AldeRa.Init (_activity, AppSettings2.AdPlacements.FreeRide.Info.AldeRa_AppId, _aldeRaListener);
+#if DEBUG
 			AldeRa.SetTestMode (true);
+#endif
 		}
 			
 		public void OnCreate (Activity activity)
