@@ -322,6 +322,8 @@ namespace Square.OkHttp
 
         public byte[] Bytes() => content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
 
+        public void Close() => content.Dispose();
+
         /// <summary>The body as text, in the charset of its Content-Type (UTF-8 when it names none).</summary>
         public string String()
         {

@@ -40,8 +40,9 @@ namespace TorraVex.Droid.Network
         public static void AddRequest(Request request, Action<long, long> progress, Action<Exception, byte[]> complete)
         {
             var url = request.UrlString();
-            // The factory may run more than once under a race, and each run starts a download, so
-            // duplicate network calls are possible even though only one entry is kept.
+            // The factory may run more than once under a race, but only the stored entry starts a
+            // download, once its first caller's callbacks are attached.
+            PendingDownload created = null;
             var entry = _downloads.GetOrAdd(url, u =>
             {
                 var item = new PendingDownload
@@ -50,15 +51,19 @@ namespace TorraVex.Droid.Network
                     Request = request
                 };
 
-                item.StartDownload();
+                created = item;
 
                 return item;
             });
 
-            // Callbacks are attached after the download has started, so progress events, and
-            // completion of a very fast download, can fire before this caller is registered and be
-            // missed.
+            // A caller joining a download that has already finished gets its completion callback
+            // at once; progress events sent before it registered are missed.
             entry.AddAction(progress, complete);
+
+            if (entry == created)
+            {
+                entry.StartDownload();
+            }
         }
 
         // Private Methods (1) 
@@ -83,6 +88,9 @@ namespace TorraVex.Droid.Network
             private readonly object _lockObject = new object();
             private List<Action<long, long>> _progress;
             private List<Action<Exception, byte[]>> _complete;
+            private bool _done;
+            private Exception _doneException;
+            private byte[] _doneResult;
 
             #endregion Fields
 
@@ -120,6 +128,17 @@ namespace TorraVex.Droid.Network
                         }
 
                         _complete.Add(complete);
+
+                        if (_done)
+                        {
+                            try
+                            {
+                                complete(_doneException, _doneResult);
+                            }
+                            catch
+                            {
+                            }
+                        }
                     }
                 }
             }
@@ -188,6 +207,11 @@ namespace TorraVex.Droid.Network
                         else
                         {
                             ReportComplete(exception, null);
+
+                            if (response != null)
+                            {
+                                response.Body().Close();
+                            }
                         }
                     }));
                 }
@@ -208,6 +232,10 @@ namespace TorraVex.Droid.Network
 
                 lock (_lockObject)
                 {
+                    _done = true;
+                    _doneException = exception;
+                    _doneResult = result;
+
                     if (_complete == null)
                     {
                         return;
