@@ -330,14 +330,20 @@ namespace TorraVex.Droid
         }
         int getSectionByPoint(float y)
         {
-            // Matches a label whose baseline lies within half a row of y; when none matches,
+            // Matches the label whose baseline lies nearest to y; when no label has been drawn,
             // section 0 is used.
-            var index = mIndexes.FindIndex(foo => (y < foo.Y + (rowHeight / 2) && y > foo.Y - (rowHeight / 2)));
-            if(index > -1)
+            int index = 0;
+            float best = float.MaxValue;
+            for (int i = 0; i < mIndexes.Count; i++)
             {
-                return index;
+                float d = Math.Abs(mIndexes[i].Y - y);
+                if (d < best)
+                {
+                    best = d;
+                    index = i;
+                }
             }
-            return 0;
+            return index;
         }
 
         private void fade(long delay)
