@@ -313,20 +313,21 @@ namespace TorraVex.Droid.Services
 
         /// <summary>
         /// Closing waits one second, so a dialog shown and closed quickly still appears for a
-        /// moment. The null check covers a second dismiss that arrives before the first delayed one
-        /// runs.
+        /// moment. The field is cleared at once, so a second dismiss does nothing and a later show
+        /// builds its own dialog.
         /// </summary>
         public void DismissProgress()
         {
             if (_currentProgressDialog != null)
             {
+                var dialog = _currentProgressDialog;
+                _currentProgressDialog = null;
                 var handler = new Handler();
                 handler.PostDelayed(() =>
                     {
-                        if (_currentProgressDialog == null)
+                        if (dialog == null)
                             return;
-                        _currentProgressDialog.Dismiss(); 
-                        _currentProgressDialog = null; 
+                        dialog.Dismiss(); 
                     }, 1000);
             }
         }
