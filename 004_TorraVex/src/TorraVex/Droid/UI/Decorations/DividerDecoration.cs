@@ -90,19 +90,19 @@ namespace TorraVex.Droid.UI.Decorations
             for (int i = 0; i < childCount; i++)
             {
                 var child = parent.GetChildAt(i);
-                if (child.Visibility != ViewStates.Gone)
+                if (child.Visibility != ViewStates.Gone && parent.GetChildAdapterPosition(child) >= 1)
                 {
                     var layoutParams = (RecyclerView.LayoutParams)child.LayoutParameters;
                     if (orientation == LinearLayoutManager.Vertical)
                     {
-                        // Draws over the last size pixels of each child's bottom margin area.
-                        top = child.Bottom + layoutParams.BottomMargin - size;
+                        // Draws in the size pixels reserved above each child's top margin.
+                        top = child.Top - layoutParams.TopMargin - size;
                         bottom = top + size;
                     }
                     else
                     { //horizontal
-                        // Draws over the last size pixels at each child's right edge.
-                        left = child.Right + layoutParams.RightMargin - size;
+                        // Draws in the size pixels reserved left of each child's left margin.
+                        left = child.Left - layoutParams.LeftMargin - size;
                         right = left + size;
                     }
                     divider.SetBounds(left, top, right, bottom);
