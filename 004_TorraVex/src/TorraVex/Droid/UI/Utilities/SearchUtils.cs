@@ -57,6 +57,7 @@ namespace TorraVex.Droid.UI.Utilities {
 						view.StartAnimation(animation2);
 						view.Visibility = ViewStates.Invisible;
 						search.Visibility = ViewStates.Gone;
+						listView.Visibility = ViewStates.Gone;
 					}
 					// The card is disabled at once, even while the hide animation is still
 					// running.
