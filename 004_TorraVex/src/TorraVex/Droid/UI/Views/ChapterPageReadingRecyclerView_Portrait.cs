@@ -325,9 +325,8 @@ namespace TorraVex.Droid.UI.Views
 			int viewWidth = _recyclerView.ScreenSize.X;
 			int viewHeight = _recyclerView.ScreenSize.Y;
 
-			// Forward movement; in right to left mode both horizontal directions land here, so
-			// this branch wins over the backward one below.
-			if (_direction == MoveDirection.Right && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.RightToLeft || _direction == MoveDirection.Downs && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.TopToBottom || _direction == MoveDirection.Left && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.RightToLeft)
+			// Forward movement; in right to left mode a leftward scroll moves forward.
+			if (_direction == MoveDirection.Right && _recyclerView.ChapterReadingDirection != ChapterReadingDirection.RightToLeft || _direction == MoveDirection.Downs && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.TopToBottom || _direction == MoveDirection.Left && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.RightToLeft)
 			{
 				int currentPosition,lastVisiblePosition;
 
@@ -364,7 +363,7 @@ namespace TorraVex.Droid.UI.Views
 
 				}
 			}
-			else if(_direction == MoveDirection.Left && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.RightToLeft || _direction == MoveDirection.Up && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.TopToBottom || _direction == MoveDirection.Right && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.RightToLeft)
+			else if(_direction == MoveDirection.Left && _recyclerView.ChapterReadingDirection != ChapterReadingDirection.RightToLeft || _direction == MoveDirection.Up && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.TopToBottom || _direction == MoveDirection.Right && _recyclerView.ChapterReadingDirection == ChapterReadingDirection.RightToLeft)
 			{
 		
 				int currentPosition;
