@@ -39,6 +39,8 @@ namespace TorraVex.Droid.UI.Views
             // recycled holder takes over updates for the new page.
             set
             {
+                if (_page != null && _page.StatusUpdate == this)
+                    _page.StatusUpdate = null;
                 _page = value;
                 _chapterPageImageViewGroup.ImageUrl = _page.Url;
                 // Index is 0-based; the label shows it 1-based, so index 0 reads "1".
