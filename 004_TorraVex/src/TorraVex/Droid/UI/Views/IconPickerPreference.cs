@@ -128,9 +128,8 @@ namespace TorraVex.Droid.UI.Views
                         .FindViewById<ImageView>(Resource.Id.icon);
                     holder.RadioButton = convertView
                         .FindViewById<RadioButton>(Resource.Id.radio);
-                    // Position is stored only when a row is first inflated, and the click handler
-                    // reads it from the tag; a recycled row keeps its first position while showing
-                    // another item.
+                    // The click handler reads the position from the tag; it is refreshed on every
+                    // bind below so a recycled row carries the item it currently shows.
                     holder.Position = position;
                     convertView.Tag = holder;
 
@@ -159,6 +158,7 @@ namespace TorraVex.Droid.UI.Views
                 {
                     holder = (ItemViewHolder)convertView.Tag;
                 }
+                holder.Position = position;
                 holder.TitleText.Text = mOuter.mItems[position].Name;
                 holder.IconImage.SetImageResource(mOuter.mItems[position].Resource);
                 holder.RadioButton.Checked = mOuter.mItems[position].IsChecked;
