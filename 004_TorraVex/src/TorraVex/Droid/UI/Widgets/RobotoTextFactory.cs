@@ -61,8 +61,8 @@ namespace TorraVex.Droid.UI.Widgets
                 var view = CreateTextView(name, context, attrs);
                 if (view == null) return null;
                 var typeface = GetTypeface(context, typeFaceId);
-                // _style is applied together with the typeface but is only assigned inside
-                // LoadTypeface.
+                // _style is derived from the id for every view, so cached fonts keep their style.
+                _style = StyleFor(typeFaceId);
                 view.SetTypeface(typeface, _style);
                 return view;
             }
@@ -158,6 +158,16 @@ namespace TorraVex.Droid.UI.Widgets
                 Console.WriteLine(e);
             }
             return null;
+        }
+
+        private static TypefaceStyle StyleFor(int type)
+        {
+            switch (type)
+            {
+                case 8: case 14: return TypefaceStyle.Bold;
+                case 9: case 15: return TypefaceStyle.BoldItalic;
+                default: return type % 2 == 1 ? TypefaceStyle.Italic : TypefaceStyle.Normal;
+            }
         }
 
         private Typeface LoadTypeface(Context context, int type)
