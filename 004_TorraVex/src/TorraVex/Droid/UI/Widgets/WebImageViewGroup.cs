@@ -127,7 +127,7 @@ namespace TorraVex.Droid.UI.Widgets
 				_ImageLoader.SubsamplingImageView = FindViewById<SubsamplingScaleImageView> (Resource.Id.widget_subsampling_imageview);
 
 				if (_ImageLoader.SubsamplingImageView != null) {
-					_ImageLoader.SubsamplingImageView.SetDebug (true);
+					_ImageLoader.SubsamplingImageView.SetDebug (false);
 				}
 			}
 
