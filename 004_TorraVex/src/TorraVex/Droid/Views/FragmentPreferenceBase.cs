@@ -28,8 +28,8 @@ namespace TorraVex.Droid.Views
 		}
 
 		/// <summary>
-		/// Static and keyed by preference key, so it is shared by every instance; Add throws on a
-		/// key already present, and OnDestroy empties it.
+		/// Static and keyed by preference key, so it is shared by every instance; a key already
+		/// present is overwritten, and OnDestroy empties it.
 		/// </summary>
 		private static Dictionary<string, PreferenceScreen> preferenceScreenCache = new Dictionary<string, PreferenceScreen>();
 
@@ -77,8 +77,8 @@ namespace TorraVex.Droid.Views
 
 					foreach (var setting in allSettings)
 					{
-						// A screen with a null key would make Add throw.
-						preferenceScreenCache.Add(setting.Key, (PreferenceScreen) setting);
+						// A screen with a null key cannot be cached and is skipped.
+						if (setting.Key != null) preferenceScreenCache[setting.Key] = (PreferenceScreen) setting;
 					}
 				}
 				else
@@ -169,13 +169,10 @@ namespace TorraVex.Droid.Views
 		{
 			if (pref is PreferenceScreen)
 			{
-				// Each call adds another handler, so a view built twice fires the click once per
-				// handler.
-				pref.PreferenceClick += (sender, e) =>
-				{
-					var result = OnPreferenceScreenClick((PreferenceScreen) e.Preference);
-					e.Handled = true;
-				};
+				// The handler is removed before it is added, so a view built twice still fires the
+				// click once.
+				pref.PreferenceClick -= OnPreferenceScreenPreferenceClick;
+				pref.PreferenceClick += OnPreferenceScreenPreferenceClick;
 			}
 
 			// Rows get replacement layouts only below API 21; a category also restyles its plain
@@ -210,6 +207,12 @@ namespace TorraVex.Droid.Views
 					}
 				}
 			}
+		}
+
+		private void OnPreferenceScreenPreferenceClick(object sender, Preference.PreferenceClickEventArgs e)
+		{
+			var result = OnPreferenceScreenClick((PreferenceScreen) e.Preference);
+			e.Handled = true;
 		}
 
 		public override void OnDestroy()
