@@ -116,6 +116,7 @@ namespace TorraVex.Droid.Views
 
                     _clearSearchOrPromtVoice.SetImageResource(Resource.Drawable.action_mic_dark);
 
+                    StartsSearchTimer("");
                     ClearItems();
                     ShouldShowRecentKeyword();
                 }
@@ -155,6 +156,7 @@ namespace TorraVex.Droid.Views
 
             _imageSearchBack.Click += delegate
             {
+                StartsSearchTimer("");
                 SearchUtils.HandleToolBar(Activity, _viewSearch, _searchField, _recentKeywordList);
                 EndFragment();
             };
@@ -164,7 +166,7 @@ namespace TorraVex.Droid.Views
                 // Some keyboards send Unspecified with a key event instead of the Search action.
                 // Only the key-down half is accepted, so a single key press does not submit twice.
                 if (e.ActionId == Android.Views.InputMethods.ImeAction.Search ||
-                (e.ActionId == Android.Views.InputMethods.ImeAction.Unspecified && e.Event.Action == Android.Views.KeyEventActions.Down))
+                (e.ActionId == Android.Views.InputMethods.ImeAction.Unspecified && e.Event != null && e.Event.Action == Android.Views.KeyEventActions.Down))
                 {
 
                     string textToSearch = _editTextSearch.Text;
@@ -174,6 +176,7 @@ namespace TorraVex.Droid.Views
                     // history entry.
                     if (trimmedText.Length > 0)
                     {
+                        StartsSearchTimer("");
                         ClearItems();
 
                         var windowToken = _editTextSearch.WindowToken;
