@@ -83,6 +83,13 @@ namespace Android.Widget
             CurrentTextColor = color;
         }
 
+        public Android.Content.Res.ColorStateList TextColors => Android.Content.Res.ColorStateList.ValueOf(CurrentTextColor.ToArgb());
+
+        public virtual void SetTextColor(Android.Content.Res.ColorStateList colors)
+        {
+            CurrentTextColor = new Color(colors.DefaultColor);
+        }
+
         public virtual void SetTypeface(Typeface tf, TypefaceStyle style)
         {
             Typeface = style == TypefaceStyle.Normal ? tf : Typeface.Create(tf, style);

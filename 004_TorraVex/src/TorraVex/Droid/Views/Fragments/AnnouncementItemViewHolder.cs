@@ -16,11 +16,15 @@ namespace TorraVex.Droid.Views.Fragments
     {
         RobotoTextView _textViewTitle;
         RobotoTextView _textViewContent;
+        Android.Content.Res.ColorStateList _titleColors;
+        Android.Content.Res.ColorStateList _contentColors;
 
         public AnnouncementItemViewHolder(View itemView, IMvxAndroidBindingContext context) : base(itemView, context)
         {
             _textViewTitle = itemView.FindViewById<RobotoTextView>(Resource.Id.textViewTitle);
             _textViewContent = itemView.FindViewById<RobotoTextView>(Resource.Id.textViewContent);
+            _titleColors = _textViewTitle.TextColors;
+            _contentColors = _textViewContent.TextColors;
 
             Initialize();
         }
@@ -33,14 +37,19 @@ namespace TorraVex.Droid.Views.Fragments
             {
                 return _wasRead;
             }
-            // Only true changes the color, to red for both title and content. Setting false never
-            // restores the original color, so a reused row that was read before stays red.
+            // True changes the color to red for both title and content. Setting false
+            // restores the original color, so a reused row that was read before is reset.
             set {
                 _wasRead = value;
                 if (_wasRead)
                 {
                     _textViewTitle.SetTextColor(Android.App.Application.Context.Resources.GetColor(Resource.Color.red));
                     _textViewContent.SetTextColor(Android.App.Application.Context.Resources.GetColor(Resource.Color.red));
+                }
+                else
+                {
+                    _textViewTitle.SetTextColor(_titleColors);
+                    _textViewContent.SetTextColor(_contentColors);
                 }
             }
         }
