@@ -75,6 +75,12 @@ namespace TorraVex.Droid.Views.Fragments
             }
         }
 
+        public override int GetItemPosition(Java.Lang.Object objectValue)
+        {
+            // Every page is rebuilt after NotifyDataSetChanged, so pages and taps follow the new banners.
+            return PositionNone;
+        }
+
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
             var inflater = (LayoutInflater)Context.GetSystemService(Context.LayoutInflaterService);
