@@ -126,7 +126,7 @@ namespace TorraVex.Droid.Views.Fragments
         protected void SetupCollections()
         {
             RemoveAllCollections();
-            if (__collectionViewModels == null) return;
+            if (__collectionViewModels == null || __stackContainerViews == null) return;
             for (int i = 0; i < __stackContainerViews.Count; i++)
             {
                 __stackContainerViews[i].Visibility = ViewStates.Gone;
@@ -143,7 +143,7 @@ namespace TorraVex.Droid.Views.Fragments
         {
             var success = _handler.PostDelayed(() =>
             {
-                if (_addItemsIndex < __collectionViewModels.Count && _addItemsIndex < __stackContainerViews.Count)
+                if (__collectionViewModels != null && _addItemsIndex < __collectionViewModels.Count && _addItemsIndex < __stackContainerViews.Count)
                 {
                     __stackContainerViews[_addItemsIndex].Visibility = ViewStates.Visible;
                     var viewHolder = AddCollection(__stackContainerViews[_addItemsIndex], __collectionViewModels[_addItemsIndex], Resource.Layout.manga_collection_stack_item);
