@@ -542,9 +542,9 @@ namespace TorraVex.Droid.Views.Fragments
 		private void OpenPreview(int position)
 		{
 			var intent = new Intent(Activity, typeof(MangaInfoFullPreviewActivity));
-			// At most the first 5 sample pages are handed to the full-screen viewer. For example,
-			// 8 URLs pass only indexes 0 to 4.
-			var bundle = intent.PutStringArrayListExtra(MangaInfoFullPreviewActivity.KEY_URL_LIST, MangaDetail.SamplePageUrls.GetRange(0, MangaDetail.SamplePageUrls.Count > 5 ? 5 : MangaDetail.SamplePageUrls.Count));
+			// All sample pages are handed to the full-screen viewer, so every tapped position
+			// has a matching URL.
+			var bundle = intent.PutStringArrayListExtra(MangaInfoFullPreviewActivity.KEY_URL_LIST, MangaDetail.SamplePageUrls.GetRange(0, MangaDetail.SamplePageUrls.Count));
 			intent.PutExtra(MangaInfoFullPreviewActivity.KEY_CURRENT_POSTITION, position);
 			StartActivity(intent);
 
