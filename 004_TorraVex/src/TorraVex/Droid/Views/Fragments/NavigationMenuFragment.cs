@@ -73,10 +73,13 @@ namespace TorraVex.Droid.Views.Fragments
             else
                 _watchVideoLayout.Visibility = ViewStates.Visible;
 
-            // Only an expired free ride re-enables the layout here; an unexpired one keeps
-            // whatever state FreeRideVideoComplete left.
+            // Only an expired free ride re-enables the layout and its button here; an unexpired
+            // one keeps whatever state FreeRideVideoComplete left.
             if (_freeRideService.Expired)
-                _watchVideoLayout.Enabled = true;                       
+            {
+                _watchVideoLayout.Enabled = true;
+                _watchButton.Enabled = true;
+            }
         }
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -111,8 +114,10 @@ namespace TorraVex.Droid.Views.Fragments
             // view.
             OnViewCreated_Video();
             _freeRideService.OnResume(Activity);
-            // Handlers are attached on resume and detached on stop; the pair must stay balanced or
-            // each resume after a pause without stop adds a second subscription.
+            // Handlers are attached on resume and detached on stop; they are detached first, so a
+            // resume after a pause without stop does not add a second subscription.
+            _freeRideService.OnViewCompleteVideo -= FreeRideVideoComplete;
+            _freeRideService.RunOutOfTime -= RunOutOfTime;
             _freeRideService.OnViewCompleteVideo += FreeRideVideoComplete;
             _freeRideService.RunOutOfTime += RunOutOfTime;
         }
