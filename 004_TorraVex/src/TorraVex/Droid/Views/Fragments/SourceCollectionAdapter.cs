@@ -89,7 +89,7 @@ namespace TorraVex.Droid.Views.Fragments
             // The text and colour come from the bound item's own counts, not from value. For
             // example, 10 chapters with 3 broken shows "7/10" with quality 0.7, which is yellow.
             // 10 of 10 working is green, and 3 of 10 is 0.3, which is red. If the chapter count is
-            // 0, the text and background are left as they were, so there is no division by zero. A
+            // 0, the text and background are cleared and no division is made. A
             // broken count above the total is clamped to 0.
             set
             {
@@ -125,6 +125,11 @@ namespace TorraVex.Droid.Views.Fragments
                         }
 
                         _chapterCountView.Background = pill;
+                    }
+                    else
+                    {
+                        _chapterCountView.Text = string.Empty;
+                        _chapterCountView.Background = null;
                     }
                 }
             }
