@@ -30,13 +30,13 @@ namespace Pelnevel.Caching
             Initialize(keys);
         }
 
-        public IEnumerable<TKey> AccessOrder => _accessOrder;
-        public IEnumerable<TKey> ReversedAccessOrder => _accessOrder.Reverse();
+        public IEnumerable<TKey> AccessOrder { get { lock (this) { return _accessOrder.ToList(); } } }
+        public IEnumerable<TKey> ReversedAccessOrder { get { lock (this) { return _accessOrder.Reverse().ToList(); } } }
 
         /// <summary>
         /// Throws InvalidOperationException when the log is empty.
         /// </summary>
-        public TKey LeastRecentlyAccessed => _accessOrder.Last();
+        public TKey LeastRecentlyAccessed { get { lock (this) { return _accessOrder.Last(); } } }
 
         public int Count => _accessOrder.Count;
 
