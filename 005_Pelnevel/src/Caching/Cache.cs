@@ -376,7 +376,11 @@ namespace Pelnevel.Caching
                                         foreach (string removedKey in removedKeys)
                                         {
                                             CacheEntry entry;
-                                            Entries.TryGetValue(cacheTask.Key, out entry);
+                                            if (!Entries.TryGetValue(removedKey, out entry))
+                                            {
+                                                _firstLevel.Delete(removedKey);
+                                                continue;
+                                            }
 
                                             lock (entry)
                                             {
@@ -612,9 +616,8 @@ namespace Pelnevel.Caching
             }
             else if (activeQuery.AsyncRetrieve != null)
             {
-                // In the async path, bookKeeping is started manually, by the completion handler or
-                // by the storage branch. If every query cancels, it is never started, so the
-                // shared Task never completes for joiners.
+                // In the async path, bookKeeping is started manually, by the completion handler,
+                // by the storage branch, or when every query cancels.
                 Task bookKeepingTask = new Task(bookKeeping);
                 cacheTask.Task = bookKeepingTask.ContinueWith(t => complete());
 
@@ -692,13 +695,32 @@ namespace Pelnevel.Caching
                             };
 
                             activeQuery.AsyncRetrieve.Completed += completedHandler;
-                            activeQuery.AsyncRetrieve.Execute();
+                            try
+                            {
+                                activeQuery.AsyncRetrieve.Execute();
+                            }
+                            catch (Exception ex)
+                            {
+                                activeQuery.AsyncRetrieve.Completed -= completedHandler;
+                                lock (cacheTask)
+                                {
+                                    cacheTask.Exception = new AggregateException(ex);
+                                    cacheTask.Value = value;
+                                    cacheTask.State = CacheTaskState.Finished;
+                                }
+                                bookKeepingTask.Start();
+                            }
                         }
                         else
                         {
                             // When all queries cancel, the task is finished with a default value
-                            // so that waiters on FinishedEvent are released.
-                            FinishCacheTask(cacheTask, value);
+                            // through bookKeeping so that waiters on FinishedEvent are released.
+                            lock (cacheTask)
+                            {
+                                cacheTask.Value = value;
+                                cacheTask.State = CacheTaskState.Finished;
+                            }
+                            bookKeepingTask.Start();
                         }
                     }
                     else
