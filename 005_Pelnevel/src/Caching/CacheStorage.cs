@@ -65,6 +65,7 @@ namespace Pelnevel.Caching
 		public void Clear()
 		{
 			_storage.Clear();
+			_accessLog.Clear();
 		}
 
 		public object Get(string key, object options)
