@@ -18,9 +18,8 @@ namespace Pelnevel.Collections
 
 		public ConcurrentSet(IEnumerable<T> collection)
 		{
-			// Duplicate elements in the collection make the dictionary constructor throw rather
-			// than being merged.
-			_storage = new ConcurrentDictionary<T, byte>(collection.Select(e => new KeyValuePair<T, byte>(e, 0)));
+			// Duplicate elements in the collection are merged before the dictionary is built.
+			_storage = new ConcurrentDictionary<T, byte>(collection.Distinct().Select(e => new KeyValuePair<T, byte>(e, 0)));
 		}
 
 		public ConcurrentSet(IEqualityComparer<T> comparer)
