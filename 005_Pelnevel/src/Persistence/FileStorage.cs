@@ -130,7 +130,9 @@ namespace Pelnevel.Persistence
       {
          get
          {
-            return _entries.Keys;
+            List<string> keys = null;
+            ExecuteReadOperation(() => keys = _entries.Keys.ToList());
+            return keys;
          }
       }
 
@@ -481,30 +483,32 @@ namespace Pelnevel.Persistence
               throw new Exception(string.Format("A serializer for specified type {0} does not exist.", valueType));
           }
 
+          byte[] data;
+          if (fileStorableValue != null)
+          {
+              if (fileStorableValue.Data == null || fileStorableValue.Data.Length == 0)
+                  throw new InvalidDataException("FileStorable data is null");
+
+              data = fileStorableValue.Data.ToArray();
+          }
+          else
+          {
+              var memStream = new MemoryStream();
+              var memBinaryWriter = new System.IO.BinaryWriter(memStream);
+
+              // The serializer writes to a buffer first, so it has produced all its output
+              // before any bytes reach the file.
+              serializer.Write(memStream, value, options);
+
+              data = memStream.ToArray();
+          }
+
           using (Stream stream = _folder.OpenFile(localPath, System.IO.FileMode.Create))
           {
-              if (fileStorableValue != null)
-              {
-                  if (fileStorableValue.Data == null || fileStorableValue.Data.Length == 0)
-                      throw new InvalidDataException("FileStorable data is null");
-
-                  var binaryWriter = new System.IO.BinaryWriter(stream);
-                  // BinaryWriter.Write(byte[]) writes the bytes raw with no length prefix, so the
-                  // file holds exactly the data bytes.
-                  binaryWriter.Write(fileStorableValue.Data.ToArray());
-              }
-              else
-              {
-                  var memStream = new MemoryStream();
-                  var memBinaryWriter = new System.IO.BinaryWriter(memStream);
-
-                  // The serializer writes to a buffer first, so it has produced all its output
-                  // before any bytes reach the file.
-                  serializer.Write(memStream, value, options);
-
-                  var binaryWriter = new System.IO.BinaryWriter(stream);
-                  binaryWriter.Write(memStream.ToArray());
-              }
+              var binaryWriter = new System.IO.BinaryWriter(stream);
+              // BinaryWriter.Write(byte[]) writes the bytes raw with no length prefix, so the
+              // file holds exactly the data bytes.
+              binaryWriter.Write(data);
           }
       }
 
@@ -713,10 +717,11 @@ namespace Pelnevel.Persistence
 
       public bool Contain(string key)
       {
-         Entry value;
+         Entry value = null;
 
-         // Reads the map without the read lock, unlike the other lookups.
-         if (!_entries.TryGetValue(key, out value) || value == null)
+         // Reads the map under the read lock, like the other lookups.
+         ExecuteReadOperation(() => _entries.TryGetValue(key, out value));
+         if (value == null)
             return false;
 
          lock (value)
