@@ -151,8 +151,8 @@ namespace Pelnevel.Persistence {
         Value = item
       };
 
-      // This path never sets Entry.Size or changes the storage size, so items added or updated
-      // here are not counted in Size.
+      // The entry size is re-estimated after the add or update and the storage size is adjusted
+      // by the difference.
       Entry result = _entries.AddOrUpdate(key, sampleEntry, (k, e) => {
         lock(e) {
           e.LastUpdateTimeUtc = utcNow;
@@ -161,6 +161,15 @@ namespace Pelnevel.Persistence {
 
         return e;
       });
+
+      Int32 sizeDiff = 0;
+      lock(result) {
+        Int32 objectSize = _sizeEstimator.GetObjectSize(result.Value);
+        sizeDiff = objectSize - result.Size;
+        result.Size = objectSize;
+      }
+
+      System.Threading.Interlocked.Add(ref _size, sizeDiff);
 
       if (Listener != null) {
         try {
