@@ -58,6 +58,7 @@ namespace TorraVex.Droid.Services
 			// The old view is destroyed and replaced, so any earlier AdView reference becomes
 			// stale after Refresh.
 			if (AdView != null) {
+				Parent?.RemoveView (AdView);
 				AdView.Destroy ();
 			}
 			Init (AdId, Context, Parent);
