@@ -400,10 +400,18 @@ namespace TorraVex.Core.ViewModels
         async void deleteFolder(IFolder folder, Action complete)
         {
             ProgressToUser = new ProgressToUser() { Title = GetCommonText(StringTable.GetString(47925)) };
+            try
+            {
             await Task.Factory.StartNew(() =>
             {
                 folder.Delete();
             });
+            }
+            catch (Exception)
+            {
+                ProgressToUser = null;
+                return;
+            }
             ProgressToUser = null;
 
             if (complete != null)
