@@ -43,6 +43,8 @@ namespace TorraVex.Core.ViewModels
 
 		public override void AddPages (Chapter chapter)
 		{
+			if (chapter == null)
+				return;
 			if (Pages.AddRangePages (chapter, chapter.ChapterPages)) {
 				// Appending pages changes the reversed count, so the mirrored pointer is
 				// recomputed even though the pointer itself is unchanged.
