@@ -71,6 +71,8 @@ namespace TorraVex.Core.ViewModels
 
 		public override void AddPages (Chapter chapter)
 		{
+			if (chapter == null)
+				return;
 			// Reverses a copy of the pages so the shared list holds them last page first.
 			var reversedChapterPages = chapter.ChapterPages.AsEnumerable ().Reverse ();
 			if (Pages.AddRangePages (chapter, reversedChapterPages)) {
