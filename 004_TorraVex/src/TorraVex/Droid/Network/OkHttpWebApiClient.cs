@@ -128,6 +128,7 @@ namespace TorraVex.Droid.Network
 				// A non-success reply carries only its status code: no body string and no content.
 				if (!response.IsSuccessful)
 				{
+				    response.Body().Close();
 				    return new RestResponse<T>(new HttpResponseMessage((System.Net.HttpStatusCode)response.Code()), null, null);
 				}
 			}
