@@ -49,6 +49,7 @@ namespace TorraVex.Droid.Views.Fragments
 			_recyclerview.SetLayoutManager(layoutManager);
 
 			_viewSearch.Click += delegate {
+				StartsSearchTimer("");
 				SearchUtils.HandleToolBar(Activity, _viewSearch, _searchField, _recentKeywordList);
 				EndFragment();
 			};
