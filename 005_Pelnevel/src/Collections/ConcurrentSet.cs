@@ -29,7 +29,7 @@ namespace Pelnevel.Collections
 
 		public ConcurrentSet(IEnumerable<T> collection, IEqualityComparer<T> comparer)
 		{
-			_storage = new ConcurrentDictionary<T, byte>(collection.Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
+			_storage = new ConcurrentDictionary<T, byte>(collection.Distinct(comparer).Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
 		}
 
 		public ConcurrentSet(int concurrencyLevel, int capacity)
@@ -39,7 +39,7 @@ namespace Pelnevel.Collections
 
 		public ConcurrentSet(int concurrencyLevel, IEnumerable<T> collection, IEqualityComparer<T> comparer)
 		{
-			_storage = new ConcurrentDictionary<T, byte>(concurrencyLevel, collection.Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
+			_storage = new ConcurrentDictionary<T, byte>(concurrencyLevel, collection.Distinct(comparer).Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
 		}
 
 		public ConcurrentSet(int concurrencyLevel, int capacity, IEqualityComparer<T> comparer)
