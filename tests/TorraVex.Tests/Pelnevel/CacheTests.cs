@@ -48,6 +48,31 @@ namespace TorraVex.Tests.Pelnevel
             Assert.Equal("v2", Run(cache, "k", () => "v" + ++calls, DateTime.UtcNow.AddHours(1)));
         }
 
+        private sealed class FailingRetrieve : AsyncRetrieve<string>
+        {
+            public override void Execute() => throw new InvalidOperationException("offline");
+        }
+
+        [Fact]
+        public void AsyncRetrieveThatThrowsOrThatEveryQueryLateCancelsStillFinishes()
+        {
+            var cache = new Cache(new MemoryStorage(), new FileStorage(new Folder(_temp.Path), Strings()), _taskManager);
+            Exception error = null;
+
+            var failed = cache.Query<string>().WithKey("k").WithAsyncRetrieve(new FailingRetrieve())
+                .WithComplete((v, ex) => error = ex).Execute();
+
+            Assert.True(failed.Task.Wait(TimeSpan.FromSeconds(5)), "the failed retrieve never finished");
+            Assert.IsType<InvalidOperationException>(Assert.IsType<AggregateException>(error).InnerException);
+            // The failed task no longer holds the key: the next query retrieves afresh.
+            Assert.Equal("v", Run(cache, "k", () => "v"));
+
+            var cancelled = cache.Query<string>().WithKey("c").WithAsyncRetrieve(new FailingRetrieve())
+                .WithLateCancel(() => true).Execute();
+
+            Assert.True(cancelled.Task.Wait(TimeSpan.FromSeconds(5)), "the cancelled query never finished");
+        }
+
         [Fact]
         public void GlobalCacheSendsTypesWithASerializerToThePersistingCache()
         {
