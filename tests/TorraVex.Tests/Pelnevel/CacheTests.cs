@@ -100,6 +100,24 @@ namespace TorraVex.Tests.Pelnevel
             Assert.False(second.Contain("manga:1"));
         }
 
+        private sealed class StringLength : ISizeEstimator
+        {
+            public int GetObjectSize(object value) => ((string)value).Length;
+        }
+
+        [Fact]
+        public void MemoryStorageSizeFollowsPutOrUpdateAndDelete()
+        {
+            var storage = new MemoryStorage(new StringLength());
+
+            storage.PutOrUpdate("k", "abc", null, (k, old) => "abcdefg");
+            Assert.Equal(3, storage.Size);
+            storage.PutOrUpdate("k", "abc", null, (k, old) => "abcdefg");
+            Assert.Equal(7, storage.Size);
+            storage.Delete("k");
+            Assert.Equal(0, storage.Size);
+        }
+
         [Fact]
         public void DownloadStorageStoresBytesByKey()
         {
