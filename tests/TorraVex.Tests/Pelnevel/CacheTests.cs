@@ -100,6 +100,24 @@ namespace TorraVex.Tests.Pelnevel
             Assert.False(second.Contain("manga:1"));
         }
 
+        private sealed class EmptyDownload : IFileStorable
+        {
+            public Type TargetType => typeof(string);
+            public byte[] Data => new byte[0];
+        }
+
+        [Fact]
+        public void FileStorageKeepsTheStoredValueWhenAnOverwriteFailsItsDataCheck()
+        {
+            var storage = new FileStorage(new Folder(_temp.Path), Strings());
+            storage.Put("manga:1", "One Piece", null);
+
+            storage.Put("manga:1", new EmptyDownload(), null);
+
+            Assert.True(storage.Get("manga:1", null, out string value));
+            Assert.Equal("One Piece", value);
+        }
+
         private sealed class StringLength : ISizeEstimator
         {
             public int GetObjectSize(object value) => ((string)value).Length;
