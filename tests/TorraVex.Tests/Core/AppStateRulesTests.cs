@@ -56,5 +56,16 @@ namespace TorraVex.Tests.Core
             Assert.Equal(0, reading.ReadBrightness);
             Assert.False(reading.IsPaging);
         }
+
+        [Fact]
+        public void AReadPointSavedWithoutItsPageTakesAPageOnTheNextRead()
+        {
+            // Older saves, loaded as JSON, hold only the source and chapter for each manga.
+            var read = Newtonsoft.Json.JsonConvert.DeserializeObject<ReadChaptersData>("{\"lastread_chapters\":{\"9\":[3,40]}}");
+
+            read.SetLastReadChapter(9, 3, 41, 5);
+
+            Assert.Equal(new[] { 3, 41, 5 }, read.GetLastReadChapter(9));
+        }
     }
 }
