@@ -98,6 +98,21 @@ namespace TorraVex.Tests.Core
             Assert.Empty(server.Requests);
         }
 
+        [Fact]
+        public void AChapterDownloadFailsOnlyWhenFewerThanHalfItsPagesArrive()
+        {
+            var payload = new DownloadPayload("chapter/1", null);
+            Assert.False(payload.IsFailed);
+
+            payload.Urls = Enumerable.Range(1, 3).Select(i => new DownloadUrl { Url = "page/" + i, Payload = payload }).ToList();
+            payload.Exceptions["page/1"] = new IOException("404");
+            Assert.Equal(2f / 3, payload.SuccessRatio, 3);
+            Assert.False(payload.IsFailed);
+
+            payload.Exceptions["page/2"] = new IOException("404");
+            Assert.True(payload.IsFailed);
+        }
+
         /// <summary>The list message the export command shows (its formats), kept for the test to choose.</summary>
         sealed class ListMessages : IUIService
         {
