@@ -38,6 +38,26 @@ namespace TorraVex.Tests.Core
         }
 
         [Fact]
+        public void ItemsOutsideTheGroupsMoveInAndOutWithoutBreakingTheGroups()
+        {
+            var list = new GroupedObservableCollection(new object[] { "u" });
+            list.AddGroup("G", new object[] { "a", "b" });
+
+            list.Insert(0, "x");
+            Assert.Equal(new object[] { "a", "b" }, list.GetItemsOfGroup(0));
+
+            list.Move(2, 0);
+            Assert.Equal(new object[] { "a", "x", "u", "b" }, list);
+            Assert.Equal(new object[] { "b" }, list.GetItemsOfGroup(0));
+
+            list.RemoveAt(1);
+            Assert.Equal(new object[] { "b" }, list.GetItemsOfGroup(0));
+            Assert.Equal(2, list.GetGroupStartItemPosition(0));
+
+            Assert.Empty(new GroupedObservableCollection().Clone<GroupedObservableCollection>(true));
+        }
+
+        [Fact]
         public void ALanguagesIdAndCultureStandAtItsLanguageCode()
         {
             Assert.Equal(LanguageCode.Italian, LanguageUtil.GetLanguageCode("IT"));
