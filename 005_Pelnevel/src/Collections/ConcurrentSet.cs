@@ -18,9 +18,8 @@ namespace Pelnevel.Collections
 
 		public ConcurrentSet(IEnumerable<T> collection)
 		{
-			// Duplicate elements in the collection make the dictionary constructor throw rather
-			// than being merged.
-			_storage = new ConcurrentDictionary<T, byte>(collection.Select(e => new KeyValuePair<T, byte>(e, 0)));
+			// Duplicate elements in the collection are merged before the dictionary is built.
+			_storage = new ConcurrentDictionary<T, byte>(collection.Distinct().Select(e => new KeyValuePair<T, byte>(e, 0)));
 		}
 
 		public ConcurrentSet(IEqualityComparer<T> comparer)
@@ -30,7 +29,7 @@ namespace Pelnevel.Collections
 
 		public ConcurrentSet(IEnumerable<T> collection, IEqualityComparer<T> comparer)
 		{
-			_storage = new ConcurrentDictionary<T, byte>(collection.Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
+			_storage = new ConcurrentDictionary<T, byte>(collection.Distinct(comparer).Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
 		}
 
 		public ConcurrentSet(int concurrencyLevel, int capacity)
@@ -40,7 +39,7 @@ namespace Pelnevel.Collections
 
 		public ConcurrentSet(int concurrencyLevel, IEnumerable<T> collection, IEqualityComparer<T> comparer)
 		{
-			_storage = new ConcurrentDictionary<T, byte>(concurrencyLevel, collection.Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
+			_storage = new ConcurrentDictionary<T, byte>(concurrencyLevel, collection.Distinct(comparer).Select(e => new KeyValuePair<T, byte>(e, 0)), comparer);
 		}
 
 		public ConcurrentSet(int concurrencyLevel, int capacity, IEqualityComparer<T> comparer)

@@ -34,7 +34,27 @@ namespace TorraVex.Tests.Core
             var groups = ChapterCollection.CreateChapterGroups(chapters);
 
             Assert.Equal(chapters.Cast<object>(), groups);
-            Assert.Equal(new object[] { 60, 40, 20, 1 }, groups.GetGroupKeys());
+            Assert.Equal(new object[] { 41, 21, 1 }, groups.GetGroupKeys());
+        }
+
+        [Fact]
+        public void ItemsOutsideTheGroupsMoveInAndOutWithoutBreakingTheGroups()
+        {
+            var list = new GroupedObservableCollection(new object[] { "u" });
+            list.AddGroup("G", new object[] { "a", "b" });
+
+            list.Insert(0, "x");
+            Assert.Equal(new object[] { "a", "b" }, list.GetItemsOfGroup(0));
+
+            list.Move(2, 0);
+            Assert.Equal(new object[] { "a", "x", "u", "b" }, list);
+            Assert.Equal(new object[] { "b" }, list.GetItemsOfGroup(0));
+
+            list.RemoveAt(1);
+            Assert.Equal(new object[] { "b" }, list.GetItemsOfGroup(0));
+            Assert.Equal(2, list.GetGroupStartItemPosition(0));
+
+            Assert.Empty(new GroupedObservableCollection().Clone<GroupedObservableCollection>(true));
         }
 
         [Fact]

@@ -48,6 +48,31 @@ namespace TorraVex.Tests.Pelnevel
             Assert.Equal("v2", Run(cache, "k", () => "v" + ++calls, DateTime.UtcNow.AddHours(1)));
         }
 
+        private sealed class FailingRetrieve : AsyncRetrieve<string>
+        {
+            public override void Execute() => throw new InvalidOperationException("offline");
+        }
+
+        [Fact]
+        public void AsyncRetrieveThatThrowsOrThatEveryQueryLateCancelsStillFinishes()
+        {
+            var cache = new Cache(new MemoryStorage(), new FileStorage(new Folder(_temp.Path), Strings()), _taskManager);
+            Exception error = null;
+
+            var failed = cache.Query<string>().WithKey("k").WithAsyncRetrieve(new FailingRetrieve())
+                .WithComplete((v, ex) => error = ex).Execute();
+
+            Assert.True(failed.Task.Wait(TimeSpan.FromSeconds(5)), "the failed retrieve never finished");
+            Assert.IsType<InvalidOperationException>(Assert.IsType<AggregateException>(error).InnerException);
+            // The failed task no longer holds the key: the next query retrieves afresh.
+            Assert.Equal("v", Run(cache, "k", () => "v"));
+
+            var cancelled = cache.Query<string>().WithKey("c").WithAsyncRetrieve(new FailingRetrieve())
+                .WithLateCancel(() => true).Execute();
+
+            Assert.True(cancelled.Task.Wait(TimeSpan.FromSeconds(5)), "the cancelled query never finished");
+        }
+
         [Fact]
         public void GlobalCacheSendsTypesWithASerializerToThePersistingCache()
         {
@@ -73,6 +98,42 @@ namespace TorraVex.Tests.Pelnevel
 
             Assert.True(second.Delete("manga:1"));
             Assert.False(second.Contain("manga:1"));
+        }
+
+        private sealed class EmptyDownload : IFileStorable
+        {
+            public Type TargetType => typeof(string);
+            public byte[] Data => new byte[0];
+        }
+
+        [Fact]
+        public void FileStorageKeepsTheStoredValueWhenAnOverwriteFailsItsDataCheck()
+        {
+            var storage = new FileStorage(new Folder(_temp.Path), Strings());
+            storage.Put("manga:1", "One Piece", null);
+
+            storage.Put("manga:1", new EmptyDownload(), null);
+
+            Assert.True(storage.Get("manga:1", null, out string value));
+            Assert.Equal("One Piece", value);
+        }
+
+        private sealed class StringLength : ISizeEstimator
+        {
+            public int GetObjectSize(object value) => ((string)value).Length;
+        }
+
+        [Fact]
+        public void MemoryStorageSizeFollowsPutOrUpdateAndDelete()
+        {
+            var storage = new MemoryStorage(new StringLength());
+
+            storage.PutOrUpdate("k", "abc", null, (k, old) => "abcdefg");
+            Assert.Equal(3, storage.Size);
+            storage.PutOrUpdate("k", "abc", null, (k, old) => "abcdefg");
+            Assert.Equal(7, storage.Size);
+            storage.Delete("k");
+            Assert.Equal(0, storage.Size);
         }
 
         [Fact]
