@@ -17,7 +17,7 @@ using TorraVex.Droid.Services;
 namespace TorraVex.Tests.Core
 {
     /// <summary>
-    /// The rules under the user's own manga (issue 15), through the app's classes as it resolves
+    /// The rules under the user's own manga, through the app's classes as it resolves
     /// them: the offline library's cancel and cancel all; export behind the Pro check. Chapter pages come from a local listener.
     /// </summary>
     [Collection("Mvx")]

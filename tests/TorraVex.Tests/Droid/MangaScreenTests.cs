@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 namespace TorraVex.Tests.Droid
 {
     /// <summary>
-    /// The manga screen as a user drives it from the home rows (issue 10): details and sample pages,
+    /// The manga screen as a user drives it from the home rows: details and sample pages,
     /// related manga, sources and chapters, "continue", sharing, and chapter downloads.
     /// </summary>
     public class MangaScreenTests : IClassFixture<PortalStandIn>, IDisposable

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 namespace TorraVex.Tests.Droid
 {
     /// <summary>
-    /// The user's own manga from the launcher (issue 15): favourites, history, comments and the
+    /// The user's own manga from the launcher: favourites, history, comments and the
     /// offline library. Home row STAFF PICKS holds 0 The Lantern Keeper's Apprentice (updated 2 days
     /// ago), 1 The Ninth Library (12 days, no new chapters), 2 Salt and Thunder, 3 Hollow Crown Academy
     /// (5 days; 11 comments).

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 namespace TorraVex.Tests.Droid
 {
     /// <summary>
-    /// The reader as a user drives it from a manga's chapter list (issue 14): reading a chapter,
+    /// The reader as a user drives it from a manga's chapter list: reading a chapter,
     /// its direction and layout pop-ups, "continue", the ads while reading, sharing a page and the
     /// free ride. The reader's menus hide 4 s after it opens; a tap on the page shows them again.
     /// </summary>
