@@ -30,13 +30,13 @@ namespace TorraVex.Droid.Views.Activities
             // The intent carries the view model request as a serialized string; it is deserialized
             // here to find which view model to show.
             var serializer = Mvx.Resolve<IMvxNavigationSerializer>();//gets the navigation serialziser from vvmx
-            var rserializedre = this.Intent.GetStringExtra(StringTable.GetString(2321));//gets the string with the view model request loaded into the intent
-            var restre = serializer.Serializer.DeserializeObject<MvxViewModelRequest>(rserializedre);//get the actual view model request we want to serialize, represents the parameters passed to a view model
+            var serializedRequest = this.Intent.GetStringExtra(StringTable.GetString(2321));//gets the string with the view model request loaded into the intent
+            var request = serializer.Serializer.DeserializeObject<MvxViewModelRequest>(serializedRequest);//get the actual view model request we want to serialize, represents the parameters passed to a view model
 			Bundle startupBundle = new Bundle ();
 			// The same serialized request is passed on in the bundle so the fragment can read its
 			// own parameters.
-			startupBundle.PutString (StringTable.GetString(1983), rserializedre);
-			bool success = Show (restre, startupBundle);
+			startupBundle.PutString (StringTable.GetString(1983), serializedRequest);
+			bool success = Show (request, startupBundle);
 		}
 
         /// <summary>
