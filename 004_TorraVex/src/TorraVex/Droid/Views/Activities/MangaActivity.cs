@@ -83,11 +83,11 @@ namespace TorraVex.Droid.Views.Activities
                     Subtitle = "Read Offline";
                     ActivityContext.ShowToastNotification(GetText(Resource.String.mang_activity_availible_chapters_not_updated), true);
 					DisableTabLayoutIfNeeded();
-					if (refreshMozanoMenuItem != null) {
-						refreshMozanoMenuItem.SetVisible(true);
+					if (refreshMangoMenuItem != null) {
+						refreshMangoMenuItem.SetVisible(true);
 					}
 				} else {
-					refreshMozanoMenuItem?.SetVisible(false);
+					refreshMangoMenuItem?.SetVisible(false);
                 }
 			}
 		}
@@ -310,17 +310,17 @@ namespace TorraVex.Droid.Views.Activities
             return false;
         }
 
-        private IMenuItem refreshMozanoMenuItem;
+        private IMenuItem refreshMangoMenuItem;
 
         public override bool OnCreateOptionsMenu (IMenu menu)
         {
             MenuInflater.Inflate (Resource.Menu.activity_options_manga, menu);
             menu.SetItemsTintColorResource (Resource.Color.primary_icon);
             // Kept so the Manga setter and ConnectToOnlineManga can toggle it later.
-            refreshMozanoMenuItem = menu.FindItem (Resource.Id.refreshMangoAction);
+            refreshMangoMenuItem = menu.FindItem (Resource.Id.refreshMangoAction);
 
                 // Visible only for a local manga; false while no manga is set.
-                refreshMozanoMenuItem.SetVisible (manga?.IsLocal ?? false);
+                refreshMangoMenuItem.SetVisible (manga?.IsLocal ?? false);
 
             var superRet = base.OnCreateOptionsMenu (menu);
 
@@ -376,7 +376,7 @@ namespace TorraVex.Droid.Views.Activities
                 ActivityContext.ShowToastNotification (GetText (Resource.String.mang_activity_availible_chapters_updated),
 						true);
 
-                refreshMozanoMenuItem?.SetVisible (manga?.IsLocal ?? false);
+                refreshMangoMenuItem?.SetVisible (manga?.IsLocal ?? false);
             });
         }
 
