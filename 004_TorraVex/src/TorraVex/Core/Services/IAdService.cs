@@ -44,7 +44,7 @@ namespace TorraVex.Core.Services
         /// <summary>
         /// Only member, so it is also the default.
         /// </summary>
-        Admod
+        AdMob
     }
 
     public enum AdStrategy

@@ -76,7 +76,7 @@ namespace TorraVex.Droid.Services
                             // pick the same network.
                             if (adItem.Provider.Equals(IProvider.Admob, StringComparison.OrdinalIgnoreCase))
                             {
-                                return new AdmodInterstitial(adItem.Info.Admob_UnitId, context);
+                                return new AdMobInterstitial(adItem.Info.Admob_UnitId, context);
                             }
                             else if (adItem.Provider.Equals(IProvider.Audience, StringComparison.OrdinalIgnoreCase))
                             {
@@ -111,7 +111,7 @@ namespace TorraVex.Droid.Services
                         default:
                             if (adItem.Provider.Equals(IProvider.Admob, StringComparison.OrdinalIgnoreCase))
                             {
-                                BannerAd = new AdmodBanner(adItem.Info.Admob_UnitId, context, parent);
+                                BannerAd = new AdMobBanner(adItem.Info.Admob_UnitId, context, parent);
                             }
                             else if (adItem.Provider.Equals(IProvider.Audience, StringComparison.OrdinalIgnoreCase))
                             {

@@ -9,14 +9,14 @@ using TorraVex.Droid.Services;
 namespace AdCallbacks
 {
     /// <summary>
-    /// Forwards AdMob interstitial events to the AdmodInterstitial's optional callbacks. Each one
+    /// Forwards AdMob interstitial events to the AdMobInterstitial's optional callbacks. Each one
     /// is checked for null first.
     /// </summary>
     internal class InterstitialAdListener : AdListener
     {
-        AdmodInterstitial _ad;
+        AdMobInterstitial _ad;
 
-        public InterstitialAdListener(AdmodInterstitial ad)
+        public InterstitialAdListener(AdMobInterstitial ad)
         {
             _ad = ad;
         }
@@ -63,13 +63,13 @@ namespace AdCallbacks
 
 namespace TorraVex.Droid.Services
 {
-    public class AdmodInterstitial : IInterstitialAd
+    public class AdMobInterstitial : IInterstitialAd
     {
         /// <summary>
         /// Loading starts at once in the constructor, so the ad may already be loaded by the time
         /// callers first call ShowIfReady.
         /// </summary>
-        public AdmodInterstitial(string adUnitId, Context context)
+        public AdMobInterstitial(string adUnitId, Context context)
         {
             Context = context;
             AdInterstitial = new InterstitialAd(context);

@@ -13,9 +13,9 @@ namespace AdCallbacks
     /// </summary>
     internal class BannerAdListener : AdListener
     {
-        AdmodBanner _banner;
+        AdMobBanner _banner;
 
-        public BannerAdListener(AdmodBanner banner)
+        public BannerAdListener(AdMobBanner banner)
         {
             _banner = banner;
         }
@@ -36,11 +36,11 @@ namespace AdCallbacks
 
 namespace TorraVex.Droid.Services
 {
-    public class AdmodBanner : IBannerAd
+    public class AdMobBanner : IBannerAd
     {
         AdSize _adSize;
 
-        public AdmodBanner(string adUnitId, Context context, ViewGroup parent)
+        public AdMobBanner(string adUnitId, Context context, ViewGroup parent)
         {
             AdId = adUnitId;
             Context = context;
