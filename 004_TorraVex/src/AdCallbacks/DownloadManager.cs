@@ -330,7 +330,7 @@ namespace AdCallbacks
 									du.DataSize = dataSize;
 								
 								if(dataSize > 0)		
-									payload.Progress = baseProgress + (float)progress / (float)dataSize * (1f / payload.Urls.Count);
+									payload.Progress = baseProgress + (float)progress / dataSize * (1f / payload.Urls.Count);
 			                            
 								NotifyPayloadStatusChanged(payload);
 			                },
