@@ -39,7 +39,7 @@ namespace TorraVex.Messenger
                 throw new ArgumentNullException("deliveryAction");
 
             BaseSubscription subscription = reference == ReferenceType.Strong
-                ? (BaseSubscription)new StrongSubscription<TMessage>(_simpleRunner, deliveryAction, tag)
+                ? new StrongSubscription<TMessage>(_simpleRunner, deliveryAction, tag)
                 : new WeakSubscription<TMessage>(_simpleRunner, deliveryAction, tag);
             return AddSubscription<TMessage>(subscription, deliveryAction);
         }
@@ -63,7 +63,7 @@ namespace TorraVex.Messenger
                 throw new ArgumentNullException("deliveryAction");
 
             BaseSubscription subscription = reference == ReferenceType.Strong
-                ? (BaseSubscription)new StrongSubscription<TMessage>(runner, deliveryAction, tag)
+                ? new StrongSubscription<TMessage>(runner, deliveryAction, tag)
                 : new WeakSubscription<TMessage>(runner, deliveryAction, tag);
             return AddSubscription<TMessage>(subscription, deliveryAction);
         }

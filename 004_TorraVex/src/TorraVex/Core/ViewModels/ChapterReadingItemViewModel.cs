@@ -720,7 +720,7 @@ namespace TorraVex.Core.ViewModels
 								// Guards against a zero or unknown total size. Example: 512 of
 								// 2048 bytes gives 0.25, and a total of 0 gives 0 instead of a
 								// division by zero.
-								float percent = tf > 0 ? (float)ce / (float)tf : 0;
+								float percent = tf > 0 ? (float)ce / tf : 0;
 
 								if (page.StatusUpdate != null) {
 									page.StatusUpdate.StatusChanged (ProgressStatus.Running, null, percent);
