@@ -102,7 +102,7 @@ namespace TorraVex.Droid.Services
 			var heightInPx = context.Resources.GetDimension (Resource.Dimension.banner_height);
 			// Banner height comes from a dimension resource; any height other than 50 or 90 dp
 			// falls back to the 50 dp size.
-			var heightInDp = (int)DeviceUtils.PixelsToDp (heightInPx);
+			var heightInDp = DeviceUtils.PixelsToDp (heightInPx);
 			var adSize = AdSize.BannerHeight50;
 			switch (heightInDp) {
 			case 50:

@@ -37,7 +37,7 @@ namespace TorraVex.Droid.UI.Utilities {
 						// The circle is centred 24dp from the right edge and 23dp down, and
 						// shrinks from the card's diagonal to 0. For example, a 300x400 px card
 						// starts at radius 500.
-						animator = ViewAnimationUtils.CreateCircularReveal(search, search.Width - DeviceUtils.DpToPixels(24f), (int) DeviceUtils.DpToPixels(23f), (float) Java.Lang.Math.Hypot(search.Width, search.Height), 0f);
+						animator = ViewAnimationUtils.CreateCircularReveal(search, search.Width - DeviceUtils.DpToPixels(24f), DeviceUtils.DpToPixels(23f), (float) Java.Lang.Math.Hypot(search.Width, search.Height), 0f);
 						animator.AnimationStart += (o, e) => {
 							view.StartAnimation(animation2);
 							view.Visibility = ViewStates.Invisible;
@@ -65,7 +65,7 @@ namespace TorraVex.Droid.UI.Utilities {
 				}
 				else {
 					if (DeviceUtils.IsAtLeastApi21()) {
-						animator2 = ViewAnimationUtils.CreateCircularReveal(search, search.Width - DeviceUtils.DpToPixels(24f), (int) DeviceUtils.DpToPixels(23f), 0f, (float) Java.Lang.Math.Hypot(search.Width, search.Height));
+						animator2 = ViewAnimationUtils.CreateCircularReveal(search, search.Width - DeviceUtils.DpToPixels(24f), DeviceUtils.DpToPixels(23f), 0f, (float) Java.Lang.Math.Hypot(search.Width, search.Height));
 						// The list, view and keyboard appear only after the 300 ms reveal has
 						// finished.
 						animator2.AnimationEnd += (o, e) => {

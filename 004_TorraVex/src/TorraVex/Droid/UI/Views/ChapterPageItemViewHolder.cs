@@ -173,7 +173,7 @@ namespace TorraVex.Droid.UI.Views
 
 			// Keeps the aspect ratio at the view's width, e.g. 800x1200 native in a 1080 wide
 			// group gives 1080 * 1.5 = 1620.
-			int tranH = (int)(((float)nativeH / (float)nativeW) * (ImageGroup.Width));
+			int tranH = (int)(((float)nativeH / nativeW) * (ImageGroup.Width));
 
 			ImageGroup.SubsamplingImageView.LayoutParameters = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, tranH);
 		}

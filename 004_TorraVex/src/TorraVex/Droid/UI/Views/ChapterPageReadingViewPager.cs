@@ -221,11 +221,11 @@ namespace TorraVex.Droid.UI.Views
             SoftViewHolderCache.ViewHolder holder = null;
             if (IsReverse)
             { 
-                holder = ((ChapterPageReadingAdapter)Adapter).GetItem(ViewModel.ReversedCurrentPagePointer);    
+                holder = Adapter.GetItem(ViewModel.ReversedCurrentPagePointer);    
             }
             else
             { 
-                holder = ((ChapterPageReadingAdapter)Adapter).GetItem(ViewModel.CurrentPagePointer);    
+                holder = Adapter.GetItem(ViewModel.CurrentPagePointer);    
             }
             return holder;
         }

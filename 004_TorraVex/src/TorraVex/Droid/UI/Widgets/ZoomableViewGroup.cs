@@ -143,7 +143,7 @@ namespace TorraVex.Droid.UI.Widgets
 				// Integer division truncates, so f is rounded down before the ratio, e.g.
 				// 1000x1500 in 720 wide gives f 1080 and a zoom of about 1.389.
 				var f = imgHeight * width / imgWidth;
-				var s = ((float)f / (float)imgHeight);
+				var s = ((float)f / imgHeight);
 				s = 1 / s;
 				return s;
 			}
@@ -151,7 +151,7 @@ namespace TorraVex.Droid.UI.Widgets
 			if (imgHeight > height)
 			{
 				var f = imgWidth * height / imgHeight;
-				var s = ((float)f / (float)imgWidth);
+				var s = ((float)f / imgWidth);
 				s = 1 / s;
 				return s;
 

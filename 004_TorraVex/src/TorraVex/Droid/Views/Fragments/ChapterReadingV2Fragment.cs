@@ -406,7 +406,7 @@ namespace TorraVex.Droid.Views.Fragments
                     this.handler.PostDelayed (()=>{
                         this.zoomableRootView.Visibility = ViewStates.Visible;
                         this.zoomableRootView.StartAnimation (this.zoomableRootViewAnimations [0]);
-                    },(long)this.freeRideService.RemindDelay);   
+                    },this.freeRideService.RemindDelay);   
                 }
                 else
                     this.zoomableRootView.Visibility = ViewStates.Gone;

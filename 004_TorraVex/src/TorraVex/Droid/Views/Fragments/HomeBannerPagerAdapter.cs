@@ -95,7 +95,7 @@ namespace TorraVex.Droid.Views.Fragments
             // index at tap time. The cast expects the owning view's model to be a
             // HomeBannerViewModel.
             view.Click += (o, e) => {
-                ((ICommand)(_view.ViewModel as HomeBannerViewModel).BannerSelectCommand).Execute(Banners[position]);
+                (_view.ViewModel as HomeBannerViewModel).BannerSelectCommand.Execute(Banners[position]);
             };
 
             return view;

@@ -93,7 +93,7 @@ namespace TorraVex.Droid.Views.Fragments
 			// A cached banner holder is reused if one exists, and a new one is created only when
 			// the cache has none for this layout.
 			mBannerViewHolder = _viewHolderCache.Get (Resource.Layout.MangaCollectionHomeBannerStackItemNoPadding) as HomeBannerViewHolder
-				?? new HomeBannerViewHolder (Activity, ((IMvxAndroidBindingContext)BindingContext).LayoutInflater, null);
+				?? new HomeBannerViewHolder (Activity, BindingContext.LayoutInflater, null);
 			// Bindings are created before DataContext is set, so the first assignment reaches
 			// them.
 			mBannerViewHolder.OnBinding ();

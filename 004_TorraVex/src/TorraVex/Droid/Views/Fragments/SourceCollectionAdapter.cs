@@ -107,7 +107,7 @@ namespace TorraVex.Droid.Views.Fragments
                         }
                         _chapterCountView.Text = string.Format("{0}/{1}", brokenChapters, item.ChapterCount);
 
-                        var quality = ((float)brokenChapters / (float)item.ChapterCount);
+                        var quality = ((float)brokenChapters / item.ChapterCount);
 
                         Android.Graphics.Drawables.Drawable pill = null;
 
