@@ -14,7 +14,7 @@ namespace Pelnevel.Persistence.Serializers {
     protected override void OnWrite(Stream stream, byte[] value, object options) {
       // Disposing the BinaryWriter also closes the caller's stream.
       using (var writer = new BinaryWriter(stream)) {
-        var localvalue = (byte[])value;
+        var localvalue = value;
         writer.Write(localvalue);
       }
     }

@@ -14,7 +14,7 @@ namespace Pelnevel.Persistence.Serializers {
     protected override void OnWrite(Stream stream, int value, object options) {
       // Disposing the writer closes the caller's stream.
       using (var writer = new BinaryWriter(stream)) {
-        var localvalue = (Int32)value;
+        var localvalue = value;
         writer.Write(localvalue);
       }
     }

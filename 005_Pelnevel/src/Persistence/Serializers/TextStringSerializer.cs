@@ -11,7 +11,7 @@ namespace Pelnevel.Persistence.Serializers {
       // StreamWriter uses its default UTF-8 encoding, which the StreamReader default in OnRead
       // also expects; disposing either one closes the caller's stream.
       using (var writer = new StreamWriter(stream)) {
-        var localvalue = (String)value;
+        var localvalue = value;
         writer.Write(localvalue);
       }
     }

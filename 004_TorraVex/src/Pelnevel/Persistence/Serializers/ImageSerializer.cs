@@ -167,7 +167,7 @@ namespace Pelnevel.Persistence.Serializers
         {
             if (_screenSize == null)
             {
-                var wm = (IWindowManager)Android.App.Application.Context.GetSystemService("window").JavaCast<IWindowManager>();
+                var wm = Android.App.Application.Context.GetSystemService("window").JavaCast<IWindowManager>();
                 var display = wm.DefaultDisplay;
                 // Filled before it is shared: images decode on several threads, and one that saw
                 // the empty point would size its image to a screen of 0.
