@@ -426,7 +426,7 @@ namespace AdCallbacks
         {
             InputMethodManager imm = (InputMethodManager)Android.App.Application.Context.GetSystemService(StringTable.GetString(12151));
             // The result is not used; a null or stale token leaves the keyboard as it is.
-            var hidden = imm.HideSoftInputFromWindow(windowToken, 0);
+            imm.HideSoftInputFromWindow(windowToken, 0);
         }
 
         public static void ToggleSoftKeyboardImplicitOnly()

@@ -597,7 +597,7 @@ namespace AdCallbacks
 				return;
 
 			// Signals index 0 of WaitAny so the worker loop exits after its current pass.
-			var result = _waitHandleWorker.Set();
+			_waitHandleWorker.Set();
 		}
 
 		#endregion

@@ -41,7 +41,7 @@ namespace AdCallbacks
                 return null;
             }
 
-            var result = _store.Remove(key.Key);
+            _store.Remove(key.Key);
             return val;
 
         }
