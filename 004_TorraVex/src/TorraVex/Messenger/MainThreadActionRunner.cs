@@ -23,7 +23,7 @@ namespace TorraVex.Messenger
 				return;
 			}
 
-			var posted = mainThreadDispatcher.RequestMainThreadAction(action);
+			mainThreadDispatcher.RequestMainThreadAction(action);
 		}
 
 		/// <summary>

@@ -123,7 +123,7 @@ namespace TorraVex.Core.Models
             for (int groupPos = 0; groupPos < GetGroupCount(); groupPos++)
             {
                 var info = _groups[groupPos];
-                var groupPosition = NewList.AddGroup(info.Key);
+                NewList.AddGroup(info.Key);
 
                 if (addGroupAddMetaItem)
                 {
@@ -389,7 +389,7 @@ namespace TorraVex.Core.Models
         {
             // Items go through base.Add, which reaches the InsertItem override; index equals the
             // last group's EndPos, so the fallback to the last group extends the new group.
-            int pos = AddGroup(groupKey);
+            AddGroup(groupKey);
 
             foreach (object model in models)
             {

@@ -60,7 +60,7 @@ namespace TorraVex.Core.Models
         {
             if (Id == 0)
             {
-                string id = null;
+                string id;
                 var tokens = Url.Split('/');
 
                 if (tokens != null)

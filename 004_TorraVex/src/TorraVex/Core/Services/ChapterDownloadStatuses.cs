@@ -39,7 +39,7 @@ namespace TorraVex.Core.Services {
     }
 
     public void Remove(string chapter) {
-      bool success = Statuses.Remove(chapter);
+      Statuses.Remove(chapter);
     }
 
     public IEnumerable<string> GetChapters() {

@@ -56,7 +56,7 @@ namespace TorraVex.Core.Services
 		{
 			if (data.Contains (guid))
 				return false;
-			var result = data.Add (guid);
+			data.Add (guid);
 			this.MarkAsChanged ();
 			this.SaveLocal ();
 			return true;

@@ -84,7 +84,7 @@ namespace TorraVex.Core.Services
             if (_mangas == null)
                 return;
 
-            bool removed = _mangas.Remove (manga.Id);
+            _mangas.Remove (manga.Id);
             // Marks a change even when the ID was not in the list.
             this.MarkAsChanged ();
         }

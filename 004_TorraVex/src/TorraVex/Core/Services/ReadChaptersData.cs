@@ -221,7 +221,7 @@ namespace TorraVex.Core.Services
 
         public void SetLastReadChapter (int mangaId, int sourceMangaId, int chapterId, int page)
         {
-            int[] info = null;
+            int[] info;
 
             if (!_lastReadChapterInfos.TryGetValue (mangaId, out info)) {
                 // New entries get room for all three LastReadElement slots.
@@ -241,7 +241,7 @@ namespace TorraVex.Core.Services
 
         public int[] GetLastReadChapter (int mangaId)
         {
-            int[] info = null;
+            int[] info;
 
             if (_lastReadChapterInfos.TryGetValue (mangaId, out info) && info != null) {
                 if (info.Length >= 3) {

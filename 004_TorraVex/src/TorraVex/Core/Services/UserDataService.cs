@@ -241,7 +241,7 @@ namespace TorraVex.Core.Services
                         continue;
                 }
 
-                var i = downloadMangas.Remove(manga);
+                downloadMangas.Remove(manga);
                 MarkAsChanged();
             }
         }
@@ -268,8 +268,8 @@ namespace TorraVex.Core.Services
 
         public ChapterDownloadStatuses GetStatus(string mangaUrl)
         {
-            ChapterDownloadStatuses status = null;
-            var result = downloadStatuses.TryGetValue(mangaUrl, out status);
+            ChapterDownloadStatuses status;
+            downloadStatuses.TryGetValue(mangaUrl, out status);
             return status;
         }
 
@@ -281,7 +281,7 @@ namespace TorraVex.Core.Services
 
         public void RemoveStatus(string mangaUrl)
         {
-            var status = downloadStatuses.Remove(mangaUrl);
+            downloadStatuses.Remove(mangaUrl);
             MarkAsChanged();
         }
 

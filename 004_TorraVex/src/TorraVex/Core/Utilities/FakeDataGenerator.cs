@@ -168,7 +168,7 @@ namespace TorraVex.Core.Utilities
 
         public static Models.PagingMangaCollection CreatePagingMangaCollection()
         {
-            Action<string,string> AddPagedManga = null;
+            Action<string,string> AddPagedManga;
 
             // One Random serves every item, so each manga gets its own draws. Creating a new
             // Random per item in quick succession can reuse the same time-based seed and repeat

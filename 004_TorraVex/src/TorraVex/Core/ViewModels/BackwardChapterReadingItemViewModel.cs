@@ -85,7 +85,7 @@ namespace TorraVex.Core.ViewModels
 
 		public override bool GoToNextPage ()
 		{
-			var success = base.GoToNextPage ();
+			base.GoToNextPage ();
 			if (CurrentPageIndex < 0)
 				return false;
 			var pages = GetCurrentChapterPageCount ();
@@ -110,8 +110,8 @@ namespace TorraVex.Core.ViewModels
 
 		public override bool GoToPreviousPage ()
 		{
-			var success = base.GoToPreviousPage ();
-			var pages = GetCurrentChapterPageCount ();
+			base.GoToPreviousPage ();
+			GetCurrentChapterPageCount ();
 
 			if (ReadingPref.ChapterReadingPageMode == ChapterReadingPageMode.SinglePage) {
 				if (CurrentPageIndex >= 1) {
@@ -133,7 +133,7 @@ namespace TorraVex.Core.ViewModels
 
 		public override bool GoToPage (int distance)
 		{
-			var success = base.GoToPage (distance);
+			base.GoToPage (distance);
 			if (CurrentChapter == null)
 				return false;
 			if (ReadingPref.ChapterReadingPageMode == ChapterReadingPageMode.SinglePage) {

@@ -81,7 +81,7 @@ namespace TorraVex.Core.ViewModels
 
 		public override bool GoToNextPage ()
 		{
-			var success = base.GoToNextPage ();
+			base.GoToNextPage ();
 			if (CurrentPageIndex < 0)
 				return false;
 			var pages = GetCurrentChapterPageCount ();
@@ -107,7 +107,7 @@ namespace TorraVex.Core.ViewModels
 
 		public override bool GoToPreviousPage ()
 		{
-			var success = base.GoToPreviousPage ();
+			base.GoToPreviousPage ();
 			if (ReadingPref.ChapterReadingPageMode == ChapterReadingPageMode.SinglePage) {
 				if (CurrentPageIndex >= 1) {
 					CurrentPagePointer--;
@@ -128,7 +128,7 @@ namespace TorraVex.Core.ViewModels
 
 		public override bool GoToPage (int distance)
 		{
-			var success = base.GoToPage (distance);
+			base.GoToPage (distance);
 			if (CurrentChapter == null)
 				return false;
 			if (ReadingPref.ChapterReadingPageMode == ChapterReadingPageMode.SinglePage) {
