@@ -53,7 +53,7 @@ namespace TorraVex.Droid
 			// Returns false without touching the zone when no ad can be shown, so callers can fall
 			// back to another network.
 			if (AldeRa.CanShow ()) {
-				var status = AldeRa.SetZone (AppSettings2.AdPlacements.FreeRide.Info.AldeRa_PlacementId);
+				AldeRa.SetZone (AppSettings2.AdPlacements.FreeRide.Info.AldeRa_PlacementId);
 				AldeRa.Show ();
 				return true;
 			}

@@ -116,7 +116,7 @@ namespace TorraVex.Droid
                 if (mSections.Count > 0)
                 {
                     Android.Graphics.Paint indexPaint = new Android.Graphics.Paint();
-                    Android.Graphics.Typeface font = indexPaint.SetTypeface(mTypeface);
+                    indexPaint.SetTypeface(mTypeface);
                     indexPaint.Color = IndexPaintColor;
                     indexPaint.Alpha = (int)(255 * mAlphaRate);
                     indexPaint.AntiAlias = true;

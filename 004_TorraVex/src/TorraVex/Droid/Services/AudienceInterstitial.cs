@@ -44,7 +44,7 @@ namespace TorraVex.Droid.Services
 		public bool ShowIfReady ()
 		{
 			if (AdInterstitial.IsAdLoaded) {
-				var didShow = AdInterstitial.Show();
+				AdInterstitial.Show();
 				// Returns true whenever an ad was loaded, whatever Show itself reports.
 				return true;
 			}

@@ -83,7 +83,7 @@ namespace TorraVex.Droid.Views
 				}
 				else
 				{
-					PreferenceScreen value = null;
+					PreferenceScreen value;
 					if (preferenceScreenCache.TryGetValue(savedInstanceState.GetString("PreferenceScreenId"), out value))
 					{
 						if (value != null) PreferenceScreen = value;
@@ -211,7 +211,7 @@ namespace TorraVex.Droid.Views
 
 		private void OnPreferenceScreenPreferenceClick(object sender, Preference.PreferenceClickEventArgs e)
 		{
-			var result = OnPreferenceScreenClick((PreferenceScreen) e.Preference);
+			OnPreferenceScreenClick((PreferenceScreen) e.Preference);
 			e.Handled = true;
 		}
 

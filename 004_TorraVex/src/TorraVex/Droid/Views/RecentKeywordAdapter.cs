@@ -67,7 +67,7 @@ namespace TorraVex.Droid.Views
 			{
 				var inflater = context.GetSystemService (Context.LayoutInflaterService).JavaCast <LayoutInflater>();
 				// Passing this as the root attaches the inflated layout directly to the row.
-				var row = inflater.Inflate (Resource.Layout.lv_item_recent_keyword, this);
+				inflater.Inflate (Resource.Layout.lv_item_recent_keyword, this);
 				titleView = FindViewById<TextView> (Resource.Id.lv_item_recent_keyword_textview);
 			}
 

@@ -215,7 +215,7 @@ namespace TorraVex.Droid.Views
         {
             // The toolbar must be set up before view.OnViewCreated, which may use Toolbar or the
             // support action bar.
-            var toolbarExists = SetupToolbar();
+            SetupToolbar();
 
             busyIndicatorView = view.FindViewById(Resource.Id.busy_indicator);
             if (null == busyIndicatorView)

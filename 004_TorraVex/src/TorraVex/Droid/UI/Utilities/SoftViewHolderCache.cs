@@ -26,7 +26,7 @@ namespace TorraVex.Droid.UI.Utilities
             if (!_cache.TryGetValue(id, out refs) || refs == null || refs.Count == 0)
                 return null;
 
-            SoftReference softRef = null;
+            SoftReference softRef;
 
             // Collected or null references are dropped while searching, so the stack shrinks to
             // live entries.

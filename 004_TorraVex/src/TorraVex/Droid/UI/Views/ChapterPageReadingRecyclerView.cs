@@ -355,7 +355,7 @@ namespace TorraVex.Droid.UI.Views
 						if ((_direction == MoveDirection.Right && x <= viewWidth / 2) || (_direction == MoveDirection.Left && x + view.Width >= viewWidth / 2) || (_direction == MoveDirection.Downs && y <= viewHeight / 2))
 						{
 							Console.WriteLine ("go next");
-							bool flag=_recyclerView.ViewModel.GoToNextPage();
+							_recyclerView.ViewModel.GoToNextPage();
 
 						}
                          

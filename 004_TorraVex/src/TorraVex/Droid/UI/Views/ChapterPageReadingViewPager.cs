@@ -218,7 +218,7 @@ namespace TorraVex.Droid.UI.Views
         /// </summary>
         public SoftViewHolderCache.ViewHolder GetCurrentPageHolder()
         {
-            SoftViewHolderCache.ViewHolder holder = null;
+            SoftViewHolderCache.ViewHolder holder;
             if (IsReverse)
             { 
                 holder = Adapter.GetItem(ViewModel.ReversedCurrentPagePointer);    

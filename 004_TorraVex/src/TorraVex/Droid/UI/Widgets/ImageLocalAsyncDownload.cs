@@ -19,7 +19,7 @@ namespace TorraVex.Droid.UI.Widgets
 
 		public override void Execute ()
 		{
-			byte[] data = null;
+			byte[] data;
 			try {
 				// Storage entries are cast to byte arrays; a stored value of another type throws
 				// and is reported as not found.

@@ -20,7 +20,7 @@ namespace TorraVex.Droid.UI.Widgets
 
 		public override void Execute ()
 		{
-			byte[] data = null;
+			byte[] data;
 			try {
 				// A missing entry and a read error both report the same not-found exception.
 				data = (byte[])storage.Get (url, null);

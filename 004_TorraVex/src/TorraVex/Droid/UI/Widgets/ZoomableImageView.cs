@@ -50,7 +50,7 @@ namespace TorraVex.Droid.UI.Widgets
 		{				
 			// The detector sees each event first, so IsInProgress below already reflects this
 			// event.
-			var scaleResult = _scaleDetector.OnTouchEvent(e);
+			_scaleDetector.OnTouchEvent(e);
 
 			switch (e.ActionMasked)
 			{
@@ -146,7 +146,7 @@ namespace TorraVex.Droid.UI.Widgets
 		protected override void OnDraw(Canvas canvas) {
 			// Save and Restore keep this translate and scale from leaking into later drawing on
 			// the canvas.
-			int save = canvas.Save();
+			canvas.Save();
 
 			Console.WriteLine(string.Format("POSX: {0} POSY: {1}", _posX, _posY));
 

@@ -544,7 +544,7 @@ namespace TorraVex.Droid.Views.Fragments
 			var intent = new Intent(Activity, typeof(MangaInfoFullPreviewActivity));
 			// All sample pages are handed to the full-screen viewer, so every tapped position
 			// has a matching URL.
-			var bundle = intent.PutStringArrayListExtra(MangaInfoFullPreviewActivity.KEY_URL_LIST, MangaDetail.SamplePageUrls.GetRange(0, MangaDetail.SamplePageUrls.Count));
+			intent.PutStringArrayListExtra(MangaInfoFullPreviewActivity.KEY_URL_LIST, MangaDetail.SamplePageUrls.GetRange(0, MangaDetail.SamplePageUrls.Count));
 			intent.PutExtra(MangaInfoFullPreviewActivity.KEY_CURRENT_POSTITION, position);
 			StartActivity(intent);
 

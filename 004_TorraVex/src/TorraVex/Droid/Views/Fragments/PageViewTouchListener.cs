@@ -63,7 +63,7 @@ namespace TorraVex.Droid.Views.Fragments
 		{
 			// The detector sees every event, including moves and cancels, so it can track taps;
 			// its result is ignored.
-			var reslt = _GestureDetector.OnTouchEvent(e);
+			_GestureDetector.OnTouchEvent(e);
 			var action = e.ActionMasked;
 			switch (action)
 			{

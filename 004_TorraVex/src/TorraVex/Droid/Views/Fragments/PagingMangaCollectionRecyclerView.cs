@@ -87,7 +87,7 @@ namespace TorraVex.Droid.Views.Fragments
                 _gestureDetector = new GestureDetector(Context, new RecyclerIndexerSimpleOnGestureListener(_indexScroller));
             }
 
-            bool eventConsumed = _gestureDetector.OnTouchEvent(e);
+            _gestureDetector.OnTouchEvent(e);
 
             return base.OnTouchEvent(e);
         }

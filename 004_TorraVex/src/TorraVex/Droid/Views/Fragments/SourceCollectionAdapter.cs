@@ -109,7 +109,7 @@ namespace TorraVex.Droid.Views.Fragments
 
                         var quality = ((float)brokenChapters / item.ChapterCount);
 
-                        Android.Graphics.Drawables.Drawable pill = null;
+                        Android.Graphics.Drawables.Drawable pill;
 
                         if (quality >= 1.0f)
                         {

@@ -24,7 +24,7 @@ namespace TorraVex.Droid.Views.Fragments
 			var runnable = new Runnable(action);
 			// Runnables stay in the list after they run and are released only by CancelAll.
 			_runnables.Add(runnable);
-			var success =PostDelayed(runnable, delayTime);
+			PostDelayed(runnable, delayTime);
 
 		}
 		public void CancelAll()

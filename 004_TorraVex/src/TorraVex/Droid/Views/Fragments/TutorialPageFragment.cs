@@ -23,7 +23,7 @@ namespace TorraVex.Droid.Views.Fragments
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = base.OnCreateView(inflater, container, savedInstanceState);
+            base.OnCreateView(inflater, container, savedInstanceState);
             var bindingView = this.BindingInflate(Resource.Layout.frag_tutorial_page, null);
 
             return bindingView;
