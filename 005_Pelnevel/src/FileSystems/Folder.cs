@@ -27,7 +27,7 @@ namespace Pelnevel.FileSystems
 		/// </summary>
 		public void SetFileBackupMode(string localPath, BackupMode mode)
 		{
-			var absolutePath = GetAbsolutePath(localPath);
+			GetAbsolutePath(localPath);
 		}
 
 		public string Path
@@ -42,7 +42,7 @@ namespace Pelnevel.FileSystems
 
 		private void OnFileCreated(string localPath)
 		{
-			var absolutePath = GetAbsolutePath(localPath);
+			GetAbsolutePath(localPath);
 		}
 
 		public Stream OpenFile(string localPath, FileMode fileMode)

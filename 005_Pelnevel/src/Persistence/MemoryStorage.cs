@@ -48,7 +48,7 @@ namespace Pelnevel.Persistence {
     }
 
     public object Get(string key, object options) {
-      Entry e = null;
+      Entry e;
       if (_entries.TryGetValue(key, out e)) {
         // Each entry is its own lock, so access times and values of different keys can change in
         // parallel.
@@ -63,7 +63,7 @@ namespace Pelnevel.Persistence {
     }
 
     public bool Get<T>(string key, object options, out T item) {
-      Entry e = null;
+      Entry e;
       // A stored value of another type reports a miss, and its access time is left unchanged.
       if (_entries.TryGetValue(key, out e) && typeof(T).IsInstanceOfType(e.Value)) {
         item = (T)e.Value;
@@ -80,7 +80,7 @@ namespace Pelnevel.Persistence {
     }
 
     public Int32 GetItemSize(string key) {
-      Entry e = null;
+      Entry e;
       if (_entries.TryGetValue(key, out e)) {
         // Size is re-estimated from the current value, not read from the stored Size; -1 means the
         // key is absent.

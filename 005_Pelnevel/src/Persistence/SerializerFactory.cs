@@ -32,7 +32,7 @@ namespace Pelnevel.Persistence {
     }
 
     public ISerializer GetSerializer(Type type) {
-      ISerializer serializer = null;
+      ISerializer serializer;
       if (_typeSerializers.TryGetValue(type, out serializer))
         return serializer;
       else
@@ -40,7 +40,7 @@ namespace Pelnevel.Persistence {
     }
 
     public ISerializer GetSerializer(String guid) {
-      ISerializer serializer = null;
+      ISerializer serializer;
       if (_guidSerializers.TryGetValue(guid, out serializer))
         return serializer;
       else

@@ -80,7 +80,7 @@ namespace Pelnevel.Persistence
             _docDir = Path.Combine(Android.OS.Environment.ExternalStorageDirectory.Path, "documents");
             if (!Directory.Exists(_docDir))
             {
-                var di = Directory.CreateDirectory(_docDir);
+                Directory.CreateDirectory(_docDir);
             }
 
             return _docDir;
