@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Input;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
