@@ -702,13 +702,7 @@ namespace Pelnevel.Caching
                             catch (Exception ex)
                             {
                                 activeQuery.AsyncRetrieve.Completed -= completedHandler;
-                                lock (cacheTask)
-                                {
-                                    cacheTask.Exception = new AggregateException(ex);
-                                    cacheTask.Value = value;
-                                    cacheTask.State = CacheTaskState.Finished;
-                                }
-                                bookKeepingTask.Start();
+                                completedHandler(ex, activeQuery.AsyncRetrieve);
                             }
                         }
                         else
