@@ -325,8 +325,6 @@ namespace TorraVex.Droid.Services
                 var handler = new Handler();
                 handler.PostDelayed(() =>
                     {
-                        if (dialog == null)
-                            return;
                         dialog.Dismiss(); 
                     }, 1000);
             }
