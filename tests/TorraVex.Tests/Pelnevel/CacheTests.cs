@@ -89,12 +89,12 @@ namespace TorraVex.Tests.Pelnevel
         public void FileStorageKeepsEntriesAcrossInstances()
         {
             var first = new FileStorage(new Folder(_temp.Path), Strings());
-            first.Put("manga:1", "One Piece", null);
+            first.Put("manga:1", "The Ninth Library", null);
             first.SaveEntriesDatabase();
 
             var second = new FileStorage(new Folder(_temp.Path), Strings());
             Assert.True(second.Get("manga:1", null, out string value));
-            Assert.Equal("One Piece", value);
+            Assert.Equal("The Ninth Library", value);
 
             Assert.True(second.Delete("manga:1"));
             Assert.False(second.Contain("manga:1"));
@@ -110,12 +110,12 @@ namespace TorraVex.Tests.Pelnevel
         public void FileStorageKeepsTheStoredValueWhenAnOverwriteFailsItsDataCheck()
         {
             var storage = new FileStorage(new Folder(_temp.Path), Strings());
-            storage.Put("manga:1", "One Piece", null);
+            storage.Put("manga:1", "The Ninth Library", null);
 
             storage.Put("manga:1", new EmptyDownload(), null);
 
             Assert.True(storage.Get("manga:1", null, out string value));
-            Assert.Equal("One Piece", value);
+            Assert.Equal("The Ninth Library", value);
         }
 
         private sealed class StringLength : ISizeEstimator
