@@ -25,9 +25,9 @@ namespace Pelnevel.Caching
 		public CacheStorage(IStorage storage)
 		{
 			_storage = storage;
-			// Seeds the access log from stored last-access times, oldest first, so the ordering
+			// Seeds the access log from stored last-access times, newest first, so the ordering
 			// survives a restart of the process.
-			_accessLog = new AccessLog<string>(storage.Keys.Select(k => new KeyValuePair<string, DateTime>(k, storage.GetLastAccessTimeUtc(k))).OrderBy(x => x.Value).Select(x => x.Key));
+			_accessLog = new AccessLog<string>(storage.Keys.Select(k => new KeyValuePair<string, DateTime>(k, storage.GetLastAccessTimeUtc(k))).OrderByDescending(x => x.Value).Select(x => x.Key));
 		}
 
 		public IEnumerable<string> GetLRUKeys(int count)

@@ -100,6 +100,19 @@ namespace TorraVex.Tests.Pelnevel
             Assert.False(second.Contain("manga:1"));
         }
 
+        [Fact]
+        public void CacheStorageEvictsTheLeastRecentlyUsedEntryFirstAfterARestart()
+        {
+            var first = new FileStorage(new Folder(_temp.Path), Strings());
+            first.Put("manga:1", "The Ninth Library", null);
+            System.Threading.Thread.Sleep(20);
+            first.Put("manga:2", "Lantern Keeper", null);
+            first.SaveEntriesDatabase();
+
+            var restarted = new CacheStorage(new FileStorage(new Folder(_temp.Path), Strings()));
+            Assert.Equal(new[] { "manga:1" }, restarted.GetLRUKeys(1));
+        }
+
         private sealed class EmptyDownload : IFileStorable
         {
             public Type TargetType => typeof(string);
