@@ -38,7 +38,7 @@ namespace AdCallbacks
 
         private static Dictionary<LanguageCode, int> LanguageToNames = new Dictionary<LanguageCode, int> { 
             { LanguageCode.English, Resource.String.UILanguage_English },
-            { LanguageCode.Vietnamese, 2131165291 }, 
+            { LanguageCode.Vietnamese, Resource.String.enum_LanguageCode_Vietnamese }, 
             { LanguageCode.Indonesian, Resource.String.UILanguage_Indonesian },
             { LanguageCode.Italian, Resource.String.UILanguage_Italian },
             { LanguageCode.Russian, Resource.String.UILanguage_Russian },

@@ -27,7 +27,7 @@ namespace TorraVex.Droid.Services
     public class UIService : IUIService
     {
         const int DialogThemeResId = 2131362163;
-        const int ProgressLayoutResId = 2130903163;
+        const int ProgressLayoutResId = Resource.Layout.progress_indicator;
 
         IBasePresenter _presenter;
         ILocaleService LocalizedText;

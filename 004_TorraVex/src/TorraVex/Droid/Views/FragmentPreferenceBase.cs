@@ -181,26 +181,26 @@ namespace TorraVex.Droid.Views
 			{
 				if (pref is PreferenceScreen)
 				{
-					if (pref.LayoutResource != 2130903137)
+					if (pref.LayoutResource != Resource.Layout.mp_preference_material)
 					{
-						pref.LayoutResource = 2130903137;
+						pref.LayoutResource = Resource.Layout.mp_preference_material;
 					}
 				}
 
 				if (pref is PreferenceCategory)
 				{
-					if (pref.LayoutResource != 2130903136)
+					if (pref.LayoutResource != Resource.Layout.mp_preference_category)
 					{
-						pref.LayoutResource = 2130903136;
+						pref.LayoutResource = Resource.Layout.mp_preference_category;
 						var category = (PreferenceCategory) pref;
 						for (int i = 0; i < category.PreferenceCount; i++)
 						{
 							var p = category.GetPreference(i);
 							if (!(p is PreferenceCategory) && !(p is PreferenceScreen))
 							{
-								if (p.LayoutResource != 2130903139)
+								if (p.LayoutResource != Resource.Layout.mp_preference_material_widget)
 								{
-									p.LayoutResource = 2130903139;
+									p.LayoutResource = Resource.Layout.mp_preference_material_widget;
 								}
 							}
 						}
@@ -242,7 +242,7 @@ namespace TorraVex.Droid.Views
 				// activity uses.
 				if (!DeviceUtils.IsAtLeastApi21())
 				{
-					ft = ft.Replace(2131492879, nestedPreferenceFragment);
+					ft = ft.Replace(Resource.Id.content, nestedPreferenceFragment);
 				}
 				else
 				{

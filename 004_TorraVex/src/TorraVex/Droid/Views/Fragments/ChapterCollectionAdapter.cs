@@ -23,7 +23,7 @@ namespace TorraVex.Droid.Views.Fragments
 	public class ChapterCollectionAdapter : MvxRecyclerAdapterEx , ICustomSectionIndexer
 	{
 		#region Template
-		public int default_chapter_item_template_id = 2130903110;
+		public int default_chapter_item_template_id = Resource.Layout.manga_detail_chapter_collection_item_choice;
 		#endregion
 
 		#region Fields
