@@ -216,7 +216,7 @@ namespace TorraVex.Core.Services
                                 // entry gets a page, taken from element 2. Every other chapter
                                 // gets -1, so stale pages left on cached chapters are overwritten
                                 // on each delivery.
-                                chapter.LastReadPage = chapter.Id == lastReadChapter[1] ? lastReadChapter[2] : -1;
+                                chapter.LastReadPage = chapter.Id == lastReadChapter[LastReadElement.Chapter] ? lastReadChapter[LastReadElement.Page] : -1;
                             }
                             else
                             {

@@ -404,12 +404,12 @@ namespace TorraVex.Core.ViewModels
 				// must hold at least three entries; a shorter one throws and is caught below,
 				// falling back to the caller's default screen. Chapter 0 only remembers a source
 				// chosen before any chapter was read.
-				if (readPoint!=null && readPoint [1] > 0) {
+				if (readPoint!=null && readPoint [LastReadElement.Chapter] > 0) {
 					this.ShowViewModelExt<ChapterReadingV2ViewModel>(this.Services.Parameter.Store (new ChapterReadingParametersExt () {
 						Manga = manga,
-						SourceMangaId = readPoint [0],
-						ChapterId = readPoint [1],
-						PageIndex = readPoint [2]
+						SourceMangaId = readPoint [LastReadElement.Source],
+						ChapterId = readPoint [LastReadElement.Chapter],
+						PageIndex = readPoint [LastReadElement.Page]
 					}));
 					return true;
 				}

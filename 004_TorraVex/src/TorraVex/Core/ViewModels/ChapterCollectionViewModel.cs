@@ -156,11 +156,11 @@ namespace TorraVex.Core.ViewModels
 						// Index 0 of the returned array holds a source id, index 1 a chapter id
 						// and index 2 a page index; a source id of 0 or less counts as never read.
 						int[] lastRead = Services.UserPreference.ReadChapters.GetLastReadChapter (_manga.Id);
-						if (lastRead != null && lastRead[0] > 0) {
+						if (lastRead != null && lastRead[LastReadElement.Source] > 0) {
 							// Favor source that user has last read
 							ss = sourcesMk
 								.Cast<SourceManga> ()
-								.Where(s => s.Id == lastRead[0])
+								.Where(s => s.Id == lastRead[LastReadElement.Source])
 								.FirstOrDefault();
 							if (ss == null) {
 								// Or the best quality source with the preferred language if that source is gone
@@ -272,7 +272,7 @@ namespace TorraVex.Core.ViewModels
 				// A chapter that matches the last-read chapter id gets its saved page; every other
 				// chapter gets -1.
 				if (lastRead != null)
-					ch.LastReadPage = ch.Id == lastRead [1] ? lastRead [2] : -1;
+					ch.LastReadPage = ch.Id == lastRead [LastReadElement.Chapter] ? lastRead [LastReadElement.Page] : -1;
 			}
 		}
 
@@ -380,8 +380,8 @@ namespace TorraVex.Core.ViewModels
 
 					int[] lastRead = Services.UserPreference.ReadChapters.GetLastReadChapter (_chapterCollection.Manga.Id);
 					if (lastRead != null) {
-						if (lastRead [1] == c.Id)
-							p.PageIndex = lastRead [2];
+						if (lastRead [LastReadElement.Chapter] == c.Id)
+							p.PageIndex = lastRead [LastReadElement.Page];
 					}
 
 					ShowViewModelExt<ChapterReadingV2ViewModel> (
@@ -414,7 +414,7 @@ namespace TorraVex.Core.ViewModels
 									// when nothing has been read yet, so the next default-source
 									// pick keeps this choice. An existing reading position is not
 									// overwritten.
-									if (lastRead == null || lastRead [1] <= 0) {
+									if (lastRead == null || lastRead [LastReadElement.Chapter] <= 0) {
 										Services.UserPreference.ReadChapters.SetLastReadChapter (
 											Manga.Id,
 											SelectedSource.Id,

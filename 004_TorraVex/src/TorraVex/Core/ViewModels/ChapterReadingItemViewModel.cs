@@ -275,10 +275,10 @@ namespace TorraVex.Core.ViewModels
 
 						//if user previously opened chapter on reading panel then found lower chapter, auto look on page of that lower chapter
 						int[] last = this.Services.UserPreference.ReadChapters.GetLastReadChapter(ChapterCollection.Manga.Id);
-						// last[1] is treated as a chapter id. Its LastReadPage is reset to -1 so
+						// last's chapter slot is treated as a chapter id. Its LastReadPage is reset to -1 so
 						// that only the chapter now opened keeps a last-read page.
-						if (last != null && last[1] > 0) {
-							var lastManualChapter = ChapterCollection.Find(x => x.Id == last[1]);
+						if (last != null && last[LastReadElement.Chapter] > 0) {
+							var lastManualChapter = ChapterCollection.Find(x => x.Id == last[LastReadElement.Chapter]);
 							if (lastManualChapter != null) lastManualChapter.LastReadPage = -1;
 						}
 

@@ -311,8 +311,8 @@ namespace TorraVex.Core.ViewModels
 					var lastReadPair = this.Services.UserPreference.ReadChapters.GetLastReadChapter(chapterCollection.Manga.Id);
 					// The earlier last-read chapter is reset to -1 so only one chapter in the
 					// collection holds a last-read page.
-					if (lastReadPair != null && lastReadPair [1] > 0) {
-						var lastRead = ChapterCollection.Find(c => c.Id == lastReadPair [1]);
+					if (lastReadPair != null && lastReadPair [LastReadElement.Chapter] > 0) {
+						var lastRead = ChapterCollection.Find(c => c.Id == lastReadPair [LastReadElement.Chapter]);
 						if (lastRead != null) {
 							lastRead.LastReadPage = -1;
 						}

@@ -194,14 +194,14 @@ namespace TorraVex.Droid.Views.Fragments
 			var userPreferencesService = Mvx.Resolve<IUserPreferenceService>();
 			int[] lastReadChapter =userPreferencesService.ReadChapters.GetLastReadChapter(RecyclerView.Fragment.ViewModel.SelectedSource.SourceMangaCollection.Manga.Id);
 			// Element 1 is compared with Chapter.Id. Only values above 0 start a search.
-			if (lastReadChapter != null && lastReadChapter[1] > 0)
+			if (lastReadChapter != null && lastReadChapter[LastReadElement.Chapter] > 0)
 			{
 				int position = 0;
 				foreach (var item in ItemsSource)
 				{
 					if (item is Chapter)
 					{
-						if ((item as Chapter).Id == lastReadChapter[1])
+						if ((item as Chapter).Id == lastReadChapter[LastReadElement.Chapter])
 						{
 							RecyclerView.ScrollToPosition(position);
 							break;

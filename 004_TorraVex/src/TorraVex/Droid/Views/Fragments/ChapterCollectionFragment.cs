@@ -230,11 +230,11 @@ namespace TorraVex.Droid.Views.Fragments
 			var lastReadChapterIds = ViewModel.Services.UserPreference.ReadChapters.GetLastReadChapter(ViewModel.SelectedSource.SourceMangaCollection.Manga.Id);
 			// Only element 1 is used as the chapter id. A value of zero or less means there is
 			// nothing to scroll to.
-			if (lastReadChapterIds != null && lastReadChapterIds[1] > 0) 
+			if (lastReadChapterIds != null && lastReadChapterIds[LastReadElement.Chapter] > 0) 
 			{
 				int section;
 				int itemPosition;
-                if (_itemWithGroups.Find<Chapter>((c) => c.Id == lastReadChapterIds[1], out itemPosition, out section) && itemPosition >= 0 && section >= 0)
+                if (_itemWithGroups.Find<Chapter>((c) => c.Id == lastReadChapterIds[LastReadElement.Chapter], out itemPosition, out section) && itemPosition >= 0 && section >= 0)
                 {
                     // Find returns a position inside a section. The recycler needs the flat
                     // position that counts group headers, which this converts it to.
