@@ -497,11 +497,11 @@ namespace TorraVex.Core.ViewModels
 					// reading; other orders are ignored. The item is cast to Manga, so any other
 					// type throws.
 					switch (x.MenuItemOrder) {
-						case 1:
+						case PopUpMenuType.POPUP_FAVORITE:
 							System.Console.WriteLine("First Item Selected");
 							this.FavoriteManga((Manga)x.Item, null);//it must be manga..
 							break;
-						case 2:
+						case PopUpMenuType.POPUP_INFO:
 							System.Console.WriteLine("2 Item Selected");
 							this.ShowMangaInfoOrRead((Manga)x.Item);
 							break;

@@ -54,18 +54,17 @@ namespace TorraVex.Droid.Views.Fragments
                 ScrollStateChanged(this, new ScrollStateChangedEventArgs(state));
             }
 
-            // 0 is the idle scroll state and 1 is dragging; other states leave the image request
-            // hint as it was.
+            // Other scroll states leave the image request hint as it was.
             switch (state)
             {
                 default:
                     break;
 
-                case 0:
+                case ScrollStateIdle:
                     WebImageLoader.SimultaneouslyRequestHint = WebImageLoader.SimultaneouslyRequest.Normal;
                     break;
 
-                case 1:
+                case ScrollStateDragging:
                     // While the user drags, image loading is slowed so scrolling stays smooth.
                     WebImageLoader.SimultaneouslyRequestHint = WebImageLoader.SimultaneouslyRequest.Low;
                     break;
