@@ -310,11 +310,14 @@ namespace AdCallbacks
         {
             _portalClient.GetUserData(RemotePaths.UserDataResource, oAuthToken, d.RemoteName, false, delegate (RestResponse<UserData> response, Exception ex) {
 
-                // A failed download is only logged and complete is not called, which halts the
-                // pull loop.
+                // A failed download is logged and the pull loop goes on with the next item.
                 if (ex != null)
                 {
                     System.Console.WriteLine("Pull data error: " + ex);
+                    if (complete != null)
+                    {
+                        complete();
+                    }
                     return;
                 }
 
@@ -324,9 +327,8 @@ namespace AdCallbacks
                     {
                         if (userData.Data != null)
                         {
-                            // A payload that fails to import is logged, but its version is still
-                            // adopted and saved. The item will not be pulled again until the
-                            // server version rises.
+                            // A payload that fails to import is logged and its version is not
+                            // adopted, so the item is pulled again on the next sync.
                             try
                             {
                                 d.Import(userData.Data);
@@ -334,6 +336,11 @@ namespace AdCallbacks
                             catch (Exception xe)
                             {
                                 System.Console.WriteLine(xe);
+                                if (complete != null)
+                                {
+                                    complete();
+                                }
+                                return;
                             }
                            
                         }
