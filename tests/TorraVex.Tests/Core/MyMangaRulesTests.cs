@@ -9,6 +9,8 @@ using System.Threading;
 using Android.Content;
 using Cirrious.CrossCore;
 using Cirrious.MvvmCross.Localization;
+using Cirrious.MvvmCross.Plugins.Share;
+using Cirrious.MvvmCross.Plugins.Share.Droid;
 using TorraVex.Core.Models;
 using TorraVex.Core.Services;
 using TorraVex.Core.ViewModels;
@@ -18,7 +20,7 @@ namespace TorraVex.Tests.Core
 {
     /// <summary>
     /// The rules under the user's own manga, through the app's classes as it resolves
-    /// them: the offline library's cancel and cancel all; export behind the Pro check. Chapter pages come from a local listener.
+    /// them: the offline library's cancel and cancel all; export behind the Pro check; the favourite mark. Chapter pages come from a local listener.
     /// </summary>
     [Collection("Mvx")]
     public class MyMangaRulesTests : IDisposable
@@ -111,6 +113,20 @@ namespace TorraVex.Tests.Core
 
             payload.Exceptions["page/2"] = new IOException("404");
             Assert.True(payload.IsFailed);
+        }
+
+        [Fact]
+        public void AFavouriteToggledInTheInfoPanelIsMarkedOnTheMangaScreensHeader()
+        {
+            Mvx.RegisterSingleton<IUIService>(new ListMessages());
+            Mvx.RegisterSingleton<IMvxShareTask>(new MvxShareTask());
+            var detail = Mvx.IocConstruct<MangaDetailViewModel>();
+            detail.Manga = new Manga { Id = 31, Title = "Moon Tea", Url = "manga/31" };
+
+            detail.InfoViewModel.ToggleFavoriteCommand.Execute(null);
+
+            Assert.True(Mvx.Resolve<IUserPreferenceService>().FavoriteData.Contains(detail.Manga));
+            Assert.True(detail.HeaderViewModel.Favorited);
         }
 
         /// <summary>The list message the export command shows (its formats), kept for the test to choose.</summary>

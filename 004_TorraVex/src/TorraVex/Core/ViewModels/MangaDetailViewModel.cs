@@ -24,8 +24,10 @@ namespace TorraVex.Core.ViewModels
 			// instance is tied to one detail screen.
 			this.mangaService.StatusUpdate = this;
 
-			HeaderViewModel = Mvx.IocConstruct<MangaHeaderViewModel>();
 			InfoViewModel = Mvx.IocConstruct<MangaInfoViewModel>();
+			// One header for the screen and its info panel, so a favourite toggled in either shows
+			// in both.
+			HeaderViewModel = InfoViewModel.HeaderViewModel;
 			DiscussionViewModel = Mvx.IocConstruct<DiscussionViewModel>();
 			ChaptersViewModel = Mvx.IocConstruct<ChapterCollectionViewModel>();
 			RelatedViewModel = Mvx.IocConstruct<RelatedViewModel>();
